@@ -1,6 +1,5 @@
 namespace BravoRo
 {
-    using GoGalil;
     using PureComponents.NicePanel;
     using System;
     using System.ComponentModel;
@@ -391,7 +390,7 @@ namespace BravoRo
             this.BtnSearch.Text = "חיפוש";
             this.BtnSearch.Click += new EventHandler(this.BtnSearch_Click);
             this.txtSearch.BackColor = Color.White;
-            this.txtSearch.BorderStyle = BorderStyle.FixedSingle;
+            this.txtSearch.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtSearch.Location = new Point(0x5f, 3);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.RightToLeft = RightToLeft.Yes;

@@ -1,0 +1,77 @@
+namespace BravoRo
+{
+    partial class FrmMainMenu
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdExit = new Glass.GlassButton();
+            this.PanelButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblHeader
+            // 
+            this.lblHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblHeader.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.lblHeader.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblHeader.Name = "lblHeader";
+            this.lblHeader.Size = new System.Drawing.Size(424, 45);
+            this.lblHeader.Text = "צימריסט - מערכת לניהול צימרים";
+            this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // PanelButtons
+            // 
+            this.PanelButtons.Controls.Add(this.cmdExit);
+            this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.PanelButtons.Name = "PanelButtons";
+            this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdExit
+            // 
+            this.cmdExit.BackColor = System.Drawing.Color.DarkRed;
+            this.cmdExit.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdExit.ForeColor = System.Drawing.Color.White;
+            this.cmdExit.GlowColor = System.Drawing.Color.White;
+            this.cmdExit.Name = "cmdExit";
+            this.cmdExit.Size = new System.Drawing.Size(330, 40);
+            this.cmdExit.TabIndex = 99;
+            this.cmdExit.Text = "יציאה";
+            this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
+            // 
+            // FrmMainMenu
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.AliceBlue;
+            this.ClientSize = new System.Drawing.Size(424, 560);
+            this.Controls.Add(this.PanelButtons);
+            this.Controls.Add(this.lblHeader);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "FrmMainMenu";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "תפריט ראשי";
+            this.PanelButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel PanelButtons;
+        private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdExit;
+    }
+}

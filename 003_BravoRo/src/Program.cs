@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace BravoRo
+{
+    static class Program
+    {
+        /// <summary>
+        /// The program's start: the splash, the data folder, then the main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(StartUp());
+        }
+
+        /// <summary>
+        /// Shows the splash while the start's steps run and returns the main window.
+        /// </summary>
+        public static FrmMainMenu StartUp()
+        {
+            frmSplash splash = new frmSplash();
+            ISplashForm splashStatus = splash;
+            splash.Show();
+            splashStatus.SetStatusInfo("מאתר את קובץ הנתונים...");
+            Application.DoEvents();
+            AppDomain.CurrentDomain.SetData("DataDirectory", clsCommonLib.GetDBPath());
+
+            splashStatus.SetStatusInfo("טוען את המסך הראשי...");
+            Application.DoEvents();
+            FrmMainMenu mainMenu = new FrmMainMenu();
+            splash.Close();
+            return mainMenu;
+        }
+    }
+}
