@@ -61,22 +61,22 @@ namespace PureComponents.NicePanel
 
     public class PanelStyle
     {
-        public ContainerStyle ContainerStyle { get; set; }
-        public PanelHeaderStyle FooterStyle { get; set; }
-        public PanelHeaderStyle HeaderStyle { get; set; }
+        public ContainerStyle ContainerStyle { get; set; } = new ContainerStyle();
+        public PanelHeaderStyle FooterStyle { get; set; } = new PanelHeaderStyle();
+        public PanelHeaderStyle HeaderStyle { get; set; } = new PanelHeaderStyle();
     }
 
     public class NicePanel : Panel
     {
         private string m_HeaderText = "";
-        private PanelStyle m_Style;
+        private PanelStyle m_Style = new PanelStyle();
 
         public bool CollapseButton { get; set; }
         public bool CloseButton { get; set; }
         public bool ContextMenuButton { get; set; }
-        public ContainerImage ContainerImage { get; set; }
-        public HeaderImage HeaderImage { get; set; }
-        public HeaderImage FooterImage { get; set; }
+        public ContainerImage ContainerImage { get; set; } = new ContainerImage();
+        public HeaderImage HeaderImage { get; set; } = new HeaderImage();
+        public HeaderImage FooterImage { get; set; } = new HeaderImage();
         public string FooterText { get; set; }
         public bool IsExpanded { get; set; }
         public bool OriginalFooterVisible { get; set; }
