@@ -38,6 +38,7 @@ namespace Microsoft.Reporting.WinForms
 
     public class LocalReport
     {
+        private static int s_Pages;
         private string m_Resource;
         private ReportEngine m_Engine;
 
@@ -81,15 +82,14 @@ namespace Microsoft.Reporting.WinForms
             throw new NotSupportedException("Specified rendering extension is not supported: " + format);
         }
 
-        /// <summary>"Image": one EMF page per stream that createStream hands out.</summary>
+        /// <summary>"Image": one EMF page per stream that createStream hands out, each named anew in the process.</summary>
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
             if (!string.Equals(format, "Image", StringComparison.OrdinalIgnoreCase))
                 throw new NotSupportedException("Specified rendering extension is not supported: " + format);
-            int page = 0;
             foreach (byte[] emf in Engine.ToEmf(DataSources))
             {
-                Stream s = createStream(Engine.Name + "_" + (++page), "EMF", null, "image/x-emf", false);
+                Stream s = createStream(Engine.Name + "_" + (++s_Pages), "EMF", null, "image/x-emf", false);
                 s.Write(emf, 0, emf.Length);
             }
             warnings = new Warning[0];
