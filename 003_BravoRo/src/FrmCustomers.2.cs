@@ -1,7 +1,5 @@
 namespace BravoRo
 {
-    using DbLayer;
-    using Ini;
     using Microsoft.Reporting.WinForms;
     using MultiColumnComboBoxDemo;
     using System;
