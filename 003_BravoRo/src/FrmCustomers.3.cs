@@ -161,10 +161,9 @@ namespace BravoRo
                         aInfoIDs.Add(this.GrdAddInfo[0, i].Value, this.GrdAddInfo[0, i].Value);
                     }
                 }
-                // DeleteExcessAddInfo is only called when at least one row has a column 0 value.
+                // DeleteExcessAddInfo also runs when no saved row is left, and then deletes them all.
                 // It runs before the save loop, so the rows kept on screen are then written after
                 // it.
-                if (aInfoIDs.Count > 0)
                 {
                     this.DBLayerCls.DeleteExcessAddInfo(aInfoIDs, this.custID);
                 }

@@ -107,8 +107,9 @@ namespace BravoRo
         private void BtnCustomerDocs_Click(object sender, EventArgs e)
         {
             MarkToolBarButton(5);
-            LoadCustomerDocs();
+            // The tab is shown first: a grid bound while hidden rebuilds its rows when shown, losing their fonts.
             TabScreens.SelectedIndex = 3;
+            LoadCustomerDocs();
         }
 
         private void LoadCustomerDocs()
