@@ -95,19 +95,19 @@ namespace BravoRo
             printHeader1.AppendLine("קוד רשומה");
             // Each column starts with a one-line heading followed by one line per row. This keeps
             // the rows aligned across the three columns.
-            for (int outerCounter = 0; outerCounter < ArrSummary.GetUpperBound(0); outerCounter++)
+            for (int outerCounter = 0; outerCounter <= ArrSummary.GetUpperBound(0); outerCounter++)
             {
                 printHeader1.AppendLine(ArrSummary[outerCounter, 0]);
             }
             StringBuilder printHeader2 = new StringBuilder();
             printHeader2.AppendLine("תאור רשומה");
-            for (int outerCounter = 0; outerCounter < ArrSummary.GetUpperBound(0); outerCounter++)
+            for (int outerCounter = 0; outerCounter <= ArrSummary.GetUpperBound(0); outerCounter++)
             {
                 printHeader2.AppendLine(ArrSummary[outerCounter, 1]);
             }
             StringBuilder printHeader3 = new StringBuilder();
             printHeader3.AppendLine("סה\"כ רשומות");
-            for (int outerCounter = 0; outerCounter < ArrSummary.GetUpperBound(0); outerCounter++)
+            for (int outerCounter = 0; outerCounter <= ArrSummary.GetUpperBound(0); outerCounter++)
             {
                 printHeader3.AppendLine(ArrSummary[outerCounter, 2]);
             }
