@@ -17,6 +17,8 @@ namespace BravoRo
         {
             this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdTaxDocs = new Glass.GlassButton();
+            this.cmdBackup = new Glass.GlassButton();
             this.cmdExit = new Glass.GlassButton();
             this.PanelButtons.SuspendLayout();
             this.SuspendLayout();
@@ -33,11 +35,37 @@ namespace BravoRo
             // 
             // PanelButtons
             // 
+            this.PanelButtons.Controls.Add(this.cmdTaxDocs);
+            this.PanelButtons.Controls.Add(this.cmdBackup);
             this.PanelButtons.Controls.Add(this.cmdExit);
             this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.PanelButtons.Name = "PanelButtons";
             this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdTaxDocs
+            // 
+            this.cmdTaxDocs.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdTaxDocs.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdTaxDocs.ForeColor = System.Drawing.Color.White;
+            this.cmdTaxDocs.GlowColor = System.Drawing.Color.White;
+            this.cmdTaxDocs.Name = "cmdTaxDocs";
+            this.cmdTaxDocs.Size = new System.Drawing.Size(330, 40);
+            this.cmdTaxDocs.TabIndex = 4;
+            this.cmdTaxDocs.Text = "מסמכים";
+            this.cmdTaxDocs.Click += new System.EventHandler(this.cmdTaxDocs_Click);
+            // 
+            // cmdBackup
+            // 
+            this.cmdBackup.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdBackup.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdBackup.ForeColor = System.Drawing.Color.White;
+            this.cmdBackup.GlowColor = System.Drawing.Color.White;
+            this.cmdBackup.Name = "cmdBackup";
+            this.cmdBackup.Size = new System.Drawing.Size(330, 40);
+            this.cmdBackup.TabIndex = 8;
+            this.cmdBackup.Text = "גיבוי";
+            this.cmdBackup.Click += new System.EventHandler(this.cmdBackup_Click);
             // 
             // cmdExit
             // 
@@ -72,6 +100,8 @@ namespace BravoRo
 
         private System.Windows.Forms.FlowLayoutPanel PanelButtons;
         private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdTaxDocs;
+        private Glass.GlassButton cmdBackup;
         private Glass.GlassButton cmdExit;
     }
 }

@@ -8,9 +8,41 @@ namespace BravoRo
     /// </summary>
     public partial class FrmMainMenu : Form
     {
-        public FrmMainMenu()
+        private clsDBLayer DBLayerCls;
+        private bool m_IsTrial;
+
+        public FrmMainMenu(clsDBLayer db, bool isTrial)
         {
             InitializeComponent();
+            DBLayerCls = db;
+            m_IsTrial = isTrial;
+        }
+
+        private void cmdTaxDocs_Click(object sender, EventArgs e)
+        {
+            new TaxDocsMenu(DBLayerCls, m_IsTrial).ShowDialog();
+        }
+
+        private void cmdBackup_Click(object sender, EventArgs e)
+        {
+            bool done;
+            try
+            {
+                done = DBLayerCls.BackupDBFileWithZip();
+            }
+            catch (Exception ex)
+            {
+                DBLayerCls.LogErr(ex, "From cmdBackup_Click()");
+                done = false;
+            }
+            if (done)
+            {
+                clsCommonLib.MsgBox("הגיבוי בוצע בהצלחה!", "גיבוי", MessageBoxIcon.Information);
+            }
+            else
+            {
+                clsCommonLib.MsgBox("חלה תקלה בביצוע הגיבוי!\nאנא נסו לבצע את הפעולה בשנית.", "גיבוי", MessageBoxIcon.Error);
+            }
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

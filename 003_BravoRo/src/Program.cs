@@ -27,10 +27,13 @@ namespace BravoRo
             splashStatus.SetStatusInfo("מאתר את קובץ הנתונים...");
             Application.DoEvents();
             AppDomain.CurrentDomain.SetData("DataDirectory", clsCommonLib.GetDBPath());
+            clsDBLayer db = new clsDBLayer();
+            // No licence mechanism exists, so the program runs as unlicensed.
+            db.IsTrial = true;
 
             splashStatus.SetStatusInfo("טוען את המסך הראשי...");
             Application.DoEvents();
-            FrmMainMenu mainMenu = new FrmMainMenu();
+            FrmMainMenu mainMenu = new FrmMainMenu(db, db.IsTrial);
             splash.Close();
             return mainMenu;
         }

@@ -1,0 +1,77 @@
+namespace BravoRo
+{
+    partial class TaxDocsMenu
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdOpenFormat = new Glass.GlassButton();
+            this.PanelButtons.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblHeader
+            // 
+            this.lblHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblHeader.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.lblHeader.ForeColor = System.Drawing.Color.DarkSlateBlue;
+            this.lblHeader.Name = "lblHeader";
+            this.lblHeader.Size = new System.Drawing.Size(424, 45);
+            this.lblHeader.Text = "מסמכים";
+            this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // PanelButtons
+            // 
+            this.PanelButtons.Controls.Add(this.cmdOpenFormat);
+            this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.PanelButtons.Name = "PanelButtons";
+            this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdOpenFormat
+            // 
+            this.cmdOpenFormat.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdOpenFormat.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdOpenFormat.ForeColor = System.Drawing.Color.White;
+            this.cmdOpenFormat.GlowColor = System.Drawing.Color.White;
+            this.cmdOpenFormat.Name = "cmdOpenFormat";
+            this.cmdOpenFormat.Size = new System.Drawing.Size(330, 40);
+            this.cmdOpenFormat.TabIndex = 5;
+            this.cmdOpenFormat.Text = "ממשק פתוח";
+            this.cmdOpenFormat.Click += new System.EventHandler(this.cmdOpenFormat_Click);
+            // 
+            // TaxDocsMenu
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.AliceBlue;
+            this.ClientSize = new System.Drawing.Size(424, 360);
+            this.Controls.Add(this.PanelButtons);
+            this.Controls.Add(this.lblHeader);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "TaxDocsMenu";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.RightToLeftLayout = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "מסמכים";
+            this.PanelButtons.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel PanelButtons;
+        private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdOpenFormat;
+    }
+}
