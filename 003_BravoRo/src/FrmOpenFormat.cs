@@ -420,7 +420,7 @@ namespace BravoRo
             strData.Append(ss(arrData[21].ToString(), 12, 2));
             // This 9,2 amount field is the only place where the 320 header differs from the
             // invoice header, which writes zero here.
-            strData.Append(ss(arrData[24].ToString(), 9, 2));
+            strData.Append(ss(arrData[25].ToString(), 9, 2));
             strData.Append(ts(arrData[5].ToString(), 15));
             strData.Append(ts("", 10));
             // The one-digit field keeps only the first character of the value.
