@@ -19,5 +19,14 @@ namespace BravoRo.Tests
             AppDomain.CurrentDomain.SetData("DataDirectory", dir);
             return dir;
         }
+
+        /// <summary>
+        /// A data layer over a fresh database in a new data folder.
+        /// </summary>
+        public static clsDBLayer NewDb()
+        {
+            NewDataFolder();
+            return new clsDBLayer();
+        }
     }
 }
