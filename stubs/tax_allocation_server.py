@@ -28,6 +28,8 @@ def allocation_number(req):
 
 
 class Handler(http.server.BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"  # keeps connections open, as clients that pool them expect
+
     def reply(self, code, body):
         data = json.dumps(body).encode()
         self.send_response(code)

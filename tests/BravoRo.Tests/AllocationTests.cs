@@ -35,17 +35,23 @@ namespace BravoRo.Tests
             }
             m_Server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "tax_allocation_server.py") + "\" " + port) { UseShellExecute = false });
             m_Url = "http://127.0.0.1:" + port;
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; !Listening(port); i++)
             {
-                try
-                {
-                    new TcpClient("127.0.0.1", port).Close();
-                    break;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
+                Assert.True(i < 300, "the allocation stand-in server did not start");
+                Thread.Sleep(100);
+            }
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                new TcpClient("127.0.0.1", port).Close();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 
@@ -96,8 +102,10 @@ namespace BravoRo.Tests
         private string SaveDoc(clsDBLayer db, string net, string tax, string total)
         {
             int docID = -1;
-            Assert.True(db.SaveInvoiceReceiptHeader(ref docID, DateTime.Today, "0", "לקוח", "", "", "", "", "", "", "", "0", "0", "17",
-                net, "0", net, tax, total, false, true, total, "0", total, "", "0"));
+            bool saved = false;
+            OpenFormatTests.CloseModalsWhile(() => saved = db.SaveInvoiceReceiptHeader(ref docID, DateTime.Today, "0", "לקוח", "", "", "", "", "", "", "",
+                "0", "0", "17", net, "0", net, tax, total, false, true, total, "0", total, "", "0"), null);
+            Assert.True(saved);
             return Execute("Select [Tax_Allocation] From [InvoiceReceipt] Where [DocID] = @a", docID.ToString()).ToString();
         }
 

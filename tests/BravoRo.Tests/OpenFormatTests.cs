@@ -30,6 +30,24 @@ namespace BravoRo.Tests
             return db;
         }
 
+        /// <summary>
+        /// Runs the action, closing the modal message boxes and previews it opens.
+        /// </summary>
+        internal static void CloseModalsWhile(Action action, Form keep)
+        {
+            Timer closer = new Timer { Interval = 300 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != keep && f.Modal).ToArray())
+                {
+                    open.Close();
+                }
+            };
+            closer.Start();
+            action();
+            closer.Stop();
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -47,18 +65,8 @@ namespace BravoRo.Tests
             Field<DateTimePicker>(frm, "dtFromDate").Value = new DateTime(2024, 1, 1);
             Field<DateTimePicker>(frm, "dtToDate").Value = new DateTime(2024, 12, 31);
 
-            // The success message and the summary preview are modal: close them as they come.
-            Timer closer = new Timer { Interval = 300 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Modal).ToArray())
-                {
-                    open.Close();
-                }
-            };
-            closer.Start();
-            typeof(FrmOpenFormat).GetMethod("cmdEditDoc_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-            closer.Stop();
+            CloseModalsWhile(() => typeof(FrmOpenFormat).GetMethod("cmdEditDoc_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(frm, new object[] { null, EventArgs.Empty }), frm);
 
             string folder = Directory.GetDirectories(Path.Combine(drive, "OPENFRMT", "12345678.24")).Single();
             Encoding hebrew = Encoding.GetEncoding(1255);
@@ -68,7 +76,7 @@ namespace BravoRo.Tests
             Assert.Equal("C100000000002123456789320", data[1].Substring(0, 25));
             Assert.Contains("ישראל ישראלי", data[1]);
             Assert.Contains("20240305", data[1]);
-            Assert.Contains("+00000000011700", data[1]);
+            Assert.Equal("+00000000010000+00000000000000+00000000010000+00000000001700+00000000011700+00000000000", data[1].Substring(287, 87));
             Assert.Contains("לינה", data[2]);
             Assert.Contains("+0000000000020000+00000000005000", data[2]);
             Assert.Equal("00011", data[3].Substring(45, 5));
