@@ -236,7 +236,7 @@ namespace BravoRo
             // same start date and time.
             m_ActionStart = System.DateTime.Now;
 
-            basepath = this.cmbDrives.Text.ToString() + "\\OPENFRMT\\";
+            basepath = this.cmbDrives.Text.ToString().TrimEnd('/') + "\\OPENFRMT\\";
 
             DateTime sdt = this.dtFromDate.Value;
             DateTime edt = this.dtToDate.Value;

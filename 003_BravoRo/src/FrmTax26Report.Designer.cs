@@ -14,7 +14,6 @@ namespace BravoRo
             // 
             // FrmTax26Report
             // 
-            this.ClientSize = new System.Drawing.Size(800, 600);
             this.Document = this.printDocTax26;
             this.Name = "FrmTax26Report";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;

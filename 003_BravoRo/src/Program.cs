@@ -30,6 +30,8 @@ namespace BravoRo
             clsDBLayer db = new clsDBLayer();
             // No licence mechanism exists, so the program runs as unlicensed.
             db.IsTrial = true;
+            // The first read opens the data file (a new data folder gets a new, empty one).
+            db.GetBusinessDetails();
 
             splashStatus.SetStatusInfo("טוען את המסך הראשי...");
             Application.DoEvents();
