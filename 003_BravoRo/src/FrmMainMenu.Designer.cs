@@ -18,6 +18,9 @@ namespace BravoRo
             this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblHeader = new System.Windows.Forms.Label();
             this.cmdTaxDocs = new Glass.GlassButton();
+            this.cmdUnits = new Glass.GlassButton();
+            this.cmdSaleItems = new Glass.GlassButton();
+            this.cmdBusinessDetails = new Glass.GlassButton();
             this.cmdBackup = new Glass.GlassButton();
             this.cmdExit = new Glass.GlassButton();
             this.PanelButtons.SuspendLayout();
@@ -36,6 +39,9 @@ namespace BravoRo
             // PanelButtons
             // 
             this.PanelButtons.Controls.Add(this.cmdTaxDocs);
+            this.PanelButtons.Controls.Add(this.cmdUnits);
+            this.PanelButtons.Controls.Add(this.cmdSaleItems);
+            this.PanelButtons.Controls.Add(this.cmdBusinessDetails);
             this.PanelButtons.Controls.Add(this.cmdBackup);
             this.PanelButtons.Controls.Add(this.cmdExit);
             this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -54,6 +60,42 @@ namespace BravoRo
             this.cmdTaxDocs.TabIndex = 4;
             this.cmdTaxDocs.Text = "מסמכים";
             this.cmdTaxDocs.Click += new System.EventHandler(this.cmdTaxDocs_Click);
+            // 
+            // cmdUnits
+            // 
+            this.cmdUnits.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdUnits.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdUnits.ForeColor = System.Drawing.Color.White;
+            this.cmdUnits.GlowColor = System.Drawing.Color.White;
+            this.cmdUnits.Name = "cmdUnits";
+            this.cmdUnits.Size = new System.Drawing.Size(330, 40);
+            this.cmdUnits.TabIndex = 5;
+            this.cmdUnits.Text = "יחידות אירוח";
+            this.cmdUnits.Click += new System.EventHandler(this.cmdUnits_Click);
+            // 
+            // cmdSaleItems
+            // 
+            this.cmdSaleItems.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdSaleItems.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdSaleItems.ForeColor = System.Drawing.Color.White;
+            this.cmdSaleItems.GlowColor = System.Drawing.Color.White;
+            this.cmdSaleItems.Name = "cmdSaleItems";
+            this.cmdSaleItems.Size = new System.Drawing.Size(330, 40);
+            this.cmdSaleItems.TabIndex = 6;
+            this.cmdSaleItems.Text = "פריטי מכירה";
+            this.cmdSaleItems.Click += new System.EventHandler(this.cmdSaleItems_Click);
+            // 
+            // cmdBusinessDetails
+            // 
+            this.cmdBusinessDetails.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdBusinessDetails.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdBusinessDetails.ForeColor = System.Drawing.Color.White;
+            this.cmdBusinessDetails.GlowColor = System.Drawing.Color.White;
+            this.cmdBusinessDetails.Name = "cmdBusinessDetails";
+            this.cmdBusinessDetails.Size = new System.Drawing.Size(330, 40);
+            this.cmdBusinessDetails.TabIndex = 7;
+            this.cmdBusinessDetails.Text = "פרטי העסק";
+            this.cmdBusinessDetails.Click += new System.EventHandler(this.cmdBusinessDetails_Click);
             // 
             // cmdBackup
             // 
@@ -101,6 +143,9 @@ namespace BravoRo
         private System.Windows.Forms.FlowLayoutPanel PanelButtons;
         private System.Windows.Forms.Label lblHeader;
         private Glass.GlassButton cmdTaxDocs;
+        private Glass.GlassButton cmdUnits;
+        private Glass.GlassButton cmdSaleItems;
+        private Glass.GlassButton cmdBusinessDetails;
         private Glass.GlassButton cmdBackup;
         private Glass.GlassButton cmdExit;
     }

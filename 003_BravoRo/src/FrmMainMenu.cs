@@ -23,6 +23,21 @@ namespace BravoRo
             new TaxDocsMenu(DBLayerCls, m_IsTrial).ShowDialog();
         }
 
+        private void cmdUnits_Click(object sender, EventArgs e)
+        {
+            new FrmUnitDef(-1, DBLayerCls, false).ShowDialog();
+        }
+
+        private void cmdSaleItems_Click(object sender, EventArgs e)
+        {
+            new FrmSaleListItem(ref DBLayerCls).ShowDialog();
+        }
+
+        private void cmdBusinessDetails_Click(object sender, EventArgs e)
+        {
+            new FrmBusinessDetails(ref DBLayerCls).ShowDialog();
+        }
+
         private void cmdBackup_Click(object sender, EventArgs e)
         {
             bool done;
