@@ -288,6 +288,27 @@ namespace BravoRo
    ItemsList.Add(ItemsCounter++, curitem);
   }
 
+  /// <summary>
+  /// Mono raises no RowsAdded when the user starts a row in the new-row placeholder, so the row is
+  /// registered here as RowsAdded would register it (its RowIndex - 1 is the row being filled).
+  /// </summary>
+  private void Grd_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+  {
+   DataGridView grd = (DataGridView)sender;
+   if (inPopulate || !grd.Rows[e.RowIndex].IsNewRow || grd.Rows[e.RowIndex].Cells[5].Value != null)
+   {
+    return;
+   }
+   if (grd == GrdDataList)
+   {
+    GrdDataList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.RowIndex + 1, 1));
+   }
+   else
+   {
+    grdPriceList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.RowIndex + 1, 1));
+   }
+  }
+
   private void GrdDataList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
   {
    if (inPopulate)
