@@ -151,7 +151,7 @@ namespace BravoRo
    this.grdPriceList.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdPriceList_CellMouseClick);
    this.grdPriceList.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdPriceList_RowsAdded);
    this.grdPriceList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPriceList_CellEndEdit);
-   this.grdPriceList.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grd_CellBeginEdit);
+   this.grdPriceList.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grd_UserAddedRow);
    this.grdPriceList.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdPriceList_CellMouseDoubleClick);
    // 
    // dataGridViewTextBoxColumn1
@@ -276,7 +276,7 @@ namespace BravoRo
    this.GrdDataList.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdDataList_RowEnter);
    this.GrdDataList.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdDataList_RowLeave);
    this.GrdDataList.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.GrdDataList_RowsAdded);
-   this.GrdDataList.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grd_CellBeginEdit);
+   this.GrdDataList.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grd_UserAddedRow);
    this.GrdDataList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdDataList_CellClick);
    // 
    // ID

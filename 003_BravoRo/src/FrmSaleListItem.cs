@@ -289,23 +289,25 @@ namespace BravoRo
   }
 
   /// <summary>
-  /// Mono raises no RowsAdded when the user starts a row in the new-row placeholder, so the row is
-  /// registered here as RowsAdded would register it (its RowIndex - 1 is the row being filled).
+  /// Mono raises no RowsAdded when the user starts a row in the new-row placeholder, and reads that row
+  /// as empty until it is committed. Once it is, e.Row is the new placeholder below it, and the row is
+  /// registered here as RowsAdded would register it, its edited prices copied as CellEndEdit would.
   /// </summary>
-  private void Grd_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+  private void Grd_UserAddedRow(object sender, DataGridViewRowEventArgs e)
   {
    DataGridView grd = (DataGridView)sender;
-   if (inPopulate || !grd.Rows[e.RowIndex].IsNewRow || grd.Rows[e.RowIndex].Cells[5].Value != null)
+   if (inPopulate || e.Row.Index == 0 || grd.Rows[e.Row.Index - 1].Cells[5].Value != null)
    {
     return;
    }
    if (grd == GrdDataList)
    {
-    GrdDataList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.RowIndex + 1, 1));
+    GrdDataList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
    }
    else
    {
-    grdPriceList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.RowIndex + 1, 1));
+    grdPriceList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+    EndEditProcessing(e.Row.Index - 1);
    }
   }
 
@@ -475,6 +477,10 @@ namespace BravoRo
 
   private void grdPriceList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
   {
+   if (grdPriceList.Rows[e.RowIndex].IsNewRow)
+   {
+    return;
+   }
    EndEditProcessing(e.RowIndex);
 
 
