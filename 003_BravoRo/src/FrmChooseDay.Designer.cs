@@ -23,9 +23,11 @@ namespace BravoRo
             // 
             // calDay
             // 
+            this.calDay.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.calDay.Location = new System.Drawing.Point(0, 0);
             this.calDay.MaxSelectionCount = 1;
             this.calDay.Name = "calDay";
+            this.calDay.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.calDay.TabIndex = 0;
             this.calDay.DateSelected += new System.Windows.Forms.DateRangeEventHandler(this.calDay_DateSelected);
             // 
@@ -37,7 +39,7 @@ namespace BravoRo
             this.cmdCancel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.cmdCancel.GlowColor = System.Drawing.Color.White;
             this.cmdCancel.Name = "cmdCancel";
-            this.cmdCancel.Size = new System.Drawing.Size(230, 30);
+            this.cmdCancel.Size = new System.Drawing.Size(233, 30);
             this.cmdCancel.TabIndex = 1;
             this.cmdCancel.Text = "ביטול";
             this.cmdCancel.Click += new System.EventHandler(this.cmdCancel_Click);
@@ -48,13 +50,12 @@ namespace BravoRo
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Lavender;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(230, 192);
+            this.ClientSize = new System.Drawing.Size(233, 214);
             this.Controls.Add(this.calDay);
             this.Controls.Add(this.cmdCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "FrmChooseDay";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.RightToLeftLayout = true;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "בחירת תאריך";
