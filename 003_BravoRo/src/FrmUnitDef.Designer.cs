@@ -381,7 +381,7 @@ namespace BravoRo
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Lavender;
-            this.ClientSize = new System.Drawing.Size(860, 600);
+            this.ClientSize = new System.Drawing.Size(860, 640);
             this.ControlBox = false;
             this.Controls.Add(this.LblHeader);
             this.Controls.Add(this.grdUnits);

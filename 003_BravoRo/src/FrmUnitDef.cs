@@ -17,6 +17,10 @@ namespace BravoRo
         /// Saved default sale items removed from the grid, deleted on save.
         /// </summary>
         private Hashtable m_DeletedSaleItems = new Hashtable();
+        /// <summary>
+        /// Sale item name to its ID: the grid's combo holds the names (Mono keeps no value member in a grid combo).
+        /// </summary>
+        private Hashtable m_SaleItemIDs = new Hashtable();
 
         public FrmUnitDef(int unitID, clsDBLayer db, bool fromReservation)
         {
@@ -49,9 +53,11 @@ namespace BravoRo
                     lstAccessories.Items.Add(new ComboBoxItem(row[1].ToString(), row[0].ToString()));
                 }
                 ds = DBLayerCls.GetSaleItemsData(true);
-                ItemID.DataSource = ds.Tables[0];
-                ItemID.ValueMember = "ID";
-                ItemID.DisplayMember = "ItemName";
+                foreach (DataRow row in ds.Tables[0].Rows)
+                {
+                    ItemID.Items.Add(row["ItemName"].ToString());
+                    m_SaleItemIDs[row["ItemName"].ToString()] = Convert.ToInt32(row["ID"]);
+                }
             }
             catch (Exception ex)
             {
@@ -116,7 +122,13 @@ namespace BravoRo
                 ds = DBLayerCls.GetUnitsSaleItems(unitID);
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
-                    grdSaleItems.Rows.Add(row[0], Convert.ToInt32(row[1]), row[2]);
+                    foreach (DictionaryEntry item in m_SaleItemIDs)
+                    {
+                        if ((int)item.Value == Convert.ToInt32(row[1]))
+                        {
+                            grdSaleItems.Rows.Add(row[0], item.Key, row[2]);
+                        }
+                    }
                 }
             }
             catch (Exception ex)
@@ -204,7 +216,7 @@ namespace BravoRo
             Hashtable saleItems = new Hashtable();
             foreach (DataGridViewRow row in grdSaleItems.Rows)
             {
-                if (row.IsNewRow || row.Cells[1].Value == null)
+                if (row.IsNewRow || row.Cells[1].Value == null || !m_SaleItemIDs.Contains(row.Cells[1].Value))
                 {
                     continue;
                 }
@@ -215,7 +227,7 @@ namespace BravoRo
                     item.ID = Convert.ToInt32(row.Cells[0].Value);
                     item.ItemStatus = (int)clsSaleItem.eItemStatus.ItemUpdated;
                 }
-                item.ItemCode = Convert.ToInt32(row.Cells[1].Value);
+                item.ItemCode = (int)m_SaleItemIDs[row.Cells[1].Value];
                 if (row.Cells[2].Value == null || !float.TryParse(row.Cells[2].Value.ToString(), out item.Quantity))
                 {
                     item.Quantity = 1;

@@ -135,7 +135,7 @@ namespace BravoRo.Tests
             Get<NumericTextBox>(frm, "txtWeekdayPrice").Text = "450";
             Get<NumericTextBox>(frm, "txtWeekendPrice").Text = "650.5";
             DataGridView items = Get<DataGridView>(frm, "grdSaleItems");
-            items.Rows.Add(null, Convert.ToInt32(db.GetSavedIDNum("SaleItems")) - 1, "2");
+            items.Rows.Add(null, "ארוחת בוקר", "2");
             Assert.True((bool)Call(frm, "SaveUnit"));
 
             int unitID = Get<int>(frm, "m_UnitID");
@@ -151,7 +151,7 @@ namespace BravoRo.Tests
             Get<TextBox>(frm, "txtUnitName").Text = "צימר האלון הגדול";
             items.CurrentCell = items[1, 0];
             Click(frm, "cmdDelItemRow_Click");
-            items.Rows.Add(null, Convert.ToInt32(db.GetSavedIDNum("SaleItems")), "1");
+            items.Rows.Add(null, "עצים לאח", "1");
             Assert.True((bool)Call(frm, "SaveUnit"));
             Assert.Equal("צימר האלון הגדול", db.GetUnitData(unitID).Tables[0].Rows[0].ItemArray[1]);
             Assert.Single(db.GetUnitsAccessories(unitID).Tables[0].Rows);
