@@ -119,7 +119,7 @@ namespace BravoRo
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Lavender;
-            this.ClientSize = new System.Drawing.Size(600, 457);
+            this.ClientSize = new System.Drawing.Size(600, 480);
             this.Controls.Add(this.LblHeader);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtTo);

@@ -200,6 +200,33 @@ namespace BravoRo.Tests
             }
         }
 
+        [Fact]
+        public void SendMailFormSendsTheAttachmentAndLogsItsSource()
+        {
+            clsDBLayer db = NewDb();
+            int port = FreePort();
+            db.UpdateSendSettings(0, "", "", "127.0.0.1:" + port, "office@example.com");
+            string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
+            string attachment = Path.Combine(Path.GetTempPath(), "BravoRoDoc" + port + ".pdf");
+            File.WriteAllText(attachment, "%PDF-1.4 stand-in");
+            Process server = StartSmtpServer(port, box);
+            try
+            {
+                FrmSendMail frm = new FrmSendMail("guest@example.com", "תדפיס קבלה", "<BODY>מצורפת קבלה</BODY>", 7, attachment, 5);
+                OpenFormatTests.CloseModalsWhile(() => Click(frm, "cmdSend_Click"), frm);
+                Assert.True(frm.EmailSent());
+                Assert.Contains("BravoRoDoc" + port + ".pdf", File.ReadAllText(Directory.GetFiles(box).Single()));
+                DataRow sent = db.GetSendHistoryForCustomer(7).Tables[0].Rows[0];
+                Assert.Equal("קבלה", sent[3]);
+                Assert.Equal("מצורפת קבלה", sent[5]);
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
         private static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
