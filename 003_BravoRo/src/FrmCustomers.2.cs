@@ -230,9 +230,9 @@ namespace BravoRo
 
         private void ShowCustomerHistory()
         {
+            this.TabScreens.SelectedIndex = 2;
             this.LoadReservationHistoryGrid();
             this.LoadConversationHistory();
-            this.TabScreens.SelectedIndex = 2;
         }
 
         private void LoadConversationHistory()
