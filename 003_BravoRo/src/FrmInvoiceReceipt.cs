@@ -1,0 +1,345 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+namespace BravoRo
+{
+    /// <summary>
+    /// A tax invoice-receipt: customer, sale items, payments and totals; saved through the data layer, then printed.
+    /// </summary>
+    public partial class FrmInvoiceReceipt : Form
+    {
+        private clsDBLayer DBLayerCls;
+        private bool m_IsTrial;
+        private int m_DocID = -1;
+        private int m_CustID = -1;
+        // Zip, fax, cell and other phone of the customer, kept for the header.
+        private string[] m_CustMore = { "", "", "", "" };
+        private float m_RoundSum = 0;
+
+        public bool IsSaved { get; private set; }
+
+        public int DocID
+        {
+            get { return m_DocID; }
+        }
+
+        public FrmInvoiceReceipt(ref clsDBLayer dbl, bool isTrial)
+        {
+            InitializeComponent();
+            DBLayerCls = dbl;
+            m_IsTrial = isTrial;
+            LoadPayTypes();
+            txtTaxRate.Text = DBLayerCls.GetTaxRate().ToString();
+        }
+
+        public FrmInvoiceReceipt(ref clsDBLayer dbl, int docID) : this(ref dbl, false)
+        {
+            LoadDoc(docID);
+        }
+
+        private void LoadPayTypes()
+        {
+            DataTable types = new DataTable();
+            types.Columns.Add("ID", typeof(int));
+            types.Columns.Add("Name", typeof(string));
+            types.Rows.Add(-1, "מזומן");
+            types.Rows.Add(-2, "כרטיס אשראי");
+            types.Rows.Add(-3, "המחאה");
+            types.Rows.Add(-4, "העברה בנקאית");
+            DataSet ds = DBLayerCls.GetPaymentDataForSearch();
+            if (ds != null)
+            {
+                foreach (DataRow row in ds.Tables[0].Rows)
+                    types.Rows.Add(Convert.ToInt32(row[0]), row[1].ToString());
+            }
+            PayCode.DataSource = types;
+            PayCode.ValueMember = "ID";
+            PayCode.DisplayMember = "Name";
+        }
+
+        private void LoadDoc(int docID)
+        {
+            DataRow r = DBLayerCls.GetInvoiceReceiptData(docID).Tables[0].Rows[0];
+            m_DocID = docID;
+            lblDocNum.Text = "חשבונית מס/קבלה מס' " + docID;
+            dtDocDate.Value = Convert.ToDateTime(r["DocDate"]);
+            m_CustID = r["CustomerID"] is DBNull ? -1 : Convert.ToInt32(r["CustomerID"]);
+            txtCustName.Text = r["RecepientName"].ToString();
+            txtAddress.Text = r["Address"].ToString();
+            txtCity.Text = r["City"].ToString();
+            txtPhone.Text = r["PhoneNum"].ToString();
+            m_CustMore = new string[] { r["ZipCode"].ToString(), r["FaxNum"].ToString(), r["CellNum"].ToString(), r["OtherPhoneNum"].ToString() };
+            txtPercentDiscount.Text = r["PercentDiscount"].ToString();
+            txtSumDiscount.Text = r["SumDiscount"].ToString();
+            txtTaxRate.Text = r["TaxRate"].ToString();
+            chkRound.Checked = Equals(r["RoundDoc"], true);
+            txtExtraInfo.Text = r["ExtraInfo"].ToString();
+            foreach (DataRow item in DBLayerCls.GetInvoiceReceiptSaleItems(docID).Tables[0].Rows)
+                GrdItems.Rows.Add(item["ID"], item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], item["PriceRate"]);
+            foreach (DataRow pay in DBLayerCls.GetInvoiceReceiptPayments(docID).Tables[0].Rows)
+                GrdPayments.Rows.Add(pay["ID"], Convert.ToInt32(pay["PaymentID"]), pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
+                    pay["BranchNumber"], pay["AccountNumber"], pay["ConfirmationCode"], pay["Sum"]);
+            CalcTotals();
+        }
+
+        /// <summary>
+        /// Fills a new document from a stored reservation (customer, nights, extras, discounts, payments) and shows it.
+        /// The reservation's prices include VAT, so they are entered net of it.
+        /// </summary>
+        public void LoadReservationDataToDoc(int reservationID)
+        {
+            DataRow r = DBLayerCls.GetReservationData(reservationID).Tables[0].Rows[0];
+            if (!(r["CustomerID"] is DBNull))
+                LoadCustomer(Convert.ToInt32(r["CustomerID"]));
+            float factor = 1 + ToSingle(txtTaxRate.Text) / 100;
+            DateTime arrival = Convert.ToDateTime(r["ArrivalDate"]);
+            DateTime departure = Convert.ToDateTime(r["DepartureDate"]);
+            if (ToSingle(r["SumForNights"]) != 0)
+                GrdItems.Rows.Add(null, 999, null, "לינה " + (departure - arrival).Days + " לילות (" + arrival.ToString("dd/MM/yyyy") + " - " + departure.ToString("dd/MM/yyyy") + ")",
+                    1, ToSingle(r["SumForNights"]) / factor);
+            foreach (DataRow item in DBLayerCls.GetReservationSaleItems(reservationID).Tables[0].Rows)
+                GrdItems.Rows.Add(null, item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], ToSingle(item["PriceRate"]) / factor);
+            foreach (DataRow pay in DBLayerCls.GetReservationPayments(reservationID).Tables[0].Rows)
+                GrdPayments.Rows.Add(null, Convert.ToInt32(pay["PaymentID"]), pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
+                    pay["BranchNumber"], pay["AccountNumber"], pay["ConfirmationCode"], pay["Sum"]);
+            txtPercentDiscount.Text = r["%Discount"].ToString();
+            txtSumDiscount.Text = (ToSingle(r["SumDiscount"]) / factor).ToString("0.00");
+            txtExtraInfo.Text = "עבור הזמנה מס' " + reservationID;
+            CalcTotals();
+            this.ShowDialog();
+        }
+
+        private void LoadCustomer(int custID)
+        {
+            DataSet ds = DBLayerCls.GetCustomerData(custID);
+            if (ds == null || ds.Tables[0].Rows.Count == 0)
+                return;
+            object[] c = ds.Tables[0].Rows[0].ItemArray;
+            m_CustID = custID;
+            txtCustName.Text = (c[1] + " " + c[2]).Trim();
+            txtAddress.Text = (c[6] + " " + c[7]).Trim();
+            txtCity.Text = c[25].ToString();
+            txtPhone.Text = c[10].ToString();
+            m_CustMore = new string[] { c[9].ToString(), c[12].ToString(), c[11].ToString(), c[13].ToString() };
+            // A tax-exempt customer (NoTax) pays no VAT.
+            txtTaxRate.Text = Equals(c[32], true) ? "0" : DBLayerCls.GetTaxRate().ToString();
+            CalcTotals();
+        }
+
+        private static float ToSingle(object val)
+        {
+            float f;
+            return float.TryParse(Convert.ToString(val), out f) ? f : 0;
+        }
+
+        private void CalcTotals()
+        {
+            float sub = 0, paid = 0;
+            foreach (DataGridViewRow row in GrdItems.Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                float ttl = (float)Math.Round(ToSingle(row.Cells["Qtty"].Value) * ToSingle(row.Cells["UnitPrice"].Value), 2);
+                row.Cells["Ttl"].Value = ttl.ToString("0.00");
+                sub += ttl;
+            }
+            foreach (DataGridViewRow row in GrdPayments.Rows)
+                paid += ToSingle(row.Cells["PayTotal"].Value);
+            // The percent discount comes off first, then the fixed sum.
+            float net = (float)Math.Round(sub * (1 - ToSingle(txtPercentDiscount.Text) / 100) - ToSingle(txtSumDiscount.Text), 2);
+            float tax = (float)Math.Round(net * ToSingle(txtTaxRate.Text) / 100, 2);
+            // RoundSum is what rounding takes off the total (negative when it adds).
+            m_RoundSum = chkRound.Checked ? (float)Math.Round(net + tax - Math.Round(net + tax), 2) : 0;
+            txtSubTotal.Text = sub.ToString("0.00");
+            txtNetTotal.Text = net.ToString("0.00");
+            txtTaxSum.Text = tax.ToString("0.00");
+            txtDocTotal.Text = (net + tax - m_RoundSum).ToString("0.00");
+            txtPaid.Text = paid.ToString("0.00");
+        }
+
+        private void Totals_Changed(object sender, EventArgs e)
+        {
+            CalcTotals();
+        }
+
+        private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            CalcTotals();
+        }
+
+        private void Grid_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            CalcTotals();
+        }
+
+        private void GrdItems_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        {
+            e.Row.Cells["Qtty"].Value = 1;
+        }
+
+        private void GrdPayments_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        {
+            e.Row.Cells["PayCode"].Value = -1;
+        }
+
+        private void cmdChooseCustomer_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                int custID = new FrmCustomerSearch(DBLayerCls.GetCustomersData(), "חיפוש במאגר הלקוחות", false).GetRequestedID();
+                if (custID >= 0)
+                    LoadCustomer(custID);
+            }
+            catch (Exception ex)
+            {
+                DBLayerCls.LogErr(ex, "From cmdChooseCustomer_Click()");
+                clsCommonLib.MsgBox("חלה תקלה בטעינת לקוח מרשימה!\nאנא נסו לבצע את הפעולה בשנית.", "לקוחות", MessageBoxIcon.Error);
+            }
+        }
+
+        private void GrdItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && GrdItems.Columns[e.ColumnIndex].Name == "ChooseItem")
+                ChooseSaleItem(e.RowIndex);
+        }
+
+        private void ChooseSaleItem(int rownum)
+        {
+            try
+            {
+                string date = dtDocDate.Value.ToShortDateString();
+                int itemID = new FrmCustomerSearch(DBLayerCls.GetSaleItemsDataForSearch(date, false), "אנא בחרו פריט מכירה", false).GetRequestedID();
+                if (itemID < 0)
+                    return;
+                object[] item = DBLayerCls.GetSaleItemData(itemID, date, false).Tables[0].Rows[0].ItemArray;
+                // The placeholder row stays last: a row is added in its place first.
+                if (GrdItems.Rows[rownum].IsNewRow)
+                    GrdItems.Rows.Add();
+                GrdItems.Rows[rownum].Cells["ItemCode"].Value = item[0];
+                GrdItems.Rows[rownum].Cells["ItemName"].Value = item[2];
+                GrdItems.Rows[rownum].Cells["UnitPrice"].Value = item[4];
+                GrdItems.Rows[rownum].Cells["Qtty"].Value = 1;
+                CalcTotals();
+            }
+            catch (Exception ex)
+            {
+                DBLayerCls.LogErr(ex, "From ChooseSaleItem()");
+                clsCommonLib.MsgBox("חלה תקלה בבחירת פריט מכירה!\nאנא נסו לבצע את הפעולה בשנית.", "חשבונית מס/קבלה", MessageBoxIcon.Error);
+            }
+        }
+
+        private bool SaveDoc()
+        {
+            CalcTotals();
+            if (m_IsTrial && m_DocID == -1 && DBLayerCls.GetDocsAmount("InvoiceReceipt") > 10)
+            {
+                clsCommonLib.MsgBox("הגעתם למגבלת כמות החשבוניות המותרת בגרסת הנסיון\nלרכישת התוכנה אנא צרו קשר עם מוקד המכירות שלנו על ידי חיוג למספר שמופיע במסך הראשי של התוכנה", "הגבלה", MessageBoxIcon.Error);
+                return false;
+            }
+            if (txtCustName.Text.Trim().Length == 0)
+            {
+                clsCommonLib.MsgBox("אנא הזינו את שם הלקוח!", "חשבונית מס/קבלה", MessageBoxIcon.Warning);
+                return false;
+            }
+            if (GrdItems.Rows.Count < 2)
+            {
+                clsCommonLib.MsgBox("אנא הוסיפו לפחות פריט אחד למסמך!", "חשבונית מס/קבלה", MessageBoxIcon.Warning);
+                return false;
+            }
+            if (txtPaid.Text != txtDocTotal.Text)
+            {
+                clsCommonLib.MsgBox("סכום התשלומים (" + txtPaid.Text + ") אינו שווה לסכום המסמך (" + txtDocTotal.Text + ")!", "חשבונית מס/קבלה", MessageBoxIcon.Warning);
+                return false;
+            }
+            try
+            {
+                int docID = m_DocID;
+                float taxRate = ToSingle(txtTaxRate.Text);
+                if (!DBLayerCls.SaveInvoiceReceiptHeader(ref docID, dtDocDate.Value, m_CustID >= 0 ? m_CustID.ToString() : "", txtCustName.Text.Trim(),
+                    txtAddress.Text, txtCity.Text, m_CustMore[0], txtPhone.Text, m_CustMore[1], m_CustMore[2], m_CustMore[3],
+                    ToSingle(txtSumDiscount.Text).ToString(), ToSingle(txtPercentDiscount.Text).ToString(), taxRate.ToString(), txtSubTotal.Text,
+                    (ToSingle(txtSubTotal.Text) - ToSingle(txtNetTotal.Text)).ToString("0.00"), txtNetTotal.Text, txtTaxSum.Text, txtDocTotal.Text,
+                    chkRound.Checked, taxRate != 0, txtPaid.Text, "0", txtPaid.Text, txtExtraInfo.Text, m_RoundSum.ToString("0.00")))
+                {
+                    clsCommonLib.MsgBox("חלה תקלה בשמירת המסמך!\nאנא נסו לבצע את הפעולה בשנית.", "חשבונית מס/קבלה", MessageBoxIcon.Error);
+                    return false;
+                }
+                m_DocID = docID;
+
+                // Rows loaded from the document keep their IDs; the others are inserted, and stored rows no longer in the grid deleted.
+                Hashtable items = new Hashtable();
+                for (int i = 0; i < GrdItems.Rows.Count - 1; i++)
+                {
+                    DataGridViewCellCollection cells = GrdItems.Rows[i].Cells;
+                    clsSaleItem item = new clsSaleItem();
+                    item.ID = cells["ItemID"].Value == null ? -1 : Convert.ToInt32(cells["ItemID"].Value);
+                    item.ItemCode = cells["ItemCode"].Value == null ? 999 : Convert.ToInt32(cells["ItemCode"].Value);
+                    item.ItemName = Convert.ToString(cells["ItemName"].Value);
+                    item.Quantity = ToSingle(cells["Qtty"].Value);
+                    item.UnitPrice = ToSingle(cells["UnitPrice"].Value);
+                    items.Add(i, item);
+                }
+                bool ok = DBLayerCls.DeleteExcessSaleItemsForInvoiceReceipt(m_DocID, items);
+                for (int i = 0; i < items.Count; i++)
+                {
+                    clsSaleItem item = (clsSaleItem)items[i];
+                    ok = (item.ID >= 0 ? DBLayerCls.UpdateInvoiceReceiptSaleItem(m_DocID, item) : DBLayerCls.InsertInvoiceReceiptSaleItem(m_DocID, item)) && ok;
+                }
+
+                Hashtable pays = new Hashtable();
+                for (int i = 0; i < GrdPayments.Rows.Count - 1; i++)
+                {
+                    DataGridViewCellCollection cells = GrdPayments.Rows[i].Cells;
+                    clsPaymentItem pay = new clsPaymentItem();
+                    pay.ID = cells["PayID"].Value == null ? -1 : Convert.ToInt32(cells["PayID"].Value);
+                    pay.Code = Convert.ToInt32(cells["PayCode"].Value);
+                    pay.Number = Convert.ToString(cells["PayNumber"].Value);
+                    pay.ValidityDate = Convert.ToString(cells["PayDate"].Value);
+                    pay.BankNum = Convert.ToString(cells["BankNum"].Value);
+                    pay.BranchNum = Convert.ToString(cells["BranchNum"].Value);
+                    pay.AccountNum = Convert.ToString(cells["AccountNum"].Value);
+                    pay.ConfirmationCode = Convert.ToString(cells["ConfirmationNum"].Value);
+                    pay.Total = ToSingle(cells["PayTotal"].Value);
+                    pays.Add(i, pay);
+                }
+                ok = DBLayerCls.DeleteExcessPaymentsForInvoiceReceipt(m_DocID, pays) && ok;
+                for (int i = 0; i < pays.Count; i++)
+                {
+                    clsPaymentItem pay = (clsPaymentItem)pays[i];
+                    ok = (pay.ID >= 0 ? DBLayerCls.UpdateInvoiceReceiptPayItem(m_DocID, pay) : DBLayerCls.InsertInvoiceReceiptPayItem(m_DocID, pay)) && ok;
+                }
+                IsSaved = true;
+                if (!ok)
+                    clsCommonLib.MsgBox("חלה תקלה בשמירת שורות המסמך!\nאנא בדקו את המסמך.", "חשבונית מס/קבלה", MessageBoxIcon.Error);
+                return ok;
+            }
+            catch (Exception ex)
+            {
+                DBLayerCls.LogErr(ex, "From SaveDoc()");
+                clsCommonLib.MsgBox("חלה תקלה בשמירת המסמך!\nאנא נסו לבצע את הפעולה בשנית.", "חשבונית מס/קבלה", MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        private void cmdSave_Click(object sender, EventArgs e)
+        {
+            if (!SaveDoc())
+                return;
+            if (clsCommonLib.MsgBoxYN("המסמך נשמר בהצלחה.\nהאם להדפיס את המסמך?", "חשבונית מס/קבלה") == DialogResult.Yes)
+            {
+                FrmInvoiceReceiptPrint frm = new FrmInvoiceReceiptPrint(m_DocID, DBLayerCls.IsEnglishIR());
+                frm.ShowDialog();
+                if (frm.WasPrinted)
+                    DBLayerCls.UpdateInvoiceReceiptPrinted(m_DocID);
+            }
+            this.Close();
+        }
+
+        private void cmdExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
