@@ -43,34 +43,43 @@ namespace BravoRo
 
         /// <summary>
         /// Draws the next page; true while rows or the footer are left for another page.
+        /// The page is drawn on a 200 dpi picture first, because Mono misplaces text drawn straight on a printer.
         /// </summary>
         public bool DrawDataGridView(Graphics g)
         {
             Rectangle bounds = m_Doc.DefaultPageSettings.Bounds;
+            using (Bitmap page = new Bitmap(bounds.Width * 2, bounds.Height * 2))
+            {
+                page.SetResolution(200, 200);
+                bool more;
+                using (Graphics pg = Graphics.FromImage(page))
+                {
+                    pg.Clear(Color.White);
+                    pg.ScaleTransform(2, 2);
+                    more = DrawPage(pg, bounds);
+                }
+                g.DrawImage(page, bounds);
+                return more;
+            }
+        }
+
+        private bool DrawPage(Graphics g, Rectangle bounds)
+        {
             Margins margins = m_Doc.DefaultPageSettings.Margins;
-            float left = bounds.Left + margins.Left, right = bounds.Right - margins.Right;
-            float top = bounds.Top + margins.Top, bottom = bounds.Bottom - margins.Bottom;
+            float left = margins.Left, right = bounds.Width - margins.Right;
+            float top = margins.Top, bottom = bounds.Height - margins.Bottom;
             Font font = m_Grid.DefaultCellStyle.Font ?? m_Grid.Font;
-            StringFormat fmt = new StringFormat(m_RightToLeft ? StringFormatFlags.DirectionRightToLeft : 0);
-            fmt.Alignment = StringAlignment.Center;
-            fmt.Trimming = StringTrimming.EllipsisCharacter;
             m_PageNumber++;
 
             if (m_WithTitle)
-            {
-                g.DrawString(m_Title, m_TitleFont, new SolidBrush(m_TitleColor), new RectangleF(left, top, right - left, m_TitleFont.GetHeight(g) + 4), fmt);
-                top += m_TitleFont.GetHeight(g) + 4;
-            }
+                top += DrawText(g, m_Title, m_TitleFont, new SolidBrush(m_TitleColor), left, top, right - left) + 4;
             if (m_WithSubTitle && m_SubTitle.Length > 0)
-            {
-                SizeF size = g.MeasureString(m_SubTitle, font, (int)(right - left), fmt);
-                g.DrawString(m_SubTitle, font, Brushes.Black, new RectangleF(left, top, right - left, size.Height), fmt);
-                top += size.Height + 4;
-            }
+                top += DrawText(g, m_SubTitle, font, Brushes.Black, left, top, right - left) + 4;
+            float rowHeight = font.GetHeight(g) + 8;
             if (m_WithPaging)
             {
-                bottom -= font.GetHeight(g) + 4;
-                g.DrawString("עמוד " + m_PageNumber, font, Brushes.Black, new RectangleF(left, bottom + 4, right - left, font.GetHeight(g)), fmt);
+                bottom -= rowHeight;
+                DrawText(g, "עמוד " + m_PageNumber, font, Brushes.Black, left, bottom + 4, right - left);
             }
 
             // Column widths in proportion to the grid's, shrunk to the page when wider.
@@ -88,17 +97,16 @@ namespace BravoRo
             float scale = Math.Min(1f, (right - left) / Math.Max(gridWidth, 1));
             float tableWidth = gridWidth * scale;
             float x0 = m_Center ? left + (right - left - tableWidth) / 2 : (m_RightToLeft ? right - tableWidth : left);
-            float rowHeight = font.GetHeight(g) + 8;
-
             float xStart = m_RightToLeft ? x0 + tableWidth : x0;
-            DrawRow(g, cols, null, xStart, top, scale, rowHeight, font, fmt);
+
+            DrawRow(g, cols, null, xStart, top, scale, rowHeight, font);
             top += rowHeight;
             while (m_RowIndex < m_Grid.Rows.Count && top + rowHeight <= bottom)
             {
                 DataGridViewRow row = m_Grid.Rows[m_RowIndex++];
                 if (row.IsNewRow || !row.Visible)
                     continue;
-                DrawRow(g, cols, row, xStart, top, scale, rowHeight, row.DefaultCellStyle.Font ?? font, fmt);
+                DrawRow(g, cols, row, xStart, top, scale, rowHeight, row.DefaultCellStyle.Font ?? font);
                 top += rowHeight;
             }
             if (m_RowIndex < m_Grid.Rows.Count)
@@ -106,35 +114,46 @@ namespace BravoRo
 
             if (m_WithFooter)
             {
-                SizeF size = g.MeasureString(m_Footer, font, (int)(right - left), fmt);
-                if (top + 8 + size.Height > bottom && !m_FooterPage)
+                if (top + 8 + g.MeasureString(m_Footer, font).Height > bottom && !m_FooterPage)
                 {
                     // The footer does not fit under the last rows: the next page gets it.
                     m_FooterPage = true;
                     return true;
                 }
-                g.DrawString(m_Footer, font, Brushes.Black, new RectangleF(left, top + 8, right - left, size.Height), fmt);
+                DrawText(g, m_Footer, font, Brushes.Black, left, top + 8, right - left);
             }
             return false;
         }
 
         private void DrawRow(Graphics g, List<DataGridViewColumn> cols, DataGridViewRow row, float x, float y, float scale,
-            float height, Font font, StringFormat fmt)
+            float height, Font font)
         {
             foreach (DataGridViewColumn col in cols)
             {
                 float w = col.Width * scale;
                 if (m_RightToLeft)
                     x -= w;
-                RectangleF cell = new RectangleF(x, y, w, height);
                 if (row == null)
-                    g.FillRectangle(Brushes.LightGray, cell);
-                g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
+                    g.FillRectangle(Brushes.LightGray, x, y, w, height);
+                g.DrawRectangle(Pens.Black, x, y, w, height);
                 object val = row == null ? col.HeaderText : row.Cells[col.Index].FormattedValue;
-                g.DrawString(Convert.ToString(val), font, Brushes.Black, new RectangleF(x + 2, y + 4, w - 4, height - 4), fmt);
+                DrawText(g, Convert.ToString(val), font, Brushes.Black, x + 2, y + 4, w - 4);
                 if (!m_RightToLeft)
                     x += w;
             }
+        }
+
+        /// <summary>
+        /// Draws the text centred over the width, cut with an ellipsis where it is wider; returns its height.
+        /// </summary>
+        private float DrawText(Graphics g, string text, Font font, Brush brush, float x, float y, float width)
+        {
+            StringFormat fmt = new StringFormat(StringFormatFlags.NoWrap | (m_RightToLeft ? StringFormatFlags.DirectionRightToLeft : 0));
+            fmt.Alignment = StringAlignment.Center;
+            fmt.Trimming = StringTrimming.EllipsisCharacter;
+            float height = g.MeasureString(text, font, (int)width, fmt).Height;
+            g.DrawString(text, font, brush, new RectangleF(x, y, width, height), fmt);
+            return height;
         }
     }
 }

@@ -81,7 +81,7 @@ namespace BravoRo
             this.Name = "FrmGetExportChoice";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "הדפסה / ייצוא";
             this.ResumeLayout(false);
         }

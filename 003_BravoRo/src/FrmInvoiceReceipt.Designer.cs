@@ -66,7 +66,9 @@ namespace BravoRo
             this.Ttl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GrdPayments = new System.Windows.Forms.DataGridView();
             this.PayID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.PayCode = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.PayCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChoosePay = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.PayName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PayNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PayDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BankNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -74,6 +76,8 @@ namespace BravoRo
             this.AccountNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ConfirmationNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PayTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.components = new System.ComponentModel.Container();
+            this.MnuPayTypes = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MainPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.GrdItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.GrdPayments)).BeginInit();
@@ -124,7 +128,7 @@ namespace BravoRo
             this.MainPanel.IsExpanded = true;
             this.MainPanel.Location = new System.Drawing.Point(0, 0);
             this.MainPanel.Name = "MainPanel";
-            this.MainPanel.Size = new System.Drawing.Size(1004, 690);
+            this.MainPanel.Size = new System.Drawing.Size(1004, 700);
             containerStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(179)))), ((int)(((byte)(231)))));
             containerStyle1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(45)))), ((int)(((byte)(150)))));
             containerStyle1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
@@ -317,7 +321,7 @@ namespace BravoRo
             this.txtExtraInfo.Location = new System.Drawing.Point(520, 497);
             this.txtExtraInfo.Multiline = true;
             this.txtExtraInfo.Name = "txtExtraInfo";
-            this.txtExtraInfo.Size = new System.Drawing.Size(370, 110);
+            this.txtExtraInfo.Size = new System.Drawing.Size(370, 80);
             this.txtExtraInfo.TabIndex = 24;
             // 
             // txtSubTotal
@@ -386,7 +390,7 @@ namespace BravoRo
             // 
             // chkRound
             // 
-            this.chkRound.Location = new System.Drawing.Point(520, 612);
+            this.chkRound.Location = new System.Drawing.Point(520, 585);
             this.chkRound.Name = "chkRound";
             this.chkRound.Size = new System.Drawing.Size(200, 22);
             this.chkRound.TabIndex = 33;
@@ -397,7 +401,7 @@ namespace BravoRo
             // 
             this.cmdExit.BackColor = System.Drawing.Color.Red;
             this.cmdExit.GlowColor = System.Drawing.Color.White;
-            this.cmdExit.Location = new System.Drawing.Point(853, 640);
+            this.cmdExit.Location = new System.Drawing.Point(853, 625);
             this.cmdExit.Name = "cmdExit";
             this.cmdExit.Size = new System.Drawing.Size(134, 35);
             this.cmdExit.TabIndex = 34;
@@ -408,7 +412,7 @@ namespace BravoRo
             // 
             this.cmdSave.BackColor = System.Drawing.Color.Gray;
             this.cmdSave.GlowColor = System.Drawing.Color.Transparent;
-            this.cmdSave.Location = new System.Drawing.Point(713, 640);
+            this.cmdSave.Location = new System.Drawing.Point(713, 625);
             this.cmdSave.Name = "cmdSave";
             this.cmdSave.Size = new System.Drawing.Size(134, 35);
             this.cmdSave.TabIndex = 35;
@@ -444,9 +448,9 @@ namespace BravoRo
             this.GrdItems.Size = new System.Drawing.Size(980, 165);
             this.GrdItems.TabIndex = 37;
             this.GrdItems.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdItems_CellContentClick);
-            this.GrdItems.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellEndEdit);
+            this.GrdItems.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellBeginEdit);
+            this.GrdItems.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellValueChanged);
             this.GrdItems.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsRemoved);
-            this.GrdItems.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.GrdItems_DefaultValuesNeeded);
             // 
             // ItemID
             // 
@@ -500,6 +504,8 @@ namespace BravoRo
             this.GrdPayments.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.PayID,
             this.PayCode,
+            this.ChoosePay,
+            this.PayName,
             this.PayNumber,
             this.PayDate,
             this.BankNum,
@@ -512,9 +518,10 @@ namespace BravoRo
             this.GrdPayments.RowHeadersWidth = 25;
             this.GrdPayments.Size = new System.Drawing.Size(980, 135);
             this.GrdPayments.TabIndex = 38;
-            this.GrdPayments.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellEndEdit);
+            this.GrdPayments.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdPayments_CellContentClick);
+            this.GrdPayments.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellBeginEdit);
+            this.GrdPayments.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellValueChanged);
             this.GrdPayments.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsRemoved);
-            this.GrdPayments.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.GrdPayments_DefaultValuesNeeded);
             // 
             // PayID
             // 
@@ -524,9 +531,24 @@ namespace BravoRo
             // 
             // PayCode
             // 
-            this.PayCode.HeaderText = "אמצעי תשלום";
+            this.PayCode.HeaderText = "";
             this.PayCode.Name = "PayCode";
-            this.PayCode.Width = 150;
+            this.PayCode.Visible = false;
+            // 
+            // ChoosePay
+            // 
+            this.ChoosePay.HeaderText = "בחירה";
+            this.ChoosePay.Name = "ChoosePay";
+            this.ChoosePay.Text = "...";
+            this.ChoosePay.UseColumnTextForButtonValue = true;
+            this.ChoosePay.Width = 60;
+            // 
+            // PayName
+            // 
+            this.PayName.HeaderText = "אמצעי תשלום";
+            this.PayName.Name = "PayName";
+            this.PayName.ReadOnly = true;
+            this.PayName.Width = 130;
             // 
             // PayNumber
             // 
@@ -570,11 +592,17 @@ namespace BravoRo
             this.PayTotal.Name = "PayTotal";
             this.PayTotal.Width = 120;
             // 
+            // MnuPayTypes
+            // 
+            this.MnuPayTypes.Name = "MnuPayTypes";
+            this.MnuPayTypes.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.MnuPayTypes.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.MnuPayTypes_ItemClicked);
+            // 
             // FrmInvoiceReceipt
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1004, 690);
+            this.ClientSize = new System.Drawing.Size(1004, 700);
             this.ControlBox = false;
             this.Controls.Add(this.MainPanel);
             this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
@@ -638,8 +666,11 @@ namespace BravoRo
         private System.Windows.Forms.DataGridViewTextBoxColumn UnitPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn Ttl;
         private System.Windows.Forms.DataGridView GrdPayments;
+        private System.Windows.Forms.ContextMenuStrip MnuPayTypes;
         private System.Windows.Forms.DataGridViewTextBoxColumn PayID;
-        private System.Windows.Forms.DataGridViewComboBoxColumn PayCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PayCode;
+        private System.Windows.Forms.DataGridViewButtonColumn ChoosePay;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PayName;
         private System.Windows.Forms.DataGridViewTextBoxColumn PayNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn PayDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn BankNum;

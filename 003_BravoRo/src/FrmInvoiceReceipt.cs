@@ -41,22 +41,15 @@ namespace BravoRo
 
         private void LoadPayTypes()
         {
-            DataTable types = new DataTable();
-            types.Columns.Add("ID", typeof(int));
-            types.Columns.Add("Name", typeof(string));
-            types.Rows.Add(-1, "מזומן");
-            types.Rows.Add(-2, "כרטיס אשראי");
-            types.Rows.Add(-3, "המחאה");
-            types.Rows.Add(-4, "העברה בנקאית");
+            string[] names = { "מזומן", "כרטיס אשראי", "המחאה", "העברה בנקאית" };
+            for (int i = 0; i < names.Length; i++)
+                MnuPayTypes.Items.Add(names[i]).Tag = -1 - i;
             DataSet ds = DBLayerCls.GetPaymentDataForSearch();
             if (ds != null)
             {
                 foreach (DataRow row in ds.Tables[0].Rows)
-                    types.Rows.Add(Convert.ToInt32(row[0]), row[1].ToString());
+                    MnuPayTypes.Items.Add(row[1].ToString()).Tag = Convert.ToInt32(row[0]);
             }
-            PayCode.DataSource = types;
-            PayCode.ValueMember = "ID";
-            PayCode.DisplayMember = "Name";
         }
 
         private void LoadDoc(int docID)
@@ -79,7 +72,7 @@ namespace BravoRo
             foreach (DataRow item in DBLayerCls.GetInvoiceReceiptSaleItems(docID).Tables[0].Rows)
                 GrdItems.Rows.Add(item["ID"], item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], item["PriceRate"]);
             foreach (DataRow pay in DBLayerCls.GetInvoiceReceiptPayments(docID).Tables[0].Rows)
-                GrdPayments.Rows.Add(pay["ID"], Convert.ToInt32(pay["PaymentID"]), pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
+                GrdPayments.Rows.Add(pay["ID"], pay["PaymentID"], null, pay["PayDesc"], pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
                     pay["BranchNumber"], pay["AccountNumber"], pay["ConfirmationCode"], pay["Sum"]);
             CalcTotals();
         }
@@ -102,7 +95,7 @@ namespace BravoRo
             foreach (DataRow item in DBLayerCls.GetReservationSaleItems(reservationID).Tables[0].Rows)
                 GrdItems.Rows.Add(null, item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], ToSingle(item["PriceRate"]) / factor);
             foreach (DataRow pay in DBLayerCls.GetReservationPayments(reservationID).Tables[0].Rows)
-                GrdPayments.Rows.Add(null, Convert.ToInt32(pay["PaymentID"]), pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
+                GrdPayments.Rows.Add(null, pay["PaymentID"], null, pay["PayDesc"], pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
                     pay["BranchNumber"], pay["AccountNumber"], pay["ConfirmationCode"], pay["Sum"]);
             txtPercentDiscount.Text = r["%Discount"].ToString();
             txtSumDiscount.Text = (ToSingle(r["SumDiscount"]) / factor).ToString("0.00");
@@ -164,9 +157,11 @@ namespace BravoRo
             CalcTotals();
         }
 
-        private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            CalcTotals();
+            // Mono stores a value typed into the new-row placeholder only after this event, so the totals are counted after it.
+            if (e.RowIndex >= 0 && ((DataGridView)sender).Columns[e.ColumnIndex].Name != "Ttl" && IsHandleCreated)
+                BeginInvoke(new MethodInvoker(CalcTotals));
         }
 
         private void Grid_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
@@ -174,14 +169,38 @@ namespace BravoRo
             CalcTotals();
         }
 
-        private void GrdItems_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        /// <summary>
+        /// A row the user starts gets quantity 1 or a cash payment (Mono raises no DefaultValuesNeeded).
+        /// </summary>
+        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            e.Row.Cells["Qtty"].Value = 1;
+            DataGridViewRow row = ((DataGridView)sender).Rows[e.RowIndex];
+            if (sender == GrdItems && row.Cells["Qtty"].Value == null && e.ColumnIndex != row.Cells["Qtty"].ColumnIndex)
+                row.Cells["Qtty"].Value = 1;
+            if (sender == GrdPayments && row.Cells["PayCode"].Value == null)
+            {
+                row.Cells["PayCode"].Value = -1;
+                row.Cells["PayName"].Value = "מזומן";
+            }
         }
 
-        private void GrdPayments_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
+        private void GrdPayments_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            e.Row.Cells["PayCode"].Value = -1;
+            if (e.RowIndex >= 0 && GrdPayments.Columns[e.ColumnIndex].Name == "ChoosePay")
+            {
+                GrdPayments.Tag = e.RowIndex;
+                MnuPayTypes.Show(Cursor.Position);
+            }
+        }
+
+        private void MnuPayTypes_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            int rownum = (int)GrdPayments.Tag;
+            // The placeholder row stays last: a row is added in its place first.
+            if (GrdPayments.Rows[rownum].IsNewRow)
+                GrdPayments.Rows.Add();
+            GrdPayments.Rows[rownum].Cells["PayCode"].Value = e.ClickedItem.Tag;
+            GrdPayments.Rows[rownum].Cells["PayName"].Value = e.ClickedItem.Text;
         }
 
         private void cmdChooseCustomer_Click(object sender, EventArgs e)

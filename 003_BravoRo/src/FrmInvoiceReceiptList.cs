@@ -120,7 +120,7 @@ namespace BravoRo
             GridData.Columns[6].Width = 80;
             GridData.Columns[7].Width = 130;
             GridData.Columns[8].Width = 100;
-            GridData.Columns[9].Width = 0;
+            GridData.Columns[9].Width = 5;
             GridData.Columns[9].Visible = false;
             // The quote mark is joined in as a char because a verbatim string would need it
             // doubled.
