@@ -17,6 +17,8 @@ namespace BravoRo
         // Zip, fax, cell and other phone of the customer, kept for the header.
         private string[] m_CustMore = { "", "", "", "" };
         private float m_RoundSum = 0;
+        // The payments row whose type menu is open.
+        private int m_PayRowClicked;
 
         public bool IsSaved { get; private set; }
 
@@ -188,14 +190,14 @@ namespace BravoRo
         {
             if (e.RowIndex >= 0 && GrdPayments.Columns[e.ColumnIndex].Name == "ChoosePay")
             {
-                GrdPayments.Tag = e.RowIndex;
+                m_PayRowClicked = e.RowIndex;
                 MnuPayTypes.Show(Cursor.Position);
             }
         }
 
         private void MnuPayTypes_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            int rownum = (int)GrdPayments.Tag;
+            int rownum = m_PayRowClicked;
             // The placeholder row stays last: a row is added in its place first.
             if (GrdPayments.Rows[rownum].IsNewRow)
                 GrdPayments.Rows.Add();
