@@ -288,6 +288,29 @@ namespace BravoRo
    ItemsList.Add(ItemsCounter++, curitem);
   }
 
+  /// <summary>
+  /// Mono raises no RowsAdded when the user starts a row in the new-row placeholder, and reads that row
+  /// as empty until it is committed. Once it is, e.Row is the new placeholder below it, and the row is
+  /// registered here as RowsAdded would register it, its edited prices copied as CellEndEdit would.
+  /// </summary>
+  private void Grd_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+  {
+   DataGridView grd = (DataGridView)sender;
+   if (inPopulate || e.Row.Index == 0 || grd.Rows[e.Row.Index - 1].Cells[5].Value != null)
+   {
+    return;
+   }
+   if (grd == GrdDataList)
+   {
+    GrdDataList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+   }
+   else
+   {
+    grdPriceList_RowsAdded(grd, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+    EndEditProcessing(e.Row.Index - 1);
+   }
+  }
+
   private void GrdDataList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
   {
    if (inPopulate)
@@ -454,6 +477,10 @@ namespace BravoRo
 
   private void grdPriceList_CellEndEdit(object sender, DataGridViewCellEventArgs e)
   {
+   if (grdPriceList.Rows[e.RowIndex].IsNewRow)
+   {
+    return;
+   }
    EndEditProcessing(e.RowIndex);
 
 
