@@ -17,6 +17,7 @@ namespace BravoRo
         {
             this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdInvoiceReceipts = new Glass.GlassButton();
             this.cmdOpenFormat = new Glass.GlassButton();
             this.PanelButtons.SuspendLayout();
             this.SuspendLayout();
@@ -33,11 +34,24 @@ namespace BravoRo
             // 
             // PanelButtons
             // 
+            this.PanelButtons.Controls.Add(this.cmdInvoiceReceipts);
             this.PanelButtons.Controls.Add(this.cmdOpenFormat);
             this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.PanelButtons.Name = "PanelButtons";
             this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdInvoiceReceipts
+            // 
+            this.cmdInvoiceReceipts.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdInvoiceReceipts.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdInvoiceReceipts.ForeColor = System.Drawing.Color.White;
+            this.cmdInvoiceReceipts.GlowColor = System.Drawing.Color.White;
+            this.cmdInvoiceReceipts.Name = "cmdInvoiceReceipts";
+            this.cmdInvoiceReceipts.Size = new System.Drawing.Size(330, 40);
+            this.cmdInvoiceReceipts.TabIndex = 2;
+            this.cmdInvoiceReceipts.Text = "חשבוניות מס קבלה";
+            this.cmdInvoiceReceipts.Click += new System.EventHandler(this.cmdInvoiceReceipts_Click);
             // 
             // cmdOpenFormat
             // 
@@ -72,6 +86,7 @@ namespace BravoRo
 
         private System.Windows.Forms.FlowLayoutPanel PanelButtons;
         private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdInvoiceReceipts;
         private Glass.GlassButton cmdOpenFormat;
     }
 }

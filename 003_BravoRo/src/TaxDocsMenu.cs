@@ -18,6 +18,11 @@ namespace BravoRo
             m_IsTrial = isTrial;
         }
 
+        private void cmdInvoiceReceipts_Click(object sender, EventArgs e)
+        {
+            new FrmInvoiceReceiptList(DBLayerCls, m_IsTrial).ShowDialog();
+        }
+
         private void cmdOpenFormat_Click(object sender, EventArgs e)
         {
             new FrmOpenFormat(ref DBLayerCls).ShowDialog();
