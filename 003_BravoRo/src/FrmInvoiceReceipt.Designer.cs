@@ -450,7 +450,8 @@ namespace BravoRo
             this.GrdItems.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdItems_CellContentClick);
             this.GrdItems.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellBeginEdit);
             this.GrdItems.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellValueChanged);
-            this.GrdItems.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsRemoved);
+            this.GrdItems.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.Grid_RowsChanged);
+            this.GrdItems.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsChanged);
             // 
             // ItemID
             // 
@@ -521,7 +522,8 @@ namespace BravoRo
             this.GrdPayments.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdPayments_CellContentClick);
             this.GrdPayments.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellBeginEdit);
             this.GrdPayments.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellValueChanged);
-            this.GrdPayments.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsRemoved);
+            this.GrdPayments.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.Grid_RowsChanged);
+            this.GrdPayments.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.Grid_RowsChanged);
             // 
             // PayID
             // 

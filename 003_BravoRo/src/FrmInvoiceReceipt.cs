@@ -161,14 +161,21 @@ namespace BravoRo
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Mono stores a value typed into the new-row placeholder only after this event, so the totals are counted after it.
-            if (e.RowIndex >= 0 && ((DataGridView)sender).Columns[e.ColumnIndex].Name != "Ttl" && IsHandleCreated)
-                BeginInvoke(new MethodInvoker(CalcTotals));
+            // Ttl is written by CalcTotals itself.
+            if (((DataGridView)sender).Columns[e.ColumnIndex].Name != "Ttl")
+                Grid_RowsChanged(sender, e);
         }
 
-        private void Grid_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        /// <summary>
+        /// Mono stores a value typed into the new-row placeholder only after CellValueChanged, and takes the rows out and
+        /// puts them back while it shows a grid, so the totals are counted once it is done.
+        /// </summary>
+        private void Grid_RowsChanged(object sender, EventArgs e)
         {
-            CalcTotals();
+            if (IsHandleCreated)
+                BeginInvoke(new MethodInvoker(CalcTotals));
+            else
+                CalcTotals();
         }
 
         /// <summary>
