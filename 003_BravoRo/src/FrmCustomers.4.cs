@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using EncryptDecrypt;
 
@@ -10,12 +11,15 @@ namespace BravoRo
     {
         private void cmdSearchFocused_Click(object sender, EventArgs e)
         {
-            string filter = LikeFilter(" AND ", new[] { "שם משפחה" }, txtSearchCustLastName.Text)
-                + LikeFilter(" AND ", new[] { "שם פרטי" }, txtSearchCustFirstName.Text)
-                + LikeFilter(" AND ", new[] { "כתובת" }, txtSearchCustAddress.Text)
-                + LikeFilter(" AND ", new[] { "ישוב" }, txtSearchCustCity.Text)
-                + LikeFilter(" AND ", new[] { "טלפון", "נייד", "פקס", "טלפון אחר" }, txtSearchCustPhones.Text);
-            FilterCustomers(filter.Length > 0 ? filter.Substring(5) : "");
+            string[] conds =
+            {
+                LikeFilter(new[] { "שם משפחה" }, txtSearchCustLastName.Text),
+                LikeFilter(new[] { "שם פרטי" }, txtSearchCustFirstName.Text),
+                LikeFilter(new[] { "כתובת" }, txtSearchCustAddress.Text),
+                LikeFilter(new[] { "ישוב" }, txtSearchCustCity.Text),
+                LikeFilter(new[] { "טלפון", "נייד", "פקס", "טלפון אחר" }, txtSearchCustPhones.Text)
+            };
+            FilterCustomers(string.Join(" AND ", conds.Where(c => c.Length > 0)));
         }
 
         private void cmdCleanSearchData_Click(object sender, EventArgs e)
@@ -32,21 +36,17 @@ namespace BravoRo
         {
             DataTable dt = GridCustomers.DataSource as DataTable;
             if (dt == null) return;
-            string[] cols = new string[dt.Columns.Count];
-            for (int i = 0; i < cols.Length; i++) cols[i] = dt.Columns[i].ColumnName;
-            FilterCustomers(LikeFilter("", cols, txt));
+            FilterCustomers(LikeFilter(dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray(), txt));
         }
 
         /// <summary>
-        /// "(col1 like '*txt*' OR col2 ...)" after the separator, or "" for empty text.
+        /// "(col1 like '*txt*' OR col2 ...)", or "" for empty text.
         /// </summary>
-        private string LikeFilter(string separator, string[] cols, string txt)
+        private string LikeFilter(string[] cols, string txt)
         {
             txt = txt.Trim().Replace("'", "''").Replace("*", "");
             if (txt.Length == 0) return "";
-            string[] conds = new string[cols.Length];
-            for (int i = 0; i < cols.Length; i++) conds[i] = "[" + cols[i] + "] like '*" + txt + "*'";
-            return separator + "(" + string.Join(" OR ", conds) + ")";
+            return "(" + string.Join(" OR ", cols.Select(c => "[" + c + "] like '*" + txt + "*'")) + ")";
         }
 
         private void FilterCustomers(string filter)
