@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BravoRo
@@ -776,9 +777,9 @@ namespace BravoRo
                     }
                     else //Masav Data - no return code from 2-
                     {
-                        // The Masav file gives no per-row result, so rows are marked with return
-                        // code 0 and no approval number.
-                        GrdBillingData["RetCode", j].Value = 0;
+                        // The Masav file gives no per-row result, so the rows in it are marked
+                        // with return code 0 and no approval number.
+                        GrdBillingData["RetCode", j].Value = Convert.ToBoolean(GrdBillingData["Active", j].Value) ? 0 : -1;
                         GrdBillingData["ApprovalNum", j].Value = "";
                     }
 
@@ -1106,10 +1107,10 @@ namespace BravoRo
                         int custID = Convert.ToInt32(GrdBillingData["CustID", i].Value);
                         if (m_BillingID_ForInvoiceRecoveryMode == -1)
                         {
-                            // Normal runs store the document against the billing row by grid index
-                            // i. Recovery runs look the row up by customer ID in the billing being
-                            // recovered.
-                            frm.SaveRowInvoiceDataToDB(frm.GetBillingID(), i, InvoiceID, custEmail);
+                            // Normal runs store the document against the billing row by its
+                            // position among the active rows sent. Recovery runs look the row up by
+                            // customer ID in the billing being recovered.
+                            frm.SaveRowInvoiceDataToDB(frm.GetBillingID(), GrdBillingData.Rows.Cast<DataGridViewRow>().Take(i).Count(r => Convert.ToBoolean(r.Cells["Active"].Value)), InvoiceID, custEmail);
                         }
                         else
                         {
