@@ -36,8 +36,9 @@ namespace BravoRo
                 {
                     serial++;
                 }
+                string serialText = serial.ToString("000");
                 StringBuilder sb = new StringBuilder();
-                sb.Append("K" + mosad + "00" + today + "0" + Num(serial.ToString(), 3) + "0" + today + sender + "000000" +
+                sb.Append("K" + mosad + "00" + today + "0" + serialText + "0" + today + sender + "000000" +
                     Txt(bus[19].ToString(), 30) + new string(' ', 56) + "KOT\r\n");
                 long total = 0;
                 for (int i = 0; i <= m_Rows.GetUpperBound(0); i++)
@@ -48,9 +49,9 @@ namespace BravoRo
                         Num(m_Rows[i, 2], 9) + "0" + Num(m_Rows[i, 3], 9) + Txt(m_Rows[i, 4], 16) + Num(agorot.ToString(), 13) +
                         Num(m_Rows[i, 6], 20) + DateTime.Now.ToString("yyMMyyMM") + new string('0', 24) + "  \r\n");
                 }
-                sb.Append("5" + mosad + "00" + today + "0" + Num(serial.ToString(), 3) + Num(total.ToString(), 15) +
+                sb.Append("5" + mosad + "00" + today + "0" + serialText + Num(total.ToString(), 15) +
                     new string('0', 15) + Num((m_Rows.GetUpperBound(0) + 1).ToString(), 7) + new string('0', 7) + new string(' ', 63) + "\r\n");
-                File.WriteAllText(Path.Combine(m_Folder, "msv." + serial.ToString("000")), sb.ToString(), Encoding.GetEncoding(1255));
+                File.WriteAllText(Path.Combine(m_Folder, "msv." + serialText), sb.ToString(), Encoding.GetEncoding(1255));
                 return true;
             }
             catch (Exception ex)
