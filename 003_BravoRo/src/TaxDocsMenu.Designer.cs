@@ -17,6 +17,8 @@ namespace BravoRo
         {
             this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdCreditBilling = new Glass.GlassButton();
+            this.cmdMasavBilling = new Glass.GlassButton();
             this.cmdOpenFormat = new Glass.GlassButton();
             this.PanelButtons.SuspendLayout();
             this.SuspendLayout();
@@ -33,11 +35,37 @@ namespace BravoRo
             // 
             // PanelButtons
             // 
+            this.PanelButtons.Controls.Add(this.cmdCreditBilling);
+            this.PanelButtons.Controls.Add(this.cmdMasavBilling);
             this.PanelButtons.Controls.Add(this.cmdOpenFormat);
             this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.PanelButtons.Name = "PanelButtons";
             this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdCreditBilling
+            // 
+            this.cmdCreditBilling.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdCreditBilling.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdCreditBilling.ForeColor = System.Drawing.Color.White;
+            this.cmdCreditBilling.GlowColor = System.Drawing.Color.White;
+            this.cmdCreditBilling.Name = "cmdCreditBilling";
+            this.cmdCreditBilling.Size = new System.Drawing.Size(330, 40);
+            this.cmdCreditBilling.TabIndex = 3;
+            this.cmdCreditBilling.Text = "חיוב קבוע באשראי";
+            this.cmdCreditBilling.Click += new System.EventHandler(this.cmdCreditBilling_Click);
+            // 
+            // cmdMasavBilling
+            // 
+            this.cmdMasavBilling.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdMasavBilling.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdMasavBilling.ForeColor = System.Drawing.Color.White;
+            this.cmdMasavBilling.GlowColor = System.Drawing.Color.White;
+            this.cmdMasavBilling.Name = "cmdMasavBilling";
+            this.cmdMasavBilling.Size = new System.Drawing.Size(330, 40);
+            this.cmdMasavBilling.TabIndex = 4;
+            this.cmdMasavBilling.Text = "חיוב מס\"ב";
+            this.cmdMasavBilling.Click += new System.EventHandler(this.cmdMasavBilling_Click);
             // 
             // cmdOpenFormat
             // 
@@ -72,6 +100,8 @@ namespace BravoRo
 
         private System.Windows.Forms.FlowLayoutPanel PanelButtons;
         private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdCreditBilling;
+        private Glass.GlassButton cmdMasavBilling;
         private Glass.GlassButton cmdOpenFormat;
     }
 }

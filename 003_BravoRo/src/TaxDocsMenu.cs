@@ -18,6 +18,16 @@ namespace BravoRo
             m_IsTrial = isTrial;
         }
 
+        private void cmdCreditBilling_Click(object sender, EventArgs e)
+        {
+            new FrmCustomersBilling(ref DBLayerCls, 1, -1).ShowDialog();
+        }
+
+        private void cmdMasavBilling_Click(object sender, EventArgs e)
+        {
+            new FrmCustomersBilling(ref DBLayerCls, 2, -1).ShowDialog();
+        }
+
         private void cmdOpenFormat_Click(object sender, EventArgs e)
         {
             new FrmOpenFormat(ref DBLayerCls).ShowDialog();
