@@ -18,6 +18,11 @@ namespace BravoRo
             m_IsTrial = isTrial;
         }
 
+        private void cmdInvoiceReceipts_Click(object sender, EventArgs e)
+        {
+            new FrmInvoiceReceiptList(DBLayerCls, m_IsTrial).ShowDialog();
+        }
+
         private void cmdCreditBilling_Click(object sender, EventArgs e)
         {
             new FrmCustomersBilling(ref DBLayerCls, 1, -1).ShowDialog();
