@@ -347,7 +347,7 @@ namespace BravoRo
 
             if (DBLayerCls.CancelReservation(m_ReservationID, ChargeClient))
             {
-                UpdateWebsiteBGW.RunWorkerAsync();
+                if (!UpdateWebsiteBGW.IsBusy) UpdateWebsiteBGW.RunWorkerAsync();
 
                 clsCommonLib.MsgBox("ההזמנה בוטלה במערכת בהצלחה", "ביטול הזמנה", MessageBoxIcon.Information);
                 return true;

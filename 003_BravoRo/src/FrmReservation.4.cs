@@ -2,14 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Web;
 using System.Windows.Forms;
-using GlassButton;
-using GoGalil;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SMSUtils;
 using ZCredit;
 using ZcreditSigner;
-using Z_Settings;
 
 namespace BravoRo
 {

@@ -140,6 +140,9 @@ namespace BravoRo
             this.label31 = new System.Windows.Forms.Label();
             this.txtLeftToPay = new BravoRo.NumericTextBox();
             this.MnuPaymentsList = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CashToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CreditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CheckToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.UpdateWebsiteBGW = new System.ComponentModel.BackgroundWorker();
             this.TopMenu.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -1300,10 +1303,32 @@ namespace BravoRo
             // 
             // MnuPaymentsList
             // 
+            this.MnuPaymentsList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.CashToolStripMenuItem,
+            this.CreditToolStripMenuItem,
+            this.CheckToolStripMenuItem});
             this.MnuPaymentsList.Name = "MnuPaymentsList";
             this.MnuPaymentsList.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.MnuPaymentsList.Size = new System.Drawing.Size(61, 4);
             this.MnuPaymentsList.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.MnuPaymentsList_ItemClicked);
+            // 
+            // CashToolStripMenuItem
+            // 
+            this.CashToolStripMenuItem.Name = "CashToolStripMenuItem";
+            this.CashToolStripMenuItem.Tag = "-1";
+            this.CashToolStripMenuItem.Text = "מזומן";
+            // 
+            // CreditToolStripMenuItem
+            // 
+            this.CreditToolStripMenuItem.Name = "CreditToolStripMenuItem";
+            this.CreditToolStripMenuItem.Tag = "-2";
+            this.CreditToolStripMenuItem.Text = "כרטיס אשראי";
+            // 
+            // CheckToolStripMenuItem
+            // 
+            this.CheckToolStripMenuItem.Name = "CheckToolStripMenuItem";
+            this.CheckToolStripMenuItem.Tag = "-3";
+            this.CheckToolStripMenuItem.Text = "המחאה";
             // 
             // UpdateWebsiteBGW
             // 

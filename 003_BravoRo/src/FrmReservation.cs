@@ -196,6 +196,7 @@ namespace BravoRo
         {
             InitializeComponent();
             DBLayerCls = DBLCls;
+            m_IsTrial = DBLayerCls.IsTrial;
             m_ReservationID = reservationID;
             Populate();
         }

@@ -174,6 +174,24 @@ namespace BravoRo
 
         }
 
+        private void SchedVacancy_CustomDrawDayHeader(object sender, CustomDrawObjectEventArgs e)
+        {
+            // A holiday's day header is drawn in red with the holiday's name under the day.
+            DayHeader header = (DayHeader)e.ObjectInfo;
+            Holiday holiday = FindHoliday(header.Interval.Start);
+            if (holiday == null)
+            {
+                return;
+            }
+            StringFormat center = new StringFormat();
+            center.Alignment = StringAlignment.Center;
+            center.LineAlignment = StringAlignment.Center;
+            e.Graphics.FillRectangle(Brushes.MistyRose, e.Bounds);
+            e.Graphics.DrawRectangle(Pens.Gray, e.Bounds);
+            e.Graphics.DrawString(header.Interval.Start.Day + "\n" + holiday.DisplayName, SchedVacancy.Font, Brushes.DarkRed, e.Bounds, center);
+            e.Handled = true;
+        }
+
         private void toolTipResInfo_BeforeShow(object sender, DevExpress.Utils.ToolTipControllerShowEventArgs e)
         {
             // Only appointments get a custom tooltip; for any other hovered object the default is
