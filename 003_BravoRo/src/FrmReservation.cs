@@ -223,6 +223,7 @@ namespace BravoRo
             if (UnitID >= 0)
             {
                 MarkSelectedUnit(UnitID);
+                CalcPricesPerUnits();
             }
         }
         #endregion

@@ -55,7 +55,7 @@ namespace BravoRo
         private void cmdCancel_Click(object sender, EventArgs e)
         {
             this.m_OK = false;
-            this.Hide();
+            this.Close();
         }
 
         private void cmdOK_Click(object sender, EventArgs e)
@@ -68,7 +68,7 @@ namespace BravoRo
             // Cell 0 holds the record ID, the same column HideIDCol hides.
             this.chosenID = Convert.ToInt32(this.GrdDataList.SelectedRows[0].Cells[0].Value.ToString());
             this.m_OK = true;
-            this.Hide();
+            this.Close();
         }
 
         public void MoveForm(int left, int top, int width, int hight)
@@ -151,7 +151,7 @@ namespace BravoRo
         }
 
         /// <summary>
-        /// ShowDialog returns once a handler calls Hide. The result is the chosen ID only when a
+        /// ShowDialog returns once a handler calls Close. The result is the chosen ID only when a
         /// choice was confirmed, otherwise -1.
         /// </summary>
         public int GetRequestedID()
@@ -172,7 +172,7 @@ namespace BravoRo
             {
                 this.chosenID = Convert.ToInt32(this.GrdDataList.Rows[e.RowIndex].Cells[0].Value);
                 this.m_OK = true;
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -182,7 +182,7 @@ namespace BravoRo
             {
                 this.chosenID = Convert.ToInt32(this.GrdDataList.SelectedRows[0].Cells[0].Value);
                 this.m_OK = true;
-                this.Hide();
+                this.Close();
             }
         }
 
