@@ -63,6 +63,7 @@ namespace BravoRo
             {
                 // The business's own body text, from column 10 of its details, is used when it is
                 // present. A missing table, row or column falls back to the built-in text below.
+                if (oBusinessData.Tables[0].Rows[0].ItemArray[10].ToString().Length == 0) throw new ArgumentException();
                 sBody.Append(oBusinessData.Tables[0].Rows[0].ItemArray[10].ToString());
             }
             catch
