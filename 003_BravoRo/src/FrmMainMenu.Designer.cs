@@ -17,6 +17,8 @@ namespace BravoRo
         {
             this.PanelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblHeader = new System.Windows.Forms.Label();
+            this.cmdVacancy = new Glass.GlassButton();
+            this.cmdReservation = new Glass.GlassButton();
             this.cmdTaxDocs = new Glass.GlassButton();
             this.cmdUnits = new Glass.GlassButton();
             this.cmdSaleItems = new Glass.GlassButton();
@@ -38,6 +40,8 @@ namespace BravoRo
             // 
             // PanelButtons
             // 
+            this.PanelButtons.Controls.Add(this.cmdVacancy);
+            this.PanelButtons.Controls.Add(this.cmdReservation);
             this.PanelButtons.Controls.Add(this.cmdTaxDocs);
             this.PanelButtons.Controls.Add(this.cmdUnits);
             this.PanelButtons.Controls.Add(this.cmdSaleItems);
@@ -48,6 +52,30 @@ namespace BravoRo
             this.PanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.PanelButtons.Name = "PanelButtons";
             this.PanelButtons.Padding = new System.Windows.Forms.Padding(40, 10, 40, 10);
+            // 
+            // cmdVacancy
+            // 
+            this.cmdVacancy.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdVacancy.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdVacancy.ForeColor = System.Drawing.Color.White;
+            this.cmdVacancy.GlowColor = System.Drawing.Color.White;
+            this.cmdVacancy.Name = "cmdVacancy";
+            this.cmdVacancy.Size = new System.Drawing.Size(330, 40);
+            this.cmdVacancy.TabIndex = 1;
+            this.cmdVacancy.Text = "יומן תפוסה";
+            this.cmdVacancy.Click += new System.EventHandler(this.cmdVacancy_Click);
+            // 
+            // cmdReservation
+            // 
+            this.cmdReservation.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdReservation.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdReservation.ForeColor = System.Drawing.Color.White;
+            this.cmdReservation.GlowColor = System.Drawing.Color.White;
+            this.cmdReservation.Name = "cmdReservation";
+            this.cmdReservation.Size = new System.Drawing.Size(330, 40);
+            this.cmdReservation.TabIndex = 2;
+            this.cmdReservation.Text = "הזמנה חדשה";
+            this.cmdReservation.Click += new System.EventHandler(this.cmdReservation_Click);
             // 
             // cmdTaxDocs
             // 
@@ -142,6 +170,8 @@ namespace BravoRo
 
         private System.Windows.Forms.FlowLayoutPanel PanelButtons;
         private System.Windows.Forms.Label lblHeader;
+        private Glass.GlassButton cmdVacancy;
+        private Glass.GlassButton cmdReservation;
         private Glass.GlassButton cmdTaxDocs;
         private Glass.GlassButton cmdUnits;
         private Glass.GlassButton cmdSaleItems;

@@ -18,6 +18,16 @@ namespace BravoRo
             m_IsTrial = isTrial;
         }
 
+        private void cmdVacancy_Click(object sender, EventArgs e)
+        {
+            new FrmVacancyCtrl(ref DBLayerCls, -1).ShowDialog();
+        }
+
+        private void cmdReservation_Click(object sender, EventArgs e)
+        {
+            new FrmReservation(ref DBLayerCls).ShowDialog();
+        }
+
         private void cmdTaxDocs_Click(object sender, EventArgs e)
         {
             new TaxDocsMenu(DBLayerCls, m_IsTrial).ShowDialog();
