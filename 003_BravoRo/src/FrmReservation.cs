@@ -196,6 +196,7 @@ namespace BravoRo
         {
             InitializeComponent();
             DBLayerCls = DBLCls;
+            m_IsTrial = DBLayerCls.IsTrial;
             m_ReservationID = reservationID;
             Populate();
         }
@@ -222,6 +223,7 @@ namespace BravoRo
             if (UnitID >= 0)
             {
                 MarkSelectedUnit(UnitID);
+                CalcPricesPerUnits();
             }
         }
         #endregion

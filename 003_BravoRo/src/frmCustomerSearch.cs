@@ -151,7 +151,7 @@ namespace BravoRo
         }
 
         /// <summary>
-        /// ShowDialog returns once a handler calls Hide. The result is the chosen ID only when a
+        /// ShowDialog returns once a handler calls Close. The result is the chosen ID only when a
         /// choice was confirmed, otherwise -1.
         /// </summary>
         public int GetRequestedID()
