@@ -18,9 +18,32 @@ namespace BravoRo
             m_IsTrial = isTrial;
         }
 
+        /// <summary>
+        /// Opened from the customer card: its customers button would open a second card.
+        /// </summary>
+        public void LockCustomersButton()
+        {
+            cmdCustomers.Enabled = false;
+        }
+
+        private void cmdCustomers_Click(object sender, EventArgs e)
+        {
+            new FrmCustomers(ref DBLayerCls, m_IsTrial).ShowDialog();
+        }
+
         private void cmdInvoiceReceipts_Click(object sender, EventArgs e)
         {
             new FrmInvoiceReceiptList(DBLayerCls, m_IsTrial).ShowDialog();
+        }
+
+        private void cmdCreditBilling_Click(object sender, EventArgs e)
+        {
+            new FrmCustomersBilling(ref DBLayerCls, 1, -1).ShowDialog();
+        }
+
+        private void cmdMasavBilling_Click(object sender, EventArgs e)
+        {
+            new FrmCustomersBilling(ref DBLayerCls, 2, -1).ShowDialog();
         }
 
         private void cmdOpenFormat_Click(object sender, EventArgs e)
