@@ -12,6 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
+using static BravoRo.Tests.TestDb;
 using ZCredit.Billing;
 
 namespace BravoRo.Tests
@@ -198,7 +199,7 @@ namespace BravoRo.Tests
             Assert.Equal(new[] { 1, 1 }, Ints(Query("Select [DocStatus] From [" + docTable + "]"), "DocStatus"));
 
             string box = Path.Combine(m_Dir, "mailbox");
-            Process server = StartSmtpServer(port, box);
+            Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
             try
             {
                 Click(frm, "btnSendEmails_Click", "cmdEmail");
@@ -309,38 +310,6 @@ namespace BravoRo.Tests
             Assert.StartsWith("הצליח-חיוב של 100 ש\"ח", Column(frm, "LastOK")[0].ToString());
             Assert.Equal("", Column(frm, "LastOK")[1]);
             frm.Close();
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        private static Process StartSmtpServer(int port, string box)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "smtp_server.py")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "smtp_server.py") + "\" " + port + " \"" + box + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    new TcpClient("127.0.0.1", port).Close();
-                    break;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            return server;
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static BravoRo.Tests.TestDb;
 
 namespace BravoRo.Tests
 {
@@ -15,10 +16,6 @@ namespace BravoRo.Tests
     /// </summary>
     public class CustomersTests
     {
-        private static T Get<T>(object frm, string field)
-        {
-            return (T)frm.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
 
         private static void Click(object frm, string handler)
         {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static BravoRo.Tests.TestDb;
 
 namespace BravoRo.Tests
 {
@@ -16,15 +17,6 @@ namespace BravoRo.Tests
     /// </summary>
     public class InvoiceReceiptTests
     {
-        private static T Get<T>(object frm, string field)
-        {
-            return (T)frm.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static object Call(object frm, string method, params object[] args)
-        {
-            return frm.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
-        }
 
         /// <summary>
         /// Runs an action while the modal windows it opens (messages, dialogs) are answered by closing them,

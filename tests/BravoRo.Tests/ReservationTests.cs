@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using Mono.Data.Sqlite;
 using Xunit;
+using static BravoRo.Tests.TestDb;
 
 namespace BravoRo.Tests
 {
@@ -63,16 +64,6 @@ namespace BravoRo.Tests
             {
                 m_Timer.Dispose();
             }
-        }
-
-        private static T Get<T>(object frm, string field)
-        {
-            return (T)frm.GetType().GetField(field, Private).GetValue(frm);
-        }
-
-        private static object Call(object frm, string method, params object[] args)
-        {
-            return frm.GetType().GetMethod(method, Private).Invoke(frm, args);
         }
 
         private static void Click(object frm, string handler)
@@ -508,38 +499,6 @@ namespace BravoRo.Tests
             DateTime arrival = DateTime.Today.AddDays(3);
             int weekend = Enumerable.Range(0, 2).Count(d => arrival.AddDays(d).DayOfWeek >= DayOfWeek.Thursday);
             Assert.Equal(arrival + "/2/בקתת הזית/" + (600 + 200 * weekend), opened);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        private static Process StartServer(string script, string args, int port)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", script)))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", script) + "\" " + args) { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    new TcpClient("127.0.0.1", port).Close();
-                    break;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            return server;
         }
     }
 }

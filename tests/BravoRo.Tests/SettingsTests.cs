@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static BravoRo.Tests.TestDb;
 
 namespace BravoRo.Tests
 {
@@ -18,15 +19,6 @@ namespace BravoRo.Tests
     /// </summary>
     public class SettingsTests
     {
-        private static T Get<T>(object frm, string field)
-        {
-            return (T)frm.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static object Call(object frm, string method, params object[] args)
-        {
-            return frm.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
-        }
 
         private static void Click(object frm, string handler)
         {
@@ -180,7 +172,7 @@ namespace BravoRo.Tests
             Assert.Equal(1, mail.SendEmail(msg));
 
             string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
-            Process server = StartSmtpServer(port, box);
+            Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
             try
             {
                 Assert.Equal(0, mail.SendEmail(msg));
@@ -209,7 +201,7 @@ namespace BravoRo.Tests
             string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
             string attachment = Path.Combine(Path.GetTempPath(), "BravoRoDoc" + port + ".pdf");
             File.WriteAllText(attachment, "%PDF-1.4 stand-in");
-            Process server = StartSmtpServer(port, box);
+            Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
             try
             {
                 FrmSendMail frm = new FrmSendMail("guest@example.com", "תדפיס קבלה", "<BODY>מצורפת קבלה</BODY>", 7, attachment, 5);
@@ -225,38 +217,6 @@ namespace BravoRo.Tests
                 server.Kill();
                 server.WaitForExit();
             }
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        private static Process StartSmtpServer(int port, string box)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "smtp_server.py")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "smtp_server.py") + "\" " + port + " \"" + box + "\"") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    new TcpClient("127.0.0.1", port).Close();
-                    break;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            return server;
         }
     }
 }
