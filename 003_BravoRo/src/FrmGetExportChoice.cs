@@ -15,6 +15,16 @@ namespace BravoRo
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The same choice with other texts: the question, the second output's button and the caption.
+        /// </summary>
+        protected FrmGetExportChoice(string question, string secondChoice, string caption) : this()
+        {
+            this.lblQuestion.Text = question;
+            this.cmdExcel.Text = secondChoice;
+            this.Text = caption;
+        }
+
         public int GetChoices()
         {
             this.ShowDialog();

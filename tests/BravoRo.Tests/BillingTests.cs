@@ -202,7 +202,7 @@ namespace BravoRo.Tests
             Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
             try
             {
-                Click(frm, "btnSendEmails_Click", "cmdEmail");
+                Click(frm, "btnSendEmails_Click", "cmdExcel");
             }
             finally
             {
