@@ -287,7 +287,9 @@ namespace BravoRo
                Metafile(m_streams[m_currentPageIndex]);
 
             // Draw the report content
-            ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+            // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
+            ev.Graphics.PageUnit = GraphicsUnit.Point;
+            ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
 
             // Prepare for the next page. Make sure we haven't hit the end.
             m_currentPageIndex++;

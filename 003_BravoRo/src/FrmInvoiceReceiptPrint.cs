@@ -149,7 +149,9 @@ namespace BravoRo
       // Reads the page at m_currentPageIndex, which must be reset to 0 before each Print call.
       Metafile pageImage = new
         Metafile(this.m_streams[this.m_currentPageIndex]);
-      ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+      // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
+      ev.Graphics.PageUnit = GraphicsUnit.Point;
+      ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
       this.m_currentPageIndex++;
       // PrintDocument keeps raising PrintPage while this is true, once per EMF page.
       ev.HasMorePages = (this.m_currentPageIndex < m_streams.Count);

@@ -178,7 +178,9 @@ namespace BravoRo
         {
             Metafile pageImage = new
                Metafile(m_streams[m_currentPageIndex]);
-            ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+            // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
+            ev.Graphics.PageUnit = GraphicsUnit.Point;
+            ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
             m_currentPageIndex++;
             // Printing continues until every rendered page stream has been drawn.
             ev.HasMorePages = (m_currentPageIndex < m_streams.Count);

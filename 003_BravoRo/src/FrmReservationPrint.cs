@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
@@ -114,7 +115,9 @@ namespace BravoRo
             m_Pages[m_PageIndex].Position = 0;
             using (Metafile pageImage = new Metafile(m_Pages[m_PageIndex]))
             {
-                ev.Graphics.DrawImage(pageImage, ev.PageBounds);
+                // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
+                ev.Graphics.PageUnit = GraphicsUnit.Point;
+                ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
             }
             m_PageIndex++;
             ev.HasMorePages = m_PageIndex < m_Pages.Count;
