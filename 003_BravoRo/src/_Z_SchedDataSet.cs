@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 
 namespace BravoRo
 {
@@ -34,32 +33,17 @@ namespace BravoRo
 namespace BravoRo._Z_SchedDataSetTableAdapters
 {
     /// <summary>
-    /// Runs one SELECT on clsDBLayer's database, its '?' filled in order.
+    /// The occupancy screen's adapters: their '?' is the Active flag (true).
     /// </summary>
-    public abstract class SchedTableAdapter
+    public abstract class SchedTableAdapter : clsReportTableAdapter
     {
-        private const string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\\\Z-Manager.mdb;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER";
-        private readonly string m_Sql;
-
-        protected SchedTableAdapter(string sql)
+        protected SchedTableAdapter(string sql) : base(sql)
         {
-            m_Sql = sql;
-            ClearBeforeFill = true;
         }
-
-        public bool ClearBeforeFill { get; set; }
 
         public int Fill(DataTable dataTable)
         {
-            OleDbCommand cmd = new OleDbCommand(m_Sql, new OleDbConnection(ConnectionString));
-            cmd.Parameters.Add(new OleDbParameter("Active", true));
-            OleDbDataAdapter adapter = new OleDbDataAdapter();
-            adapter.SelectCommand = cmd;
-            if (ClearBeforeFill)
-            {
-                dataTable.Clear();
-            }
-            return adapter.Fill(dataTable);
+            return FillTable(dataTable, true);
         }
     }
 
