@@ -359,7 +359,7 @@ namespace BravoRo.Tests
         {
             clsDBLayer db = NewDb();
             int port = FreePort();
-            string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
+            string box = Path.Combine(Path.GetTempPath(), "BravoRoTests", Guid.NewGuid().ToString("N"));
             db.UpdateSendSettings(0, "office", "secret", "127.0.0.1:" + port, "office@example.com");
             FrmReservation frm = NewBooking(db, NextWednesday(), 2, 1, "לוי");
             Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);

@@ -171,7 +171,7 @@ namespace BravoRo.Tests
             db.UpdateSendSettings(0, "office", "secret", "127.0.0.1:" + port, "office@example.com");
             Assert.Equal(1, mail.SendEmail(msg));
 
-            string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
+            string box = Path.Combine(Path.GetTempPath(), "BravoRoTests", Guid.NewGuid().ToString("N"));
             Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
             try
             {
@@ -198,7 +198,7 @@ namespace BravoRo.Tests
             clsDBLayer db = NewDb();
             int port = FreePort();
             db.UpdateSendSettings(0, "", "", "127.0.0.1:" + port, "office@example.com");
-            string box = Path.Combine(Path.GetTempPath(), "BravoRoMail" + port);
+            string box = Path.Combine(Path.GetTempPath(), "BravoRoTests", Guid.NewGuid().ToString("N"));
             string attachment = Path.Combine(Path.GetTempPath(), "BravoRoDoc" + port + ".pdf");
             File.WriteAllText(attachment, "%PDF-1.4 stand-in");
             Process server = StartServer("smtp_server.py", port + " \"" + box + "\"", port);
