@@ -128,6 +128,36 @@ namespace BravoRo
             this.GrdAddInfo["ParmDate", e.RowIndex].Value = DateTime.Now.ToString("dd/MM/yyyy");
         }
 
+        /// <summary>
+        /// Mono keeps no value set on the new-row placeholder, so once the row the user started is committed (above
+        /// e.Row, the new placeholder) it gets its date here. Mono raises this for row 0 too, when the grid is shown.
+        /// </summary>
+        private void GrdAddInfo_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            if (e.Row.Index > 0 && this.GrdAddInfo["ParmDate", e.Row.Index - 1].Value == null)
+            {
+                this.GrdAddInfo_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index - 1, 1));
+            }
+        }
+
+        /// <summary>
+        /// Mono's combo cell shows its value as it is, so a type ID is shown here by its description, as .NET shows it.
+        /// </summary>
+        private void GrdAddInfo_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == 2 && this.ParmID.DataSource != null)
+            {
+                foreach (DataRow parm in ((DataTable)this.ParmID.DataSource).Rows)
+                {
+                    if (parm[0].Equals(e.Value))
+                    {
+                        e.Value = parm[1];
+                        e.FormattingApplied = true;
+                    }
+                }
+            }
+        }
+
         private void btnSaveAddInfo_Click(object sender, EventArgs e)
         {
             // The grid is reloaded only after a save that succeeds, so a failed save leaves the
@@ -180,6 +210,14 @@ namespace BravoRo
                         topic = this.GrdAddInfo[0, j].Value.ToString();
                     }
                     DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)this.GrdAddInfo[2, j];
+                    // Mono stores the picked item's text, not its ValueMember as .NET does.
+                    foreach (DataRow parm in ((DataTable)this.ParmID.DataSource).Rows)
+                    {
+                        if (parm[1].Equals(cell.Value))
+                        {
+                            cell.Value = parm[0];
+                        }
+                    }
                     // Column 2 was checked for null in ValidateAddInfoData. A null in column 1 or
                     // 3 throws on ToString and is reported through the catch.
                     this.DBLayerCls.SaveAddInfo(this.custID, topic, this.GrdAddInfo[1, j].Value.ToString(), Convert.ToInt32(cell.Value), this.GrdAddInfo[3, j].Value.ToString());

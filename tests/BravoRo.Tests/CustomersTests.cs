@@ -241,6 +241,28 @@ namespace BravoRo.Tests
         }
 
         [Fact]
+        public void TypedNoteIsSavedWithItsTypeIdAndTodaysDate()
+        {
+            clsDBLayer db = NewDb();
+            Assert.True(db.InsertDataListEntry("CustomerParameters", "אלרגיה"));
+            Assert.True(db.InsertDataListEntry("CustomerParameters", "העדפות"));
+            FrmCustomers frm = NewCard(ref db);
+            int cust = SaveNew(frm, "כהן", "דנה", "0521234567");
+            Click(frm, "btnAdditionalInfo_Click");
+            DataGridView grid = Get<DataGridView>(frm, "GrdAddInfo");
+            // As Mono leaves a row the user typed: the picked type's text, and no date from the placeholder.
+            grid.Rows.Add(null, null, "העדפות", "אגוזים");
+            grid[1, 0].Value = null;
+            Call(frm, "GrdAddInfo_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[1]));
+            Assert.Contains("הנתונים הנוספים נשמרו בהצלחה!", Answering(DialogResult.OK, () => Click(frm, "btnSaveAddInfo_Click")));
+
+            DataRow note = db.GetAddInfoData(cust).Tables[0].Rows[0];
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(note[1]));
+            Assert.Equal(2, Convert.ToInt32(note[2]));
+            Assert.Equal("העדפות", grid[2, 0].FormattedValue);
+        }
+
+        [Fact]
         public void StandingBillingIsSavedAndReloadedForCardAndBankDebit()
         {
             clsDBLayer db = NewDb();
