@@ -6,7 +6,7 @@ Listens on 127.0.0.1. A POST (any path) carries the website account (SendSetting
 free units per day, as JSON {"user": .., "password": .., "days": [{"date": "yyyy-MM-dd", "free": n}, ..]}
 or as a form with user, password and repeated date/free fields. Each request is appended to the
 record file as one JSON line; the answer is JSON {"status": "ok", "accepted": <days taken>},
-401 without an account, 400 for a body it cannot read.
+401 without a user code (the password may be empty), 400 for a body it cannot read.
 """
 import json
 import sys
@@ -39,7 +39,7 @@ class Handler(BaseHTTPRequestHandler):
             days = [{"date": d["date"], "free": int(d["free"])} for d in req.get("days", [])]
         except (ValueError, KeyError, TypeError, AttributeError):
             return self.answer(400, {"status": "error", "message": "bad request"})
-        if not req.get("user") or not req.get("password"):
+        if not req.get("user"):
             return self.answer(401, {"status": "error", "message": "missing account"})
         with open(RECORD, "a", encoding="utf-8") as fh:
             fh.write(json.dumps({"time": time.strftime("%Y-%m-%d %H:%M:%S"), "path": self.path,

@@ -17,6 +17,8 @@ namespace BravoRo
         // Zip, fax, cell and other phone of the customer, kept for the header.
         private string[] m_CustMore = { "", "", "", "" };
         private float m_RoundSum = 0;
+        // The gross total of the booking the document is made from; NaN when it is not made from one.
+        private float m_BookingTotal = float.NaN;
         // The payments row whose type menu is open.
         private int m_PayRowClicked;
 
@@ -94,14 +96,19 @@ namespace BravoRo
             if (ToSingle(r["SumForNights"]) != 0)
                 GrdItems.Rows.Add(null, 999, null, "לינה " + (departure - arrival).Days + " לילות (" + arrival.ToString("dd/MM/yyyy") + " - " + departure.ToString("dd/MM/yyyy") + ")",
                     1, ToSingle(r["SumForNights"]) / factor);
+            float gross = ToSingle(r["SumForNights"]);
             foreach (DataRow item in DBLayerCls.GetReservationSaleItems(reservationID).Tables[0].Rows)
+            {
                 GrdItems.Rows.Add(null, item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], ToSingle(item["PriceRate"]) / factor);
+                gross += ToSingle(item["Qtty"]) * ToSingle(item["PriceRate"]);
+            }
             foreach (DataRow pay in DBLayerCls.GetReservationPayments(reservationID).Tables[0].Rows)
                 GrdPayments.Rows.Add(null, pay["PaymentID"], null, pay["PayDesc"], pay["PaymentNumber"], pay["ValidityDate"], pay["BankNumber"],
                     pay["BranchNumber"], pay["AccountNumber"], pay["ConfirmationCode"], pay["Sum"]);
             txtPercentDiscount.Text = r["%Discount"].ToString();
             txtSumDiscount.Text = (ToSingle(r["SumDiscount"]) / factor).ToString("0.00");
             txtExtraInfo.Text = "עבור הזמנה מס' " + reservationID;
+            m_BookingTotal = (float)Math.Round(gross * (1 - ToSingle(r["%Discount"]) / 100) - ToSingle(r["SumDiscount"]), 2);
             CalcTotals();
             this.ShowDialog();
         }
@@ -147,6 +154,10 @@ namespace BravoRo
             float tax = (float)Math.Round(net * ToSingle(txtTaxRate.Text) / 100, 2);
             // RoundSum is what rounding takes off the total (negative when it adds).
             m_RoundSum = chkRound.Checked ? (float)Math.Round(net + tax - Math.Round(net + tax), 2) : 0;
+            // A document made from a booking comes to the booking's total: rounding takes off the agorot that netting
+            // its gross prices leaves (under one a line), and no more.
+            if (!chkRound.Checked && Math.Abs(net + tax - m_BookingTotal) < 0.01f * (GrdItems.Rows.Count + 2))
+                m_RoundSum = (float)Math.Round(net + tax - m_BookingTotal, 2);
             txtSubTotal.Text = sub.ToString("0.00");
             txtNetTotal.Text = net.ToString("0.00");
             txtTaxSum.Text = tax.ToString("0.00");

@@ -40,13 +40,13 @@ namespace BravoRo
 
         /// <summary>
         /// Posts the free units of each night from the first date up to the last; false when there is
-        /// no account or the site does not accept it.
+        /// no user code (the website account is the customer code; its password may be empty) or the site does not accept it.
         /// </summary>
         public bool UpdateGoGalilOccupation(DateTime from, DateTime to)
         {
             try
             {
-                if (m_User.Length == 0 || m_Password.Length == 0)
+                if (m_User.Length == 0)
                 {
                     return false;
                 }

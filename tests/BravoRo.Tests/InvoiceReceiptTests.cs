@@ -245,5 +245,47 @@ namespace BravoRo.Tests
             Assert.Equal("ארוחת ערב", items.Rows[1]["ItemDesc"]);
             Assert.Equal(1287, Convert.ToDouble(db.GetInvoiceReceiptPayments(frm.DocID).Tables[0].Rows[0]["Sum"]));
         }
+
+        [Fact]
+        public void DocumentFromABookingTotalsAsTheBooking()
+        {
+            clsDBLayer db = NewDb();
+            int custID = -1;
+            Assert.True(db.InsertNewCustomer(ref custID, "כהן", "דנה", "", "", 0, "", "", "", "", "", "", "", "", "", "01/01/2000",
+                "01/01/2000", "01/01/2000", true, true, "", "", false, "", "", "", 0, "", "", "", "01/01/2025", false));
+            Assert.True(db.InsertSaleItemEntry(5, "ארוחת ערב", 1));
+            int itemID = Convert.ToInt32(db.GetSaleItemsDataForSearch("01/01/2025", true).Tables[0].Rows[0][0]);
+            // 3,600 for the nights and 460 for an extra; netted line by line at 17% they come to 4,059.99 and, with 10%
+            // and 50 off, to 3,603.99.
+            foreach (string[] booking in new[] { new[] { "", "", "4060" }, new[] { "10", "50", "3604" } })
+            {
+                int resID = -1;
+                Assert.True(db.SaveReservationData(ref resID, "null", custID.ToString(), new DateTime(2025, 3, 1), new DateTime(2025, 3, 3), 2, 0, 0,
+                    booking[0], booking[1], "", "", "", "", "", "", "", "4060", booking[2], "3600", -1));
+                Assert.True(db.InsertReservationSaleItem(resID, new clsSaleItem { ItemCode = itemID, Quantity = 1, UnitPrice = 460 }));
+                Assert.True(db.InsertReservationPayItem(resID, new clsPaymentItem { Code = -1, Total = float.Parse(booking[2]) }));
+
+                FrmInvoiceReceipt frm = new FrmInvoiceReceipt(ref db, true);
+                bool tried = false;
+                WithModals(() => frm.LoadReservationDataToDoc(resID), shown =>
+                {
+                    if (shown != frm)
+                        shown.Close();
+                    else if (!tried)
+                    {
+                        tried = true;
+                        shown.BeginInvoke((Action)(() =>
+                        {
+                            Call(shown, "SaveDoc");
+                            shown.Close();
+                        }));
+                    }
+                });
+                Assert.True(frm.IsSaved);
+                DataRow head = db.GetInvoiceReceiptData(frm.DocID).Tables[0].Rows[0];
+                Assert.Equal(double.Parse(booking[2]), Convert.ToDouble(head["DocTotal"]));
+                Assert.Equal(Math.Round(Convert.ToDouble(head["NetTotal"]) * 0.17, 2), Convert.ToDouble(head["TaxSum"]));
+            }
+        }
     }
 }

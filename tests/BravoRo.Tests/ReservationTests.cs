@@ -152,6 +152,28 @@ namespace BravoRo.Tests
         }
 
         [Fact]
+        public void SavedBookingPostsTheFreeUnitsToTheWebsiteWithTheCustomerCodeAlone()
+        {
+            clsDBLayer db = NewDb();
+            db.UpdateSendSettings(2, "G-17", "", "", "");
+            // The port of WebsiteOccupancyURL in the tests' App.config.
+            int port = 18080;
+            string log = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "website.log");
+            Process server = StartServer("website_server.py", port + " \"" + log + "\"", port);
+            try
+            {
+                SavedBooking(db, NextWednesday(), 2, 1, "לוי");
+                Application.DoEvents();
+            }
+            finally
+            {
+                server.Kill();
+            }
+            Assert.Contains("\"user\": \"G-17\", \"days\": [{\"date\": \"" + NextWednesday().ToString("yyyy-MM-dd") + "\", \"free\": 1}", File.ReadAllText(log));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "צימריסט");
+        }
+
+        [Fact]
         public void NewBookingIsSavedWithUnitsNightsExtrasPaymentsAndANewCustomer()
         {
             clsDBLayer db = NewDb();
