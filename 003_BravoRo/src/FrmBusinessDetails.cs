@@ -417,6 +417,7 @@ namespace BravoRo
 
                     FrmCustomerSearch itemSrc = new FrmCustomerSearch(saleItemDataDs, "אנא בחרו פריט מכירה", false);
                     int res = itemSrc.GetRequestedID();
+                    itemSrc.Dispose();
                     // -1 means the search closed with no choice, so the previous item stays.
                     if (res == -1)
                         return false;

@@ -295,6 +295,7 @@ namespace BravoRo
             // to this customer's message history, which is loaded by the same ID.
             FrmSendMail mail = new FrmSendMail(this.txtEmail.Text, "מידע ל" + to, "שלום " + to + " ,\n", this.custID);
             mail.ShowDialog();
+            mail.Dispose();
         }
 
         private void MenuItemSendSMS_Click(object sender, EventArgs e)
@@ -309,6 +310,7 @@ namespace BravoRo
             // messages.
             FrmSmsSend send = new FrmSmsSend(this.txtCell.Text, "שלום " + str + ",", this.custID);
             send.ShowDialog();
+            send.Dispose();
         }
 
         private void MenuItemSendBrochure_Click(object sender, EventArgs e)

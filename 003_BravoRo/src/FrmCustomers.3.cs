@@ -79,6 +79,7 @@ namespace BravoRo
                 {
                     this.txtCreateDate.Text = now.ToString("dd/MM/yyyy");
                 }
+                day.Dispose();
             }
         }
 
@@ -114,6 +115,7 @@ namespace BravoRo
                 {
                     this.GrdAddInfo["ParmDate", row].Value = now.ToString("dd/MM/yyyy");
                 }
+                day.Dispose();
             }
             catch (Exception ex)
             {
@@ -264,6 +266,7 @@ namespace BravoRo
             TaxDocsMenu menu = new TaxDocsMenu(this.DBLayerCls, m_IsTrial);
             menu.LockCustomersButton();
             menu.ShowDialog();
+            menu.Dispose();
         }
 
         private void cmdPrintTable_Click(object sender, EventArgs e)
@@ -275,6 +278,7 @@ namespace BravoRo
         {
             FrmGetExportChoice choice = new FrmGetExportChoice();
             int num = choice.GetChoices();
+            choice.Dispose();
             // Only 1 prints and only 2 exports. 0 or any other value does nothing.
             if (num != 0)
             {

@@ -100,8 +100,10 @@ namespace BravoRo
 
         private void CreateNewReservationForClient()
         {
-            FrmReservation frm = new FrmReservation(ref DBLayerCls, DateTime.Now.ToShortDateString(), DateTime.Now.AddDays(1).ToShortDateString(), custID, -1);
-            frm.ShowDialog();
+            using (FrmReservation frm = new FrmReservation(ref DBLayerCls, DateTime.Now.ToShortDateString(), DateTime.Now.AddDays(1).ToShortDateString(), custID, -1))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void BtnCustomerDocs_Click(object sender, EventArgs e)

@@ -1270,6 +1270,7 @@ namespace BravoRo
         {
             FrmGetBillSendChoice frmExp = new FrmGetBillSendChoice();
             int expChoices = frmExp.GetChoices();
+            frmExp.Dispose();
             // 0 means the choice dialog was cancelled, 1 means print, and any other value means
             // e-mail.
             if (expChoices == 0)

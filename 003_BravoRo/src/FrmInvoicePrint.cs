@@ -493,6 +493,7 @@ namespace BravoRo
                 }
                 else
                     this.WasPrinted = false;
+                testForm.Dispose();
             }
             catch (Exception ex)
             {

@@ -216,7 +216,11 @@ namespace BravoRo
         {
             try
             {
-                int custID = new FrmCustomerSearch(DBLayerCls.GetCustomersData(), "חיפוש במאגר הלקוחות", false).GetRequestedID();
+                int custID;
+                using (FrmCustomerSearch frm = new FrmCustomerSearch(DBLayerCls.GetCustomersData(), "חיפוש במאגר הלקוחות", false))
+                {
+                    custID = frm.GetRequestedID();
+                }
                 if (custID >= 0)
                     LoadCustomer(custID);
             }
@@ -238,7 +242,11 @@ namespace BravoRo
             try
             {
                 string date = dtDocDate.Value.ToShortDateString();
-                int itemID = new FrmCustomerSearch(DBLayerCls.GetSaleItemsDataForSearch(date, false), "אנא בחרו פריט מכירה", false).GetRequestedID();
+                int itemID;
+                using (FrmCustomerSearch frm = new FrmCustomerSearch(DBLayerCls.GetSaleItemsDataForSearch(date, false), "אנא בחרו פריט מכירה", false))
+                {
+                    itemID = frm.GetRequestedID();
+                }
                 if (itemID < 0)
                     return;
                 object[] item = DBLayerCls.GetSaleItemData(itemID, date, false).Tables[0].Rows[0].ItemArray;
@@ -357,10 +365,12 @@ namespace BravoRo
                 return;
             if (clsCommonLib.MsgBoxYN("המסמך נשמר בהצלחה.\nהאם להדפיס את המסמך?", "חשבונית מס/קבלה") == DialogResult.Yes)
             {
-                FrmInvoiceReceiptPrint frm = new FrmInvoiceReceiptPrint(m_DocID, DBLayerCls.IsEnglishIR());
-                frm.ShowDialog();
-                if (frm.WasPrinted)
-                    DBLayerCls.UpdateInvoiceReceiptPrinted(m_DocID);
+                using (FrmInvoiceReceiptPrint frm = new FrmInvoiceReceiptPrint(m_DocID, DBLayerCls.IsEnglishIR()))
+                {
+                    frm.ShowDialog();
+                    if (frm.WasPrinted)
+                        DBLayerCls.UpdateInvoiceReceiptPrinted(m_DocID);
+                }
             }
             this.Close();
         }

@@ -153,6 +153,7 @@ namespace BravoRo
         {
             var Frm = new FrmInvoiceReceipt(ref DBLayerCls, m_IsTrial);
             Frm.ShowDialog();
+            Frm.Dispose();
             LoadGridData();
         }
 
@@ -172,6 +173,7 @@ namespace BravoRo
             int nDocID = Convert.ToInt32(GridData.SelectedRows[0].Cells[0].Value);
             var Frm = new FrmInvoiceReceipt(ref DBLayerCls, nDocID);
             Frm.ShowDialog();
+            Frm.Dispose();
             LoadGridData();
         }
 
@@ -228,6 +230,7 @@ namespace BravoRo
         {
             var Frm = new FrmGetExportChoice();
             int nChoice = Frm.GetChoices();
+            Frm.Dispose();
             // A choice of 0 means the dialog was dismissed. Values other than 1 or 2 do nothing.
             if (nChoice == 0)
                 return;
@@ -284,6 +287,7 @@ namespace BravoRo
             }
             var Frm = new FrmInvoiceReceiptPrint(m_DocID, bIsEnglishDoc);
             Frm.ShowDialog();
+            using (Frm)
             return Frm.WasPrinted;
         }
 

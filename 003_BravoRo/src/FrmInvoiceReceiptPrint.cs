@@ -297,6 +297,7 @@ namespace BravoRo
         {
           WasPrinted = false;
         }
+        formMail.Dispose();
       }
       catch (Exception ex)
       {

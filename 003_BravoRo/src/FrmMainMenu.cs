@@ -20,37 +20,58 @@ namespace BravoRo
 
         private void cmdVacancy_Click(object sender, EventArgs e)
         {
-            new FrmVacancyCtrl(ref DBLayerCls, -1).ShowDialog();
+            using (FrmVacancyCtrl frm = new FrmVacancyCtrl(ref DBLayerCls, -1))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdReservation_Click(object sender, EventArgs e)
         {
-            new FrmReservation(ref DBLayerCls).ShowDialog();
+            using (FrmReservation frm = new FrmReservation(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdCustomers_Click(object sender, EventArgs e)
         {
-            new FrmCustomers(ref DBLayerCls, m_IsTrial).ShowDialog();
+            using (FrmCustomers frm = new FrmCustomers(ref DBLayerCls, m_IsTrial))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdTaxDocs_Click(object sender, EventArgs e)
         {
-            new TaxDocsMenu(DBLayerCls, m_IsTrial).ShowDialog();
+            using (TaxDocsMenu frm = new TaxDocsMenu(DBLayerCls, m_IsTrial))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdUnits_Click(object sender, EventArgs e)
         {
-            new FrmUnitDef(-1, DBLayerCls, false).ShowDialog();
+            using (FrmUnitDef frm = new FrmUnitDef(-1, DBLayerCls, false))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdSaleItems_Click(object sender, EventArgs e)
         {
-            new FrmSaleListItem(ref DBLayerCls).ShowDialog();
+            using (FrmSaleListItem frm = new FrmSaleListItem(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdBusinessDetails_Click(object sender, EventArgs e)
         {
-            new FrmBusinessDetails(ref DBLayerCls).ShowDialog();
+            using (FrmBusinessDetails frm = new FrmBusinessDetails(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdBackup_Click(object sender, EventArgs e)

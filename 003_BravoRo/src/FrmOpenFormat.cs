@@ -956,6 +956,7 @@ namespace BravoRo
             // reversed range.
             FrmTax26Report frm = new FrmTax26Report(this.dtFromDate.Value.ToString("dd/MM/yy") , this.dtToDate.Value.ToString("dd/MM/yy") );
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

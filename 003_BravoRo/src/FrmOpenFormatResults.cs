@@ -40,6 +40,7 @@ namespace BravoRo
             // Show the PrintPreview dialog.
 
             printPreviewDialog1.ShowDialog();
+            printPreviewDialog1.Dispose();
             //Close the form once print preview dialog closes
             this.Close();
         }

@@ -397,6 +397,7 @@ namespace BravoRo
                 {
                     WasPrinted = false;
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {

@@ -257,6 +257,7 @@ namespace BravoRo
                 FrmCustomerSearch frmSearch = new FrmCustomerSearch(DBLayerCls.GetCustomersData(), "חיפוש במאגר הלקוחות", false);
                 frmSearch.MoveForm(this.Left, this.Top  + this.TopMenu.Height, this.Width-10, this.Height-this.TopMenu.Height);
                 int customerID = frmSearch.GetRequestedID();
+                frmSearch.Dispose();
 
                 if (customerID >= 0)
                     LoadCustomerDetails(customerID);
@@ -766,6 +767,7 @@ namespace BravoRo
 
             FrmGetPrintChoice frmChoices = new FrmGetPrintChoice();
             frmChoices.GetChoices(ref blnPrint, ref blnSMS, ref blnEmail);
+            frmChoices.Dispose();
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -784,6 +786,7 @@ namespace BravoRo
         {
             FrmReservationPrint reservationPrint = new FrmReservationPrint(ReservationID);
             reservationPrint.ShowDialog();
+            reservationPrint.Dispose();
         }
 
         private void SendConfirmationEmail(int ReservationID)

@@ -272,6 +272,7 @@ namespace BravoRo
                 FrmCustomerSearch oSearchDlg = new FrmCustomerSearch(ReturnedSearch, "אנא בחרו פריט מכירה", false);
                 oSearchDlg.MoveForm(SaleItemsGrid.Left, SaleItemsGrid.Top, 1000, SaleItemsGrid.Height * 2);
                 int nCustID = oSearchDlg.GetRequestedID();
+                oSearchDlg.Dispose();
 
 
                 // A result of -1 means the search dialog was closed without a choice.
@@ -569,6 +570,7 @@ namespace BravoRo
 
             FrmCheckDetails frm = new FrmCheckDetails();
 
+            using (frm)
             if (frm.LoadCheckDetailsDialog(true, ref bankNum, ref branchNum, ref accountNum, ref checkNum, ref total))
             {
                 PaymentsGrid.Rows[rownum].Cells["BankNum"].Value = bankNum;
@@ -762,6 +764,7 @@ namespace BravoRo
                       FrmVacancyCtrl oVacancyCtrl = new FrmVacancyCtrl(ref DBLayerCls,-1);
                       this.Close();
                       oVacancyCtrl.ShowDialog();
+                      oVacancyCtrl.Dispose();
 
                   }
                   catch (Exception ex)
@@ -803,6 +806,7 @@ namespace BravoRo
             }
             FrmUnitDef frmUnit = new FrmUnitDef(Convert.ToInt32(((ComboBoxItem)this.lstUnits.SelectedItem).GetData()), DBLayerCls,true);
             frmUnit.ShowDialog();
+            frmUnit.Dispose();
        }
 
         private void lstUnits_ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)

@@ -24,6 +24,7 @@ namespace BravoRo
 					{
 						FrmInvoiceReceipt frmInvoiceReceipt = new FrmInvoiceReceipt(ref this.DBLayerCls, m_InvoiceID);
 						frmInvoiceReceipt.ShowDialog();
+						frmInvoiceReceipt.Dispose();
 					}
 				}
 				else
@@ -52,6 +53,7 @@ namespace BravoRo
 					{
 						clsCommonLib.MsgBox("תהליך הפקת החשבונית בוטל על ידי המשתמש!", "הפקת חשבונית", MessageBoxIcon.Asterisk);
 					}
+					frmInvoiceReceipt2.Dispose();
 				}
 			}
 			catch (Exception e)

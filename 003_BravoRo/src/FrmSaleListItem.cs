@@ -594,6 +594,7 @@ namespace BravoRo
    }
    FrmChooseDay frm = new FrmChooseDay(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
    frm.ChooseDay(ref dt);
+   frm.Dispose();
    grd.Rows[row].Cells[col].Value = dt.ToShortDateString();
   }
 

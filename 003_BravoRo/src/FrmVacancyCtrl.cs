@@ -292,6 +292,7 @@ namespace BravoRo
 				// screen does not stay open behind it.
 				this.Close();
 				frmNewRes.ShowDialog();
+				frmNewRes.Dispose();
 			}
             else
             {
@@ -299,6 +300,7 @@ namespace BravoRo
                 FrmReservation frmNewRes = new FrmReservation(ref m_DbLayer, resID);
                 this.Close();
                 frmNewRes.ShowDialog();
+                frmNewRes.Dispose();
             }
             // This runs only after the modal reservation form has been closed.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;

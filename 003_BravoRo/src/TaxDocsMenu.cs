@@ -28,27 +28,42 @@ namespace BravoRo
 
         private void cmdCustomers_Click(object sender, EventArgs e)
         {
-            new FrmCustomers(ref DBLayerCls, m_IsTrial).ShowDialog();
+            using (FrmCustomers frm = new FrmCustomers(ref DBLayerCls, m_IsTrial))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdInvoiceReceipts_Click(object sender, EventArgs e)
         {
-            new FrmInvoiceReceiptList(DBLayerCls, m_IsTrial).ShowDialog();
+            using (FrmInvoiceReceiptList frm = new FrmInvoiceReceiptList(DBLayerCls, m_IsTrial))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdCreditBilling_Click(object sender, EventArgs e)
         {
-            new FrmCustomersBilling(ref DBLayerCls, 1, -1).ShowDialog();
+            using (FrmCustomersBilling frm = new FrmCustomersBilling(ref DBLayerCls, 1, -1))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdMasavBilling_Click(object sender, EventArgs e)
         {
-            new FrmCustomersBilling(ref DBLayerCls, 2, -1).ShowDialog();
+            using (FrmCustomersBilling frm = new FrmCustomersBilling(ref DBLayerCls, 2, -1))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdOpenFormat_Click(object sender, EventArgs e)
         {
-            new FrmOpenFormat(ref DBLayerCls).ShowDialog();
+            using (FrmOpenFormat frm = new FrmOpenFormat(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
         }
     }
 }
