@@ -23,6 +23,7 @@ namespace BravoRo
             this.cmdTaxDocs = new Glass.GlassButton();
             this.cmdUnits = new Glass.GlassButton();
             this.cmdSaleItems = new Glass.GlassButton();
+            this.cmdLists = new Glass.GlassButton();
             this.cmdBusinessDetails = new Glass.GlassButton();
             this.cmdBackup = new Glass.GlassButton();
             this.cmdExit = new Glass.GlassButton();
@@ -47,6 +48,7 @@ namespace BravoRo
             this.PanelButtons.Controls.Add(this.cmdTaxDocs);
             this.PanelButtons.Controls.Add(this.cmdUnits);
             this.PanelButtons.Controls.Add(this.cmdSaleItems);
+            this.PanelButtons.Controls.Add(this.cmdLists);
             this.PanelButtons.Controls.Add(this.cmdBusinessDetails);
             this.PanelButtons.Controls.Add(this.cmdBackup);
             this.PanelButtons.Controls.Add(this.cmdExit);
@@ -127,6 +129,18 @@ namespace BravoRo
             this.cmdSaleItems.Text = "פריטי מכירה";
             this.cmdSaleItems.Click += new System.EventHandler(this.cmdSaleItems_Click);
             // 
+            // cmdLists
+            // 
+            this.cmdLists.BackColor = System.Drawing.Color.SteelBlue;
+            this.cmdLists.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.cmdLists.ForeColor = System.Drawing.Color.White;
+            this.cmdLists.GlowColor = System.Drawing.Color.White;
+            this.cmdLists.Name = "cmdLists";
+            this.cmdLists.Size = new System.Drawing.Size(330, 40);
+            this.cmdLists.TabIndex = 7;
+            this.cmdLists.Text = "רשימות";
+            this.cmdLists.Click += new System.EventHandler(this.cmdLists_Click);
+            // 
             // cmdBusinessDetails
             // 
             this.cmdBusinessDetails.BackColor = System.Drawing.Color.SteelBlue;
@@ -135,7 +149,7 @@ namespace BravoRo
             this.cmdBusinessDetails.GlowColor = System.Drawing.Color.White;
             this.cmdBusinessDetails.Name = "cmdBusinessDetails";
             this.cmdBusinessDetails.Size = new System.Drawing.Size(330, 40);
-            this.cmdBusinessDetails.TabIndex = 7;
+            this.cmdBusinessDetails.TabIndex = 8;
             this.cmdBusinessDetails.Text = "פרטי העסק";
             this.cmdBusinessDetails.Click += new System.EventHandler(this.cmdBusinessDetails_Click);
             // 
@@ -147,7 +161,7 @@ namespace BravoRo
             this.cmdBackup.GlowColor = System.Drawing.Color.White;
             this.cmdBackup.Name = "cmdBackup";
             this.cmdBackup.Size = new System.Drawing.Size(330, 40);
-            this.cmdBackup.TabIndex = 8;
+            this.cmdBackup.TabIndex = 9;
             this.cmdBackup.Text = "גיבוי";
             this.cmdBackup.Click += new System.EventHandler(this.cmdBackup_Click);
             // 
@@ -190,6 +204,7 @@ namespace BravoRo
         private Glass.GlassButton cmdTaxDocs;
         private Glass.GlassButton cmdUnits;
         private Glass.GlassButton cmdSaleItems;
+        private Glass.GlassButton cmdLists;
         private Glass.GlassButton cmdBusinessDetails;
         private Glass.GlassButton cmdBackup;
         private Glass.GlassButton cmdExit;

@@ -48,6 +48,14 @@ namespace BravoRo
             new FrmSaleListItem(ref DBLayerCls).ShowDialog();
         }
 
+        private void cmdLists_Click(object sender, EventArgs e)
+        {
+            using (FrmDataLists frm = new FrmDataLists(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
+        }
+
         private void cmdBusinessDetails_Click(object sender, EventArgs e)
         {
             new FrmBusinessDetails(ref DBLayerCls).ShowDialog();

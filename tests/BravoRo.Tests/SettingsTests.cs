@@ -157,6 +157,34 @@ namespace BravoRo.Tests
         }
 
         [Fact]
+        public void ListEntriesKeptInTheListsScreenAreTheCustomerCardsInfoTypes()
+        {
+            clsDBLayer db = NewDb();
+            FrmDataLists frm = new FrmDataLists(ref db);
+            frm.Show();
+            DataGridView grid = Get<DataGridView>(frm, "GrdDataList");
+            Type(grid, 1, 0, "אלרגיה");
+            Type(grid, 1, 1, "חוג");
+            Click(frm, "cmdSave_Click");
+
+            frm = new FrmDataLists(ref db);
+            frm.Show();
+            grid = Get<DataGridView>(frm, "GrdDataList");
+            Assert.Equal(3, grid.Rows.Count);
+            Type(grid, 1, 0, "אלרגיות");
+            grid.CurrentCell = grid[1, 1];
+            Click(frm, "BtnDelRow_Click");
+            Click(frm, "cmdSave_Click");
+
+            FrmCustomers card = new FrmCustomers(ref db, true);
+            card.Show();
+            Click(card, "btnAdditionalInfo_Click");
+            DataGridViewComboBoxColumn types = (DataGridViewComboBoxColumn)Get<DataGridView>(card, "GrdAddInfo").Columns["ParmID"];
+            Assert.Equal(new[] { "אלרגיות" }, ((DataTable)types.DataSource).Rows.Cast<DataRow>().Select(r => r["Description"].ToString()));
+            card.Close();
+        }
+
+        [Fact]
         public void EmailIsSentThroughTheSettingsAndLogged()
         {
             clsDBLayer db = NewDb();
