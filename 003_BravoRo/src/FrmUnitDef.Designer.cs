@@ -39,8 +39,6 @@ namespace BravoRo
             this.chkHandicaped = new System.Windows.Forms.CheckBox();
             this.label8 = new System.Windows.Forms.Label();
             this.lstAccessories = new System.Windows.Forms.CheckedListBox();
-            this.txtNewAccessory = new System.Windows.Forms.TextBox();
-            this.cmdAddAccessory = new Glass.GlassButton();
             this.label9 = new System.Windows.Forms.Label();
             this.grdSaleItems = new System.Windows.Forms.DataGridView();
             this.cmdDelItemRow = new Glass.GlassButton();
@@ -237,24 +235,6 @@ namespace BravoRo
             this.lstAccessories.Size = new System.Drawing.Size(200, 220);
             this.lstAccessories.TabIndex = 12;
             // 
-            // txtNewAccessory
-            // 
-            this.txtNewAccessory.Location = new System.Drawing.Point(72, 292);
-            this.txtNewAccessory.Name = "txtNewAccessory";
-            this.txtNewAccessory.Size = new System.Drawing.Size(140, 22);
-            this.txtNewAccessory.TabIndex = 13;
-            // 
-            // cmdAddAccessory
-            // 
-            this.cmdAddAccessory.BackColor = System.Drawing.Color.DarkBlue;
-            this.cmdAddAccessory.GlowColor = System.Drawing.Color.White;
-            this.cmdAddAccessory.Location = new System.Drawing.Point(12, 290);
-            this.cmdAddAccessory.Name = "cmdAddAccessory";
-            this.cmdAddAccessory.Size = new System.Drawing.Size(55, 26);
-            this.cmdAddAccessory.Text = "הוסף";
-            this.cmdAddAccessory.TabIndex = 14;
-            this.cmdAddAccessory.Click += new System.EventHandler(this.cmdAddAccessory_Click);
-            // 
             // label9
             // 
             this.label9.Location = new System.Drawing.Point(348, 350);
@@ -405,8 +385,6 @@ namespace BravoRo
             this.Controls.Add(this.chkHandicaped);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.lstAccessories);
-            this.Controls.Add(this.txtNewAccessory);
-            this.Controls.Add(this.cmdAddAccessory);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.grdSaleItems);
             this.Controls.Add(this.cmdDelItemRow);
@@ -451,8 +429,6 @@ namespace BravoRo
         private System.Windows.Forms.CheckBox chkHandicaped;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.CheckedListBox lstAccessories;
-        private System.Windows.Forms.TextBox txtNewAccessory;
-        private Glass.GlassButton cmdAddAccessory;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGridView grdSaleItems;
         private Glass.GlassButton cmdDelItemRow;

@@ -324,19 +324,6 @@ namespace BravoRo
             grdSaleItems.Rows.Remove(grdSaleItems.CurrentRow);
         }
 
-        private void cmdAddAccessory_Click(object sender, EventArgs e)
-        {
-            if (txtNewAccessory.Text.Trim().Length == 0)
-            {
-                return;
-            }
-            if (DBLayerCls.InsertDataListEntry("AccessoriesIndex", txtNewAccessory.Text.Trim()))
-            {
-                lstAccessories.Items.Add(new ComboBoxItem(txtNewAccessory.Text.Trim(), DBLayerCls.GetSavedIDNum("AccessoriesIndex")), true);
-                txtNewAccessory.Clear();
-            }
-        }
-
         private void cmdPhotoBrowse_Click(object sender, EventArgs e)
         {
             openFileDialog1.Filter = "Jpeg files (*.jpg)|*.jpg|Bmp files (*.bmp)|*.bmp|Gif files (*.gif)|*.gif|Png files (*.png)|*.png|All files (*.*)|*.*";

@@ -113,13 +113,13 @@ namespace BravoRo.Tests
             clsDBLayer db = NewDb();
             db.InsertSaleItemEntry(101, "ארוחת בוקר", 0);
             db.InsertSaleItemEntry(102, "עצים לאח", 1);
+            db.InsertDataListEntry("AccessoriesIndex", "ג'קוזי");
+            db.InsertDataListEntry("AccessoriesIndex", "מיזוג");
             FrmUnitDef frm = new FrmUnitDef(-1, db, false);
             frm.Show();
-            foreach (string acc in new[] { "ג'קוזי", "מיזוג" })
-            {
-                Get<TextBox>(frm, "txtNewAccessory").Text = acc;
-                Click(frm, "cmdAddAccessory_Click");
-            }
+            CheckedListBox acc2 = Get<CheckedListBox>(frm, "lstAccessories");
+            acc2.SetItemChecked(0, true);
+            acc2.SetItemChecked(1, true);
             Get<NumericTextBox>(frm, "txtUnitNumber").Text = "1";
             Get<TextBox>(frm, "txtUnitName").Text = "צימר האלון";
             Get<NumericTextBox>(frm, "txtCapacity").Text = "4";
@@ -138,7 +138,6 @@ namespace BravoRo.Tests
             Assert.Equal(2, db.GetUnitsAccessories(unitID).Tables[0].Rows.Count);
             Assert.Single(db.GetUnitsSaleItems(unitID).Tables[0].Rows);
 
-            CheckedListBox acc2 = Get<CheckedListBox>(frm, "lstAccessories");
             acc2.SetItemChecked(0, false);
             Get<TextBox>(frm, "txtUnitName").Text = "צימר האלון הגדול";
             items.CurrentCell = items[1, 0];
