@@ -66,6 +66,14 @@ namespace BravoRo
             }
         }
 
+        private void cmdLists_Click(object sender, EventArgs e)
+        {
+            using (FrmDataLists frm = new FrmDataLists(ref DBLayerCls))
+            {
+                frm.ShowDialog();
+            }
+        }
+
         private void cmdBusinessDetails_Click(object sender, EventArgs e)
         {
             using (FrmBusinessDetails frm = new FrmBusinessDetails(ref DBLayerCls))
