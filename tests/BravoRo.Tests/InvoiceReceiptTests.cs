@@ -212,20 +212,30 @@ namespace BravoRo.Tests
             Assert.Equal(11, db.GetDocsAmount("InvoiceReceipt"));
         }
 
-        [Fact]
-        public void ReservationBecomesADocumentNetOfVat()
+        /// <summary>
+        /// A customer, a dinner extra, and a stored two-night booking of theirs with the dinner and a cash payment of its total.
+        /// </summary>
+        private static int StoredBooking(clsDBLayer db, out int custID, string percent, string sum, string total, string nights, float dinner)
         {
-            clsDBLayer db = NewDb();
-            int custID = -1;
+            custID = -1;
             Assert.True(db.InsertNewCustomer(ref custID, "כהן", "דנה", "", "", 0, "הגפן", "3", "", "", "04-6000000", "", "", "", "", "01/01/2000",
                 "01/01/2000", "01/01/2000", true, true, "", "", false, "", "", "", 0, "", "", "", "01/01/2025", false));
             Assert.True(db.InsertSaleItemEntry(5, "ארוחת ערב", 1));
             int itemID = Convert.ToInt32(db.GetSaleItemsDataForSearch("01/01/2025", true).Tables[0].Rows[0][0]);
             int resID = -1;
-            Assert.True(db.SaveReservationData(ref resID, "null", custID.ToString(), new DateTime(2025, 3, 1), new DateTime(2025, 3, 3), 2, 0, 0, "", "",
-                "", "", "", "", "", "", "", "1287", "1287", "1170", -1));
-            Assert.True(db.InsertReservationSaleItem(resID, new clsSaleItem { ItemCode = itemID, Quantity = 1, UnitPrice = 117 }));
-            Assert.True(db.InsertReservationPayItem(resID, new clsPaymentItem { Code = -1, Total = 1287 }));
+            Assert.True(db.SaveReservationData(ref resID, "null", custID.ToString(), new DateTime(2025, 3, 1), new DateTime(2025, 3, 3), 2, 0, 0, percent, sum,
+                "", "", "", "", "", "", "", "", total, nights, -1));
+            Assert.True(db.InsertReservationSaleItem(resID, new clsSaleItem { ItemCode = itemID, Quantity = 1, UnitPrice = dinner }));
+            Assert.True(db.InsertReservationPayItem(resID, new clsPaymentItem { Code = -1, Total = float.Parse(total) }));
+            return resID;
+        }
+
+        [Fact]
+        public void ReservationBecomesADocumentNetOfVat()
+        {
+            clsDBLayer db = NewDb();
+            int custID;
+            int resID = StoredBooking(db, out custID, "", "", "1287", "1170", 117);
 
             FrmInvoiceReceipt frm = new FrmInvoiceReceipt(ref db, true);
             WithModals(() => frm.LoadReservationDataToDoc(resID), shown =>
@@ -250,20 +260,12 @@ namespace BravoRo.Tests
         public void DocumentFromABookingTotalsAsTheBooking()
         {
             clsDBLayer db = NewDb();
-            int custID = -1;
-            Assert.True(db.InsertNewCustomer(ref custID, "כהן", "דנה", "", "", 0, "", "", "", "", "", "", "", "", "", "01/01/2000",
-                "01/01/2000", "01/01/2000", true, true, "", "", false, "", "", "", 0, "", "", "", "01/01/2025", false));
-            Assert.True(db.InsertSaleItemEntry(5, "ארוחת ערב", 1));
-            int itemID = Convert.ToInt32(db.GetSaleItemsDataForSearch("01/01/2025", true).Tables[0].Rows[0][0]);
             // 3,600 for the nights and 460 for an extra; netted line by line at 17% they come to 4,059.99 and, with 10%
             // and 50 off, to 3,603.99.
             foreach (string[] booking in new[] { new[] { "", "", "4060" }, new[] { "10", "50", "3604" } })
             {
-                int resID = -1;
-                Assert.True(db.SaveReservationData(ref resID, "null", custID.ToString(), new DateTime(2025, 3, 1), new DateTime(2025, 3, 3), 2, 0, 0,
-                    booking[0], booking[1], "", "", "", "", "", "", "", "4060", booking[2], "3600", -1));
-                Assert.True(db.InsertReservationSaleItem(resID, new clsSaleItem { ItemCode = itemID, Quantity = 1, UnitPrice = 460 }));
-                Assert.True(db.InsertReservationPayItem(resID, new clsPaymentItem { Code = -1, Total = float.Parse(booking[2]) }));
+                int custID;
+                int resID = StoredBooking(db, out custID, booking[0], booking[1], booking[2], "3600", 460);
 
                 FrmInvoiceReceipt frm = new FrmInvoiceReceipt(ref db, true);
                 bool tried = false;
