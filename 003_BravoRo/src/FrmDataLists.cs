@@ -54,7 +54,7 @@ namespace BravoRo
    }
    catch (Exception ex)
    {
-    DBLayerCls.LogErr(ex, "From FrmDataLists.PopulateGridData()");
+    DBLayerCls.LogErr(ex, "From PopulateGridData()");
     clsCommonLib.MsgBox("חלה תקלה בטעינת נתונים!\nאנא נסו לבצע את הפעולה בשנית.", "רשימות", MessageBoxIcon.Error);
    }
   }
@@ -127,7 +127,7 @@ namespace BravoRo
    }
    catch (Exception ex)
    {
-    DBLayerCls.LogErr(ex, "From FrmDataLists.SaveData()");
+    DBLayerCls.LogErr(ex, "From SaveData()");
     clsCommonLib.MsgBox("חלה תקלה בלתי צפויה בשמירת הנתונים!\nאנא נסו לבצע את הפעולה בשנית.", "רשימות", MessageBoxIcon.Error);
     this.Close();
    }
