@@ -17,7 +17,7 @@ namespace BravoRo
         // Zip, fax, cell and other phone of the customer, kept for the header.
         private string[] m_CustMore = { "", "", "", "" };
         private float m_RoundSum = 0;
-        // The gross total of the booking the document is made from; NaN when it is not made from one.
+        // The gross total the document comes to: the booking's it is made from, or the stored one when reopened; else NaN.
         private float m_BookingTotal = float.NaN;
         // The payments row whose type menu is open.
         private int m_PayRowClicked;
@@ -73,6 +73,7 @@ namespace BravoRo
             txtTaxRate.Text = r["TaxRate"].ToString();
             chkRound.Checked = Equals(r["RoundDoc"], true);
             txtExtraInfo.Text = r["ExtraInfo"].ToString();
+            m_BookingTotal = ToSingle(r["DocTotal"]);
             foreach (DataRow item in DBLayerCls.GetInvoiceReceiptSaleItems(docID).Tables[0].Rows)
                 GrdItems.Rows.Add(item["ID"], item["SaleItemID"], null, item["ItemDesc"], item["Qtty"], item["PriceRate"]);
             foreach (DataRow pay in DBLayerCls.GetInvoiceReceiptPayments(docID).Tables[0].Rows)
@@ -154,7 +155,7 @@ namespace BravoRo
             float tax = (float)Math.Round(net * ToSingle(txtTaxRate.Text) / 100, 2);
             // RoundSum is what rounding takes off the total (negative when it adds).
             m_RoundSum = chkRound.Checked ? (float)Math.Round(net + tax - Math.Round(net + tax), 2) : 0;
-            // A document made from a booking comes to the booking's total: rounding takes off the agorot that netting
+            // A document made from a booking, or reopened, comes to that total: rounding takes off the agorot that netting
             // its gross prices leaves (under one a line), and no more.
             if (!chkRound.Checked && Math.Abs(net + tax - m_BookingTotal) < 0.01f * (GrdItems.Rows.Count + 2))
                 m_RoundSum = (float)Math.Round(net + tax - m_BookingTotal, 2);

@@ -94,7 +94,8 @@ namespace BravoRo
             timer.Tick += delegate
             {
                 timer.Dispose();
-                notice.Close();
+                // Not Close: Mono ignores it while a dialog opened after the notice (the cancel's message) disables it.
+                notice.Dispose();
             };
             timer.Start();
             notice.Show();

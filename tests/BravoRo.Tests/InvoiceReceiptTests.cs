@@ -287,6 +287,13 @@ namespace BravoRo.Tests
                 DataRow head = db.GetInvoiceReceiptData(frm.DocID).Tables[0].Rows[0];
                 Assert.Equal(double.Parse(booking[2]), Convert.ToDouble(head["DocTotal"]));
                 Assert.Equal(Math.Round(Convert.ToDouble(head["NetTotal"]) * 0.17, 2), Convert.ToDouble(head["TaxSum"]));
+
+                // Reopened, it shows the stored total and saves unchanged.
+                using (FrmInvoiceReceipt reopened = new FrmInvoiceReceipt(ref db, frm.DocID))
+                {
+                    Assert.Equal(double.Parse(booking[2]).ToString("0.00"), Get<TextBox>(reopened, "txtDocTotal").Text);
+                    WithModals(() => Assert.True((bool)Call(reopened, "SaveDoc")));
+                }
             }
         }
     }
