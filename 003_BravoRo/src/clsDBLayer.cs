@@ -393,7 +393,7 @@ namespace BravoRo
 
         public bool BackupDBFile(bool usecompression)//usecompression - not in use
         {
-            string s = apppath + "\\Backups\\" + DateTime.Now.ToString("ddmmyy-HHMMss") + ".mdb";
+            string s = apppath + "\\Backups\\" + DateTime.Now.ToString("ddMMyy-HHmmss") + ".mdb";
             try
             {
                 if (!Directory.Exists(apppath + "\\Backups"))
@@ -531,9 +531,10 @@ namespace BravoRo
                     idstr += "," + accid;
                 }
 
+                // No accessory left selected: -1 matches none, so all the unit's accessories are deleted.
                 if (idstr.Length == 0)
                 {
-                    return true;
+                    idstr = ",-1";
                 }
 
                 idstr = idstr.Substring(1);
@@ -3383,7 +3384,7 @@ namespace BravoRo
                         beforeTaxSum,
                         taxTotal,
                         docTotal,
-                        out _allocationID) == 2)
+                        out _allocationID) > 1)
                     {
                         clsCommonLib.MsgBox("לא הצלחנו להפיק הקצאה למסמך מול רשות המיסים\nיש לבצע הרשמה מחודשת מול הרשת דרך תפריט הרשמה למנגנון חשבוניות ישראל", "חשבוניות ישראל", MessageBoxIcon.Error);
                         return false;
@@ -4070,7 +4071,7 @@ namespace BravoRo
                         beforeTaxSum,
                         taxTotal,
                         docTotal,
-                        out _allocationID) == 2)
+                        out _allocationID) > 1)
                     {
                         clsCommonLib.MsgBox("לא הצלחנו להפיק הקצאה למסמך מול רשות המיסים\nיש לבצע הרשמה מחודשת מול הרשת דרך תפריט הרשמה למנגנון חשבוניות ישראל", "חשבוניות ישראל", MessageBoxIcon.Error);
                         return false;
@@ -4185,14 +4186,14 @@ namespace BravoRo
                  }
 
                  //business type above 1 - return successful dummy result
-                 if ((BusinessData.Tables[0].Rows[0].ItemArray[11] != null) && (Convert.ToInt32(BusinessData.Tables[0].Rows[0].ItemArray[11]) > 1))
+                 if ((BusinessData.Tables[0].Rows[0].ItemArray[11] != DBNull.Value) && (Convert.ToInt32(BusinessData.Tables[0].Rows[0].ItemArray[11]) > 1))
                  {
                      allocationID = "";
                      return 0;
                  }
 
                  //if net sum is under the threshhold don't ask for allocation
-                 if (BusinessData.Tables[0].Rows[0].ItemArray[21] != null)
+                 if (BusinessData.Tables[0].Rows[0].ItemArray[21] != DBNull.Value)
                  {
                      if (Convert.ToDecimal(BusinessData.Tables[0].Rows[0].ItemArray[21]) > Convert.ToDecimal(NetSum))
                      {
@@ -4205,7 +4206,7 @@ namespace BravoRo
                  {
                     //Threshhold is required data return error
                     allocationID = "";
-                    return 1;
+                    return 2;
                  }
 
                  DataSet TaxAllocationsData = this.GetTaxAllocationDetails();
@@ -5322,7 +5323,7 @@ namespace BravoRo
 
                     " Select "+
                     " [SaleItemID] as [makat] , " +
-                    " iif([Qtty]<0,[Qtty],0)  as [in_qtty] , " +
+                    " iif([Qtty]<0,-[Qtty],0)  as [in_qtty] , " +
                     " iif([Qtty]>0,[Qtty],0) as [out_qtty] "+
                     
                     "   From [InvoiceReceipt] inner join [InvoiceReceipt_Items] on [InvoiceReceipt].[DocID] = [InvoiceReceipt_Items].[DocID]  " +

@@ -99,14 +99,14 @@ namespace BravoRo.Tests
             }
         }
 
-        private string SaveDoc(clsDBLayer db, string net, string tax, string total)
+        private string SaveDoc(clsDBLayer db, string net, string tax, string total, bool saves = true)
         {
             int docID = -1;
             bool saved = false;
             OpenFormatTests.CloseModalsWhile(() => saved = db.SaveInvoiceReceiptHeader(ref docID, DateTime.Today, "0", "לקוח", "", "", "", "", "", "", "",
                 "0", "0", "17", net, "0", net, tax, total, false, true, total, "0", total, "", "0"), null);
-            Assert.True(saved);
-            return Execute("Select [Tax_Allocation] From [InvoiceReceipt] Where [DocID] = @a", docID.ToString()).ToString();
+            Assert.Equal(saves, saved);
+            return saves ? Execute("Select [Tax_Allocation] From [InvoiceReceipt] Where [DocID] = @a", docID.ToString()).ToString() : null;
         }
 
         [Fact]
@@ -138,6 +138,17 @@ namespace BravoRo.Tests
             Assert.NotEqual(tokens.access_token, saved[0].ToString());
             Assert.NotEqual(tokens.refresh_token, saved[1].ToString());
             Assert.Matches("^123456789[0-9]{6}$", SaveDoc(db, "6000", "1020", "7020"));
+        }
+
+        [Fact]
+        public void WithoutAThresholdOrANumericBusinessNumberTheDocumentIsRefused()
+        {
+            clsDBLayer db = NewDb(IssueTokens());
+            Execute("Update [BusinessDetails] Set [InvoiceAllocationThreashhold] = Null");
+            SaveDoc(db, "5000", "850", "5850", false);
+            Assert.True(db.SetBusinessSettings("צימר", "51-400000-7", "", "", "", "", "", "", "", "", "", 1, -1, false, false, "17", 0, "", "", "", false, "1000"));
+            SaveDoc(db, "5000", "850", "5850", false);
+            Assert.Empty(db.GetInvoiceReceiptList(DateTime.Today, DateTime.Today).Tables[0].Rows);
         }
 
         [Fact]

@@ -155,6 +155,8 @@ namespace BravoRo.Tests
             Assert.Equal(1, doc);
             Assert.True(db.InsertInvoiceReceiptSaleItem(doc, new clsSaleItem { ItemCode = 999, ItemName = "לינה", Quantity = 2, UnitPrice = 50 }));
             Assert.True(db.InsertInvoiceReceiptPayItem(doc, Pay(-1, 100)));
+            Assert.True(db.InsertInvoiceReceiptSaleItem(doc, new clsSaleItem { ItemCode = 999, ItemName = "לינה", Quantity = -1, UnitPrice = 50 }));
+            Assert.Equal(new object[] { 999, 1.0, 2.0 }, Row(db.GetItemsInDocs(DocDate, DocDate)).ItemArray);
             Assert.Equal("לינה", Row(db.GetInvoiceReceiptSaleItems(doc))["ItemDesc"]);
             Assert.Equal("מזומן", Row(db.GetInvoiceReceiptPayments(doc))["PayDesc"]);
             Assert.False(db.IsDocContainsCreditData(doc, 1));

@@ -149,6 +149,9 @@ namespace BravoRo.Tests
             DataTable unitItems = db.GetUnitsSaleItems(unitID).Tables[0];
             Assert.Single(unitItems.Rows);
             Assert.Equal(db.GetSavedIDNum("SaleItems"), unitItems.Rows[0]["ItemID"].ToString());
+            acc2.SetItemChecked(acc2.CheckedIndices[0], false);
+            Assert.True((bool)Call(frm, "SaveUnit"));
+            Assert.Empty(db.GetUnitsAccessories(unitID).Tables[0].Rows);
 
             Assert.True((bool)Call(frm, "DeleteUnit"));
             Assert.Empty(db.GetUnits().Tables[0].Rows);
