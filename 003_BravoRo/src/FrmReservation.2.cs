@@ -388,6 +388,7 @@ namespace BravoRo
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 DBLayerCls.LogErr(ex, "From ChargeClientsCancelationFee()");
                 clsCommonLib.MsgBox("חלה תקלה בחיוב דמי ביטול הזמנה!\nאנא נסו לבצע את הפעולה בשנית.", "לקוחות", MessageBoxIcon.Error);
                 return false;
@@ -436,11 +437,16 @@ namespace BravoRo
 
                 if (cardNum.Length > 0)
                     cardNum = "X" + EncryptDecrypt.EncDec.Encrypt(cardNum, clsCommonLib.GetCryptKey());
+
+                string cvv = txtCardHolderCVVForCancelation.Text;
+
+                if (cvv.Length > 0)
+                    cvv = "X" + EncryptDecrypt.EncDec.Encrypt(cvv, clsCommonLib.GetCryptKey());
                 
                 // ------ Save Data ------
                 if (DBLayerCls.SaveReservationData(ref m_ReservationID, orderStatus, txtClientID.Text, dtArrival.Value, dtDeparture.Value, NumAdults.Value, NumChilds.Value, NumBabies.Value, txtPercentDiscount.Text, 
                                                txtSumDiscount.Text, txtCancelationFee.Text, cardNum, txtCreditCardValidityDateForCancelation.Text, 
-                                               txtCardHolderCVVForCancelation.Text, txtCardHolderIDForCancelation.Text, txtCardHolderNameForCancelation.Text, txtExtraInfo.Text,
+                                               cvv, txtCardHolderIDForCancelation.Text, txtCardHolderNameForCancelation.Text, txtExtraInfo.Text,
                                                txtReservationTotal.Text, txtReservationPaid.Text, txtPriceForAllNights.Text, m_InvoiceID))
                 {
                     // ------ Save Units ------
@@ -752,7 +758,7 @@ namespace BravoRo
             ClearReservationData();
             LoadReservationDetails(ReservationID);
             ShowReservationDetails();
-            UpdateWebsiteBGW.RunWorkerAsync();
+            if (!UpdateWebsiteBGW.IsBusy) UpdateWebsiteBGW.RunWorkerAsync();
 
             if (!m_IsSilentSave)
                 PromptForReservationPrint(ReservationID);

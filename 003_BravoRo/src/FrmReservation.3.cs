@@ -625,7 +625,7 @@ namespace BravoRo
             {
                 DBLayerCls.LogErr(ex, "From ProcessCreditPay()");
                 clsCommonLib.MsgBox("חלה תקלה בקבלת כרטיס אשראי!\nאנא נסו לבצע את הפעולה בשנית.", "לקוחות", MessageBoxIcon.Error);
-                Cursor.Current = Cursors.Default;
+                this.Cursor = Cursors.Default;
                 return false;
             }
 
@@ -891,7 +891,7 @@ namespace BravoRo
 
         private void UpdateWebsiteBGW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled == false)
+            if (e.Error == null && e.Cancelled == false)
             {
                 ShowTaskNotifier();
             }
@@ -971,6 +971,7 @@ namespace BravoRo
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 DBLayerCls.LogErr(ex, "From CheckCreditCardValidity()");
                 clsCommonLib.MsgBox("תקלת מערכת בבדיקת הכרטיס\nאנא נסו שנית", "בדיקת כרטיס", MessageBoxIcon.Error);
             }

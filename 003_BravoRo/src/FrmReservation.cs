@@ -647,7 +647,11 @@ namespace BravoRo
                 txtCancelationFee.Text = selectedDetails[11].ToString();
                 txtCreditCardForCancelation.Text = selectedDetails[16].ToString();
                 txtCreditCardValidityDateForCancelation.Text = selectedDetails[17].ToString();
-                txtCardHolderCVVForCancelation.Text = selectedDetails[18].ToString();
+                string cvv = selectedDetails[18].ToString();
+                // The security code is stored as the card number is: "X" and the encrypted code.
+                if (cvv.StartsWith("X"))
+                    cvv = EncryptDecrypt.EncDec.Decrypt(cvv.Substring(1), clsCommonLib.GetCryptKey());
+                txtCardHolderCVVForCancelation.Text = cvv;
                 txtCardHolderNameForCancelation.Text = selectedDetails[19].ToString();
                 txtCardHolderIDForCancelation.Text = selectedDetails[20].ToString();
 
@@ -773,7 +777,8 @@ namespace BravoRo
             txtCardHolderCVVForCancelation.Clear();
             txtCardHolderNameForCancelation.Clear();
             txtCardHolderIDForCancelation.Clear();
-            txtCardHolderIDForCancelation.Tag = "";
+            txtCreditCardForCancelation.Tag = null;
+            txtCreditCardForCancelation.ReadOnly = false;
             txtPercentDiscount.Clear();
             txtSumDiscount.Clear();
             CalcReservationTotal();

@@ -62,7 +62,9 @@ namespace BravoRo
                 {
                     Resource r = SchedVacancy.Storage.Resources.Items[i];                    
                     // The image is scaled to 50x50 to match the header ImageSize set below.
-                    Image img = new Bitmap(Image.FromFile(path),50,50);
+                    Image orig = Image.FromFile(path);
+                    Image img = new Bitmap(orig,50,50);
+                    orig.Dispose();
                     try
                     {
                         r.Image = img;
@@ -122,7 +124,7 @@ namespace BravoRo
                 {
                     // Columns 1, 2 and 3 of each holiday row are taken as start date, end date and
                     // name.
-                    if ((holidaySet.Tables[0].Rows[i].ItemArray[1] != null) && (holidaySet.Tables[0].Rows[i].ItemArray[2] != null))
+                    if ((holidaySet.Tables[0].Rows[i].ItemArray[1] != DBNull.Value) && (holidaySet.Tables[0].Rows[i].ItemArray[2] != DBNull.Value))
                     {
                         DateTime StartDate = Convert.ToDateTime(holidaySet.Tables[0].Rows[i].ItemArray[1]);
                         DateTime EndDate = Convert.ToDateTime(holidaySet.Tables[0].Rows[i].ItemArray[2]);

@@ -2175,7 +2175,11 @@ namespace BravoRo
                 if (ds.Tables[0].Rows.Count == 0)
                     return 0;
 
-                return Convert.ToInt32(ds.Tables[0].Rows[0].ItemArray[0]);
+                // The query counts per arrival date, so the day's units are the sum of its rows.
+                int units = 0;
+                foreach (DataRow row in ds.Tables[0].Rows)
+                    units += Convert.ToInt32(row.ItemArray[0]);
+                return units;
                 
             }
             catch (Exception e)

@@ -111,12 +111,16 @@ namespace BravoRo.Tests
         {
             clsDBLayer db = TestDb.NewDb();
             int unit = db.InsertUnitData(1, "בקתה", "", "", 4, false, false, false, 300, 450);
+            int other = db.InsertUnitData(2, "צימר", "", "", 2, false, false, false, 300, 450);
             int cust = NewCustomer(db);
-            int res = -1;
+            int res = -1, next = -1;
             Assert.True(db.SaveReservationData(ref res, "Null", cust.ToString(), Arrival, Arrival.AddDays(3), 2, 1, 0, "10", "0", "", "", "", "", "", "", "",
                 "1000", "500", "900", 0));
             Assert.Equal(1, res);
             Assert.True(db.InsertUnitsForReservation(new Hashtable { { unit, unit } }, res));
+            Assert.True(db.SaveReservationData(ref next, "Null", "", Arrival.AddDays(1), Arrival.AddDays(2), 2, 0, 0, "", "", "", "", "", "", "", "", "", "0", "0", "0", 0));
+            Assert.True(db.InsertUnitsForReservation(new Hashtable { { other, other } }, next));
+            Assert.Equal(2, db.GetOccupiedUnitsForDay(Arrival.AddDays(1).ToShortDateString()));
             Assert.True(db.InsertReservationSaleItem(res, new clsSaleItem { ItemCode = 999, UnitPrice = 50, Quantity = 2 }));
             Assert.True(db.InsertReservationPayItem(res, Pay(-2, 500)));
             Assert.Equal(unit, Row(db.GetReservationUnits(res))[0]);

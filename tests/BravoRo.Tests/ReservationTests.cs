@@ -280,18 +280,23 @@ namespace BravoRo.Tests
                 Get<NumericTextBox>(booking, "txtCancelationFee").Text = "200";
                 Get<TextBox>(booking, "txtCreditCardForCancelation").Text = "4580123412341234";
                 Get<MaskedTextBox>(booking, "txtCreditCardValidityDateForCancelation").Text = "1230";
+                Get<NumericTextBox>(booking, "txtCardHolderCVVForCancelation").Text = "123";
                 using (Dialogs dialogs = new Dialogs())
                 {
                     ids[i] = Save(booking, dialogs);
                 }
             }
             Assert.StartsWith("X", db.GetReservationData(ids[0]).Tables[0].Rows[0]["CreditCardNumberForCancelation"].ToString());
+            Assert.StartsWith("X", db.GetReservationData(ids[0]).Tables[0].Rows[0]["CreditCardCVVForCancelation"].ToString());
 
             using (Dialogs dialogs = new Dialogs())
             {
                 FrmReservation frm = new FrmReservation(ref db, ids[0]);
+                // Saved and at once cancelled: the cancel's save finds the website worker still busy.
+                Click(frm, "BtnReservationSave_Click");
                 Click(frm, "BtnReservationCancel_Click");
                 WaitForWebsite(frm);
+                Assert.DoesNotContain(dialogs.Seen, s => s.StartsWith("חלה תקלה בלתי צפויה"));
                 Assert.Contains("חיוב דמי הביטול נכשל\nהאם לבטל הזמנה בכל זאת?", dialogs.Seen);
                 Assert.Equal("ההזמנה בוטלה במערכת בהצלחה", dialogs.Seen.Last());
 
@@ -312,7 +317,12 @@ namespace BravoRo.Tests
             Assert.Equal(new object[] { true, false }, new[] { refused["ReservationCanceled"], refused["CancelationFeeCharged"] });
             Assert.Equal(new object[] { true, true }, new[] { charged["ReservationCanceled"], charged["CancelationFeeCharged"] });
             Assert.Equal(2, db.GetAvailableUnits(arrival.ToString(), arrival.AddDays(2).ToString(), -1).Tables[0].Rows.Count);
-            Assert.Contains("דמי ביטול נגבו", Get<GroupBox>(new FrmReservation(ref db, ids[1]), "grpCancelationFee").Text);
+            FrmReservation reopened = new FrmReservation(ref db, ids[1]);
+            Assert.Contains("דמי ביטול נגבו", Get<GroupBox>(reopened, "grpCancelationFee").Text);
+            Assert.Equal("123", Get<NumericTextBox>(reopened, "txtCardHolderCVVForCancelation").Text);
+            Call(reopened, "ClearReservationData");
+            Assert.Null(Get<TextBox>(reopened, "txtCreditCardForCancelation").Tag);
+            Assert.False(Get<TextBox>(reopened, "txtCreditCardForCancelation").ReadOnly);
         }
 
         [Fact]
@@ -474,10 +484,16 @@ namespace BravoRo.Tests
             {
                 con.Open();
                 new SqliteCommand("Insert Into [HostingLimitationDates] ([FromDate],[ToDate],[LimitationDescription],[Active],[IsHoliday]) Values ('" +
+                    DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "',Null,'ללא סיום',1,1), ('" +
                     DateTime.Today.AddDays(2).ToString("yyyy-MM-dd HH:mm:ss") + "','" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss") + "','פסח',1,1)", con).ExecuteNonQuery();
             }
 
-            FrmVacancyCtrl frm = new FrmVacancyCtrl(ref db, -1);
+            FrmVacancyCtrl frm;
+            using (Dialogs dialogs = new Dialogs())
+            {
+                frm = new FrmVacancyCtrl(ref db, -1);
+                Assert.Empty(dialogs.Seen);
+            }
             frm.Show();
             SchedulerControl sched = Get<SchedulerControl>(frm, "SchedVacancy");
             Assert.Equal(new[] { "בקתת האלון", "בקתת הזית" }, sched.Storage.Resources.Items.Select(r => r.Caption));
