@@ -121,7 +121,7 @@ namespace BravoRo
 
   /// <summary>
   /// Prices are keyed 0 to n-1 through saleitm.ColCounter, and each price's CurIndex equals its
-  /// key. Prices added later continue from ColCounter. Returns null if loading fails.
+  /// key. Prices added later continue from ColCounter. Returns an empty table if loading fails.
   /// </summary>
   Hashtable GetSaleItemPricesCol(ref clsSaleItem saleitm)
   {
@@ -152,7 +152,7 @@ namespace BravoRo
    {
     DBLayerCls.LogErr(ex, "From GetSaleItemPricesCol()");
     clsCommonLib.MsgBox("חלה תקלה בקבלת מחירונים!\nאנא נסו לבצע את הפעולה בשנית.", "לקוחות", MessageBoxIcon.Error);
-    return null;
+    return new Hashtable();
    }
   }
   #endregion
@@ -160,9 +160,13 @@ namespace BravoRo
   #region Events
   private void BtnDelRow_Click(object sender, EventArgs e)
   {
+   if (GrdDataList.CurrentRow == null || GrdDataList.CurrentRow.IsNewRow)
+   {
+    return;
+   }
    int CurRow = GrdDataList.CurrentRow.Index;
    // The row with item code 999 is a fixed system item and can never be deleted.
-   if (GrdDataList.Rows[CurRow].Cells[1].Value.ToString().Equals("999"))
+   if (Convert.ToString(GrdDataList.Rows[CurRow].Cells[1].Value).Equals("999"))
    {
     clsCommonLib.MsgBox("לא ניתן למחוק פריט כללי\nזהו פריט מערכת קבוע", "מחיקה", MessageBoxIcon.Warning);
     return;
@@ -348,8 +352,8 @@ namespace BravoRo
      System.Windows.Forms.MessageBox.Show("חובה להזין את תאור הפריט" + "\n" + "אנא עדכנו את שורה מספר " + (i + 1).ToString(), "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
      return false;
     }
-    double temp;
-    if (!double.TryParse(GrdDataList.Rows[i].Cells[1].Value.ToString(), out temp))
+    int temp;
+    if (!int.TryParse(GrdDataList.Rows[i].Cells[1].Value.ToString(), out temp))
     {
      System.Windows.Forms.MessageBox.Show("מספר הפריט שהוזן בשורה מספר " + (i + 1).ToString() + " אינו מספר חוקי!", "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
      return false;
@@ -372,7 +376,7 @@ namespace BravoRo
    {
     for (int i = 0; i < GrdDataList.Rows.Count - 1; i++)
     {
-     if (GrdDataList[2, i].Value.ToString().Contains(txt))
+     if (Convert.ToString(GrdDataList[2, i].Value).Contains(txt))
      {
       GrdDataList.Rows[i].Selected = true;
       ShowPricesGrid(i);
@@ -392,7 +396,7 @@ namespace BravoRo
 
   private void cmdDelPriceRow_Click(object sender, EventArgs e)
   {
-   if (grdPriceList.CurrentRow == null)
+   if (grdPriceList.CurrentRow == null || grdPriceList.CurrentRow.IsNewRow)
    {
     return;
    }
@@ -458,14 +462,17 @@ namespace BravoRo
      return;
     }
     grdPriceList.Rows.Add(CurSaleItem.colItemPrices.Count);
-    for (int i = 0; i < CurSaleItem.colItemPrices.Count; i++)
+    // Deleted prices leave gaps in the keys, so the rows are filled from the keys in order.
+    ArrayList keys = new ArrayList(CurSaleItem.colItemPrices.Keys);
+    keys.Sort();
+    for (int i = 0; i < keys.Count; i++)
     {
-     grdPriceList.Rows[i].Cells[0].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).ID;
-     grdPriceList.Rows[i].Cells[2].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).FromDate;
-     grdPriceList.Rows[i].Cells[3].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).ToDate;
-     grdPriceList.Rows[i].Cells[4].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).price;
-     grdPriceList.Rows[i].Cells[1].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).Description;
-     grdPriceList.Rows[i].Cells[5].Value = ((clsItemPrice)CurSaleItem.colItemPrices[i]).CurIndex;
+     grdPriceList.Rows[i].Cells[0].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).ID;
+     grdPriceList.Rows[i].Cells[2].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).FromDate;
+     grdPriceList.Rows[i].Cells[3].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).ToDate;
+     grdPriceList.Rows[i].Cells[4].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).price;
+     grdPriceList.Rows[i].Cells[1].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).Description;
+     grdPriceList.Rows[i].Cells[5].Value = ((clsItemPrice)CurSaleItem.colItemPrices[keys[i]]).CurIndex;
     }
    }
    inPopulate = false;
@@ -503,49 +510,49 @@ namespace BravoRo
    if (ItemsList.Contains(curSaleItem))
    {
     clsSaleItem CurSaleItem = (clsSaleItem)ItemsList[curSaleItem];
-    if (grdPriceList.Rows[curSelectedItemPrice].Cells[0].Value != null)
+    if (grdPriceList.Rows[RowIndex].Cells[0].Value != null)
     {
-     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).ID = Convert.ToInt32(grdPriceList.Rows[curSelectedItemPrice].Cells[0].Value);
+     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).ID = Convert.ToInt32(grdPriceList.Rows[RowIndex].Cells[0].Value);
     }
-    if (grdPriceList.Rows[curSelectedItemPrice].Cells[2].Value != null)
+    if (grdPriceList.Rows[RowIndex].Cells[2].Value != null)
     {
-     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).FromDate = grdPriceList.Rows[curSelectedItemPrice].Cells[2].Value.ToString();
+     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).FromDate = grdPriceList.Rows[RowIndex].Cells[2].Value.ToString();
     }
     else
     {
-     grdPriceList.Rows[curSelectedItemPrice].Cells[2].Value = "01/01/2000";
+     grdPriceList.Rows[RowIndex].Cells[2].Value = "01/01/2000";
      ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).FromDate = "01/01/2000";
     }
-    if (grdPriceList.Rows[curSelectedItemPrice].Cells[3].Value != null)
+    if (grdPriceList.Rows[RowIndex].Cells[3].Value != null)
     {
-     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).ToDate = grdPriceList.Rows[curSelectedItemPrice].Cells[3].Value.ToString();
+     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).ToDate = grdPriceList.Rows[RowIndex].Cells[3].Value.ToString();
     }
     else
     {
-     grdPriceList.Rows[curSelectedItemPrice].Cells[3].Value = "31/12/2030";
+     grdPriceList.Rows[RowIndex].Cells[3].Value = "31/12/2030";
      ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).ToDate = "31/12/2030";
     }
-    if (grdPriceList.Rows[curSelectedItemPrice].Cells[4].Value != null)
+    if (grdPriceList.Rows[RowIndex].Cells[4].Value != null)
     {
      float temp;
-     if (float.TryParse(grdPriceList.Rows[curSelectedItemPrice].Cells[4].Value.ToString(), out temp))
+     if (float.TryParse(grdPriceList.Rows[RowIndex].Cells[4].Value.ToString(), out temp))
      {
       ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).price = temp;
      }
      else
      {
-      grdPriceList.Rows[curSelectedItemPrice].Cells[4].Value = 0;
+      grdPriceList.Rows[RowIndex].Cells[4].Value = 0;
       ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).price = 0;
      }
     }
     else
     {
-     grdPriceList.Rows[curSelectedItemPrice].Cells[4].Value = 0;
+     grdPriceList.Rows[RowIndex].Cells[4].Value = 0;
      ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).price = 0;
     }
-    if (grdPriceList.Rows[curSelectedItemPrice].Cells[1].Value != null)
+    if (grdPriceList.Rows[RowIndex].Cells[1].Value != null)
     {
-     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).Description = grdPriceList.Rows[curSelectedItemPrice].Cells[1].Value.ToString();
+     ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).Description = grdPriceList.Rows[RowIndex].Cells[1].Value.ToString();
     }
     else
     {
@@ -568,6 +575,7 @@ namespace BravoRo
     clsItemPrice curitem = new clsItemPrice();
     // As in GrdDataList_RowsAdded, RowIndex - 1 is the row the user is filling. It gets the next
     // ColCounter key, and the new price's ID is whatever clsItemPrice sets by default.
+    curitem.CurIndex = CurSaleItem.ColCounter;
     grdPriceList.Rows[e.RowIndex - 1].Cells[5].Value = CurSaleItem.ColCounter;
     CurSaleItem.colItemPrices.Add(CurSaleItem.ColCounter++, curitem);
    }

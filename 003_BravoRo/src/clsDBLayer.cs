@@ -1084,7 +1084,7 @@ namespace BravoRo
                         " , [ItemName]  " +
                         " , [ItemType] " +
                         " , (Select Top 1 Round([Price]/" + taxRate + ",2) From [PricesForSaleItem] "+
-                        " Where [ItemID] = [ID] And "+
+                        " Where [PricesForSaleItem].[ItemID] = [SaleItems].[ID] And "+
                         " (Cdate(Now) Between Cdate([FromDate]) And Cdate([ToDate]))"+
                         " And [Active] <> 0) as [Price] " +
                    " From [SaleItems] " +

@@ -76,6 +76,8 @@ namespace BravoRo.Tests
             Assert.Equal("01/07/2030", Row(prices, 1)["FD"]);
             Assert.True(db.DeletedItemsPriceEntries(new Hashtable { { 1, Row(prices)["ID"] } }));
             Assert.Equal(1, Count(db.GetSaleItemPrices(item)));
+            Assert.True(db.InsertItemPriceEntry(item, "01/01/2000", "31/12/2099", 50, ""));
+            Assert.Equal(50.0, Row(db.GetSaleItemsData(true))["Price"]);
             Assert.True(db.UpdateSaleItemEntry(item, 21, "ארוחת ערב", 0));
             Assert.Equal("ארוחת ערב", Row(db.GetSaleItemsData(true))["ItemName"]);
             Assert.True(db.DeletedSaleItemsEntries(new Hashtable { { 1, item } }));

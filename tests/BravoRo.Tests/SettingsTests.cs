@@ -105,6 +105,37 @@ namespace BravoRo.Tests
             Assert.Equal(2, savedPrices.Rows.Count);
             Assert.Contains(savedPrices.Rows.Cast<DataRow>(), r => Convert.ToSingle(r[3]) == 80 && r[1].ToString() == "01/01/2000" && r[2].ToString() == "31/12/2030");
             Assert.Contains(savedPrices.Rows.Cast<DataRow>(), r => Convert.ToSingle(r[3]) == 120 && r[1].ToString() == "01/07/2030" && r[2].ToString() == "31/08/2030");
+
+            // Reopened: a new item whose name is still empty while searching, a price added, the placeholder and
+            // then another price deleted, the prices shown again and edited, and a decimal item code refused.
+            frm = new FrmSaleListItem(ref db);
+            frm.Show();
+            items = Get<DataGridView>(frm, "GrdDataList");
+            prices = Get<DataGridView>(frm, "grdPriceList");
+            Type(items, 1, 1, "102.5");
+            Get<TextBox>(frm, "txtSearch").Text = "עצים";
+            Type(items, 2, 1, "עצים לאח");
+            items.CurrentCell = items[2, 0];
+            float kept = Convert.ToSingle(prices[4, 0].Value);
+            Type(prices, 1, 2, "סוף שבוע");
+            Type(prices, 4, 2, "150");
+            prices.CurrentCell = prices[1, 3];
+            Click(frm, "cmdDelPriceRow_Click");
+            prices.CurrentCell = prices[1, 1];
+            Click(frm, "cmdDelPriceRow_Click");
+            items.CurrentCell = items[2, 1];
+            items.CurrentCell = items[2, 0];
+            Type(prices, 4, 1, "160");
+            items.CurrentCell = items[1, 2];
+            Click(frm, "BtnDelRow_Click");
+            OpenFormatTests.CloseModalsWhile(() => Click(frm, "cmdSave_Click"), frm);
+            Assert.Equal(2, db.GetSaleItemPrices(Convert.ToInt32(saved.Rows[0]["ID"])).Tables[0].Rows.Count);
+            Type(items, 1, 1, "102");
+            Click(frm, "cmdSave_Click");
+
+            Assert.Equal(2, db.GetSaleItemsData(true).Tables[0].Rows.Count);
+            savedPrices = db.GetSaleItemPrices(Convert.ToInt32(saved.Rows[0]["ID"])).Tables[0];
+            Assert.Equal(new float[] { kept, 160 }, savedPrices.Rows.Cast<DataRow>().Select(r => Convert.ToSingle(r[3])).OrderBy(p => p));
         }
 
         [Fact]
