@@ -302,8 +302,12 @@ namespace BravoRo
 
             try
             {
-                // Image.FromFile keeps the file open for as long as the image lives.
+                // Image.FromFile keeps the file open for as long as the image lives, so the logo
+                // it replaces is disposed.
+                System.Drawing.Image image = this.picLogo.Image;
                 this.picLogo.Image = System.Drawing.Image.FromFile(img);
+                if (image != null)
+                    image.Dispose();
             }
             catch
             {
@@ -447,6 +451,8 @@ namespace BravoRo
         {
             // Clears both the path and the preview, so the next save stores an empty logo.
             txtLogoPath.Text = "";
+            if (this.picLogo.Image != null)
+                this.picLogo.Image.Dispose();
             this.picLogo.Image = null;
         }
 

@@ -531,9 +531,14 @@ namespace BravoRo
                     if (this.txtPicturePath.Text.Length != 0)
                     {
                         // Image.FromFile keeps the picture file open for as long as the Image
-                        // exists. Only the path is saved with the customer, not the picture
-                        // itself.
+                        // exists, so the picture it replaces is disposed. Only the path is saved
+                        // with the customer, not the picture itself.
+                        Image image = this.picLogo.Image;
                         this.picLogo.Image = Image.FromFile(this.txtPicturePath.Text);
+                        if (image != null)
+                        {
+                            image.Dispose();
+                        }
                     }
                 }
             }
@@ -551,6 +556,10 @@ namespace BravoRo
 
         private void CancelCustomerPicture()
         {
+            if (this.picLogo.Image != null)
+            {
+                this.picLogo.Image.Dispose();
+            }
             this.picLogo.Image = null;
             this.txtPicturePath.Text = "";
         }
@@ -861,12 +870,10 @@ namespace BravoRo
             try
             {
                 string str = this.dtBirthDate.Value.ToString("dd/MM");
-                TimeSpan span = DateTime.Now.Subtract(this.dtBirthDate.Value);
-                // Whole years are approximated as elapsed days divided by 365, ignoring leap days,
-                // so a date a few days short of a full year count can land one year off. Example:
-                // born 1 January 2000 and viewed on 1 January 2030 gives 10958 days, 10958 / 365 =
-                // 30, plus one announces the 31st birthday.
-                int num = Convert.ToInt32((int)(span.Days / 0x16d)) + 1;
+                // Whole calendar years elapsed, plus one, names the next birthday to come. Example:
+                // born 1 January 2000 and viewed on 1 January 2030 gives 30, plus one announces the
+                // 31st birthday.
+                int num = WholeYearsSince(this.dtBirthDate.Value) + 1;
                 this.txtNextBirthday.Text = "בתאריך " + str + " יחגוג הלקוח יום הולדת " + num;
             }
             catch (Exception exception)
@@ -886,11 +893,10 @@ namespace BravoRo
             try
             {
                 string str = this.dtSpouceBirthDate.Value.ToString("dd/MM");
-                TimeSpan span = DateTime.Now.Subtract(this.dtSpouceBirthDate.Value);
-                // Same 365-day approximation as the customer birthday: the shown number is whole
-                // elapsed years plus one, so it names the next birthday to come. With the
-                // 01/01/2000 default set by ClearData, the result depends only on today's date.
-                int num = Convert.ToInt32((int)(span.Days / 0x16d)) + 1;
+                // Same count as the customer birthday: the shown number is whole elapsed years plus
+                // one, so it names the next birthday to come. With the 01/01/2000 default set by
+                // ClearData, the result depends only on today's date.
+                int num = WholeYearsSince(this.dtSpouceBirthDate.Value) + 1;
                 this.txtSpouceBirthday.Text = "בתאריך " + str + " יחגוג בן הזוג יום הולדת " + num;
             }
             catch (Exception exception)
@@ -910,11 +916,9 @@ namespace BravoRo
             try
             {
                 string str = this.dtanniversary.Value.ToString("dd/MM");
-                TimeSpan span = DateTime.Now.Subtract(this.dtanniversary.Value);
-                // The anniversary number uses the same days / 365 + 1 formula. A date later than
-                // today gives negative days, and integer division truncates toward zero, so
-                // anything under a year in the future still shows 1.
-                int num = Convert.ToInt32((int)(span.Days / 0x16d)) + 1;
+                // The anniversary number uses the same whole years + 1. The years of a date later
+                // than today count toward zero, so anything under a year in the future still shows 1.
+                int num = WholeYearsSince(this.dtanniversary.Value) + 1;
                 this.txtNextAnniverssary.Text = "בתאריך " + str + " יחגוג הזוג את יום נישואיו ה " + num.ToString();
             }
             catch (Exception exception)
@@ -922,6 +926,24 @@ namespace BravoRo
                 DBLayerCls.LogErr(exception, "From SetAnivarssaryDate()");
                 clsCommonLib.MsgBox("חלה תקלה בחישוב יום הנישואין!\nאנא נסו לבצע את הפעולה בשנית.", "לקוחות", MessageBoxIcon.Hand);
             }
+        }
+
+        /// <summary>
+        /// Whole calendar years from the date to today (leap days included); negative for a later
+        /// date, counted toward zero.
+        /// </summary>
+        private static int WholeYearsSince(DateTime date)
+        {
+            int years = DateTime.Today.Year - date.Year;
+            if (years > 0 && DateTime.Today < date.Date.AddYears(years))
+            {
+                years--;
+            }
+            else if (years < 0 && DateTime.Today > date.Date.AddYears(years))
+            {
+                years++;
+            }
+            return years;
         }
 
         private void BtnExit_Click(object sender, EventArgs e)

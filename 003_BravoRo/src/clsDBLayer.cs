@@ -1688,9 +1688,9 @@ namespace BravoRo
                 RefineNumString(ref holderID);
                 RefineNumString(ref cityID);
                 RefineNumString(ref zipcode);
-                RefineNumString(ref birthdate);
-                RefineNumString(ref spoucebirthdate);
-                RefineNumString(ref anniversary);
+                RefineDateString(ref birthdate);
+                RefineDateString(ref spoucebirthdate);
+                RefineDateString(ref anniversary);
                 RefineNumString(ref custType);
                 RefineNumString(ref custStatus);
                 RefineNumString(ref dealer);
@@ -1709,8 +1709,8 @@ namespace BravoRo
                     "(" + custNum + ",'" + lastname + "','" + firstname + "'," +
                     "" + holderID + " ,'" + picPath + "'," + gender + ",'" + street + "','" + streetNum + "' ," +
                     "" + cityID + "," + zipcode + ",'" + phone + "','" + cell + "' ,'" +
-                    "" + fax + "','" + otherphone + "','" + email + "','" + birthdate + "' ,'" +
-                    "" + spoucebirthdate + "','" + anniversary + "'," + allowEmails + "," + allowSMS + " ,'" +
+                    "" + fax + "','" + otherphone + "','" + email + "'," + birthdate + " ," +
+                    "" + spoucebirthdate + "," + anniversary + "," + allowEmails + "," + allowSMS + " ,'" +
                     "" + extradata + "',false,'','" + EscapeText(createDate) + "',now,true," + isCompany + ",'" + contactName + "' , '" +
                     mailingAddress + "' ,'" + EscapeText(bussNum) + "'," + bussType + "," + custType + "," + custStatus + "," + dealer + "," + noTaxCust + ") ";
 
@@ -1786,9 +1786,9 @@ namespace BravoRo
                 RefineNumString(ref holderID);
                 RefineNumString(ref cityID);
                 RefineNumString(ref zipcode);
-                RefineNumString(ref birthdate);
-                RefineNumString(ref spoucebirthdate);
-                RefineNumString(ref anniversary);
+                RefineDateString(ref birthdate);
+                RefineDateString(ref spoucebirthdate);
+                RefineDateString(ref anniversary);
                 RefineNumString(ref custType);
                 RefineNumString(ref custStatus);
                 RefineNumString(ref dealer);
@@ -1810,9 +1810,9 @@ namespace BravoRo
                     " [FaxNumber] = '" + fax + "'," +
                     " [OtherPhoneNumber] = '" + otherphone + "'," +
                     " [Email] = '" + email + "'," +
-                    " [BirthDate] = '" + birthdate + "' ," +
-                    " [SpouseBirthDate] = '" + spoucebirthdate + "'," +
-                    " [AnniversaryDate] = '" + anniversary + "'," +
+                    " [BirthDate] = " + birthdate + " ," +
+                    " [SpouseBirthDate] = " + spoucebirthdate + "," +
+                    " [AnniversaryDate] = " + anniversary + "," +
                     " [AcceptsMailing] = " + allowEmails + "," +
                     " [AcceptsSMS] = " + allowSMS + "," +
                     " [ExtraInfo] = '" + extradata + "'," +
@@ -1849,6 +1849,14 @@ namespace BravoRo
                 numstr = "Null";
             }
 
+        }
+
+        /// <summary>
+        /// An empty date is written as Null, any other in quotes.
+        /// </summary>
+        private void RefineDateString(ref string datestr)
+        {
+            datestr = (datestr == "") ? "Null" : "'" + datestr + "'";
         }
 
         public bool DeactivateCustomer(int custID)

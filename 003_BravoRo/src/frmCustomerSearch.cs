@@ -109,6 +109,9 @@ namespace BravoRo
 
         private void FrmCustomerSearch_Shown(object sender, EventArgs e)
         {
+            // The grid generates its columns again once the form is shown, so the ID column is
+            // hidden again.
+            this.HideIDCol();
             this.txtSearch.Focus();
         }
 
@@ -143,6 +146,8 @@ namespace BravoRo
                     dv.RowFilter = text;
                 }
                 this.GrdDataList.DataSource = dv;
+                // The new source generates the columns again, so the ID column is hidden again.
+                this.HideIDCol();
             }
             catch (Exception)
             {

@@ -117,6 +117,9 @@ namespace BravoRo.Tests
             Assert.Equal("0521234567", Get<TextBox>(card, "txtCell").Text);
             Assert.Equal("dani@example.com", Get<TextBox>(card, "txtEmail").Text);
             Assert.True(Get<RadioButton>(card, "rdoFemale").Checked);
+            DateTime birth = DateTime.Today.AddYears(-30).AddDays(3);
+            Get<DateTimePicker>(card, "dtBirthDate").Value = birth;
+            Assert.Equal("בתאריך " + birth.ToString("dd/MM") + " יחגוג הלקוח יום הולדת 30", Get<TextBox>(card, "txtNextBirthday").Text);
             Assert.False(Get<NumericTextBox>(card, "txtBNumber").Visible);
             Get<TextBox>(card, "txtStreet").Text = "הרצל";
             Assert.Contains("פרטי הלקוח עודכנו בהצלחה במערכת", Answering(DialogResult.OK, () => Click(card, "cmdSave_Click")));
