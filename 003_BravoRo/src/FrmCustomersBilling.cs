@@ -198,10 +198,12 @@ namespace BravoRo
                 bool isFirstBill = false;
                 bool isOKBills = false;
 
-                // Recovery of documents for Masav billing is not offered, so the user is warned.
+                // Recovery of documents for Masav billing is not offered, so the user is warned and
+                // nothing is loaded.
                 if (!IsCreditBilling()) //  מס"ב - In Masav we currently do not produce invoices because we produce receipts,and perhaps we will not.
                 {
                     clsCommonLib.MsgBox("לא ניתן לבצע שחזור חשבוניות לחיובי מסב", "שחזור חשבוניות", MessageBoxIcon.Warning);
+                    return false;
                 }
 
                 dsMasav = this.m_dbLayer.GetCustomersForBilling(IsCreditBilling());
@@ -1330,20 +1332,24 @@ namespace BravoRo
                             int InvoiceID = Convert.ToInt32(GrdBillingData["InvoiceID", i].Value);
                             if (!isMalkar)
                             {
-                                FrmInvoiceReceiptPrint frmTrans = new FrmInvoiceReceiptPrint(InvoiceID, false);
-                                frmTrans.PopulateDataAdapter();
-                                frmTrans.AllowExternalImages(); //#ClnLib
-                                frmTrans.PrintInvoiceNoGUI();
+                                using (FrmInvoiceReceiptPrint frmTrans = new FrmInvoiceReceiptPrint(InvoiceID, false))
+                                {
+                                    frmTrans.PopulateDataAdapter();
+                                    frmTrans.AllowExternalImages(); //#ClnLib
+                                    frmTrans.PrintInvoiceNoGUI();
+                                }
                                 // The document is flagged as printed only after PrintInvoiceNoGUI
                                 // returns without an exception.
                                 m_dbLayer.UpdateInvoiceReceiptPrinted(InvoiceID);
                             }
                             else
                             {
-                                FrmReceiptPrint frmReceipt = new FrmReceiptPrint(InvoiceID, false, false);
-                                frmReceipt.PopulateDataAdapter();
-                                frmReceipt.AllowExternalImages(); //#ClnLib
-                                frmReceipt.PrintInvoiceNoGUI();
+                                using (FrmReceiptPrint frmReceipt = new FrmReceiptPrint(InvoiceID, false, false))
+                                {
+                                    frmReceipt.PopulateDataAdapter();
+                                    frmReceipt.AllowExternalImages(); //#ClnLib
+                                    frmReceipt.PrintInvoiceNoGUI();
+                                }
                                 m_dbLayer.UpdateReceiptPrinted(InvoiceID, false);
                             }
                             GrdBillingData["Printed", i].Value = BravoRo.Properties.Resources.apply16;
@@ -1606,6 +1612,10 @@ namespace BravoRo
                     bRet = true;
                     break;
             }
+            // Disposing the message and its attachment closes the PDF file (Mono's MailMessage.Dispose
+            // leaves the attachments open).
+            msg.Attachments.Dispose();
+            msg.Dispose();
             return bRet;
         }
 

@@ -91,9 +91,9 @@ namespace BravoRo.Tests
             closer.Stop();
         }
 
-        private FrmCustomersBilling Open(clsDBLayer db, int billType)
+        private FrmCustomersBilling Open(clsDBLayer db, int billType, int billingID = -1)
         {
-            FrmCustomersBilling frm = new FrmCustomersBilling(ref db, billType, -1);
+            FrmCustomersBilling frm = new FrmCustomersBilling(ref db, billType, billingID);
             Closing(() =>
             {
                 frm.Show();
@@ -267,6 +267,15 @@ namespace BravoRo.Tests
             Assert.Equal(new[] { first, second }, Ints(Query("Select [CustomerID] From [InvoiceReceipt] Order By [DocID]"), "CustomerID"));
             Assert.Equal("678901", Query("Select [AccountNumber] From [InvoiceReceipt_Payments] Where [PaymentID] = -4").Rows[0][0]);
             frm.Close();
+
+            // A customer once charged by card: Masav recovery of that run is refused and loads nothing.
+            FrmBillingProcess.SetApprovalForTests(true);
+            FrmBillingProcess card = new FrmBillingProcess(new[] { "4580000000000002\t12/30\t100\t\t1\t123456782\t\tדני\t\t\t" + first + "\t" }, "חיוב", "", false, -1);
+            card.ShowDialog();
+            m_Said.Clear();
+            frm = Open(db, 2, card.GetBillingID());
+            Assert.Equal("לא ניתן לבצע שחזור חשבוניות לחיובי מסב", m_Said[0]);
+            Assert.False(frm.Visible);
         }
 
         [Fact]
