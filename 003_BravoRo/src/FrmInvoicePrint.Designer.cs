@@ -8,6 +8,10 @@ namespace BravoRo
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                CloseStreams();
+            }
             base.Dispose(disposing);
         }
 

@@ -260,8 +260,10 @@ namespace BravoRo
             string deviceInfo = "<DeviceInfo>" +
                 "  <OutputFormat>EMF</OutputFormat>" +
                 "</DeviceInfo>";
-            // Each render starts a new list. CreateStream also keeps every page as a file under
-            // ZAPrints\BK.
+            // Each render starts a new list, once the previous render's page files are closed: a
+            // render in the same second gives its pages the same names. CreateStream also keeps
+            // every page as a file under ZAPrints\BK.
+            CloseStreams();
             m_streams = new List<Stream>();
             Warning[] warnings;
             report.Render("Image", deviceInfo, CreateStream, out warnings);
@@ -290,17 +292,18 @@ namespace BravoRo
             // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
             ev.Graphics.PageUnit = GraphicsUnit.Point;
             ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
+            pageImage.Dispose();
 
             // Prepare for the next page. Make sure we haven't hit the end.
             m_currentPageIndex++;
             ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
         }
 
-        private void Print()
+        private bool Print()
         {
             // When nothing was rendered, nothing is sent to the printer and no message is shown.
             if (m_streams == null || m_streams.Count == 0)
-                return;
+                return true;
             PrintDocument printDoc = new PrintDocument();
 
             printDoc.PrintPage += new PrintPageEventHandler(PrintPage);
@@ -312,9 +315,9 @@ namespace BravoRo
             {
                 LogErr(ex, "From Invoice Print");
                 clsCommonLib.MsgBox("חלה תקלה בהדפסה\nאנא בדקו כי המדפסת מחוברת ודולקת!", "הדפסה", MessageBoxIcon.Error);
-
+                return false;
             }
-
+            return true;
         }
         #endregion
 
@@ -324,10 +327,9 @@ namespace BravoRo
             objDB.LogErr(ex, err);
         }
         /// <summary>
-        /// This is declared with new, so it runs only through a FrmInvoicePrint reference.
-        /// Form.Dispose and the designer's Dispose(bool) do not close these streams.
+        /// Closes the page files of the last render. Export and the designer's Dispose(bool) call it.
         /// </summary>
-        public new void Dispose()
+        private void CloseStreams()
         {
             if (m_streams != null)
             {
@@ -551,18 +553,18 @@ namespace BravoRo
 
         private void btnPrintAll_Click(object sender, EventArgs e)
         {
-            this.RenderAndPrint();
-            // Print reports its own errors, so the flag is set and the form closes even when no
-            // page reached the printer.
+            // Print reports its own errors; the form then stays open and the flag unset.
+            if (!this.RenderAndPrint())
+                return;
             this.WasPrinted = true;
             this.Close();
         }
 
-        private void RenderAndPrint()
+        private bool RenderAndPrint()
         {
             Export(TransPrintOut.LocalReport);
             m_currentPageIndex = 0;
-            Print();
+            return Print();
         }
 
         private void btnPrintTwoCopies_Click(object sender, EventArgs e)
@@ -570,7 +572,8 @@ namespace BravoRo
             // The first pass uses the DocType set on load. Only then is it switched to copy and
             // the report refreshed before the second render. With status 1 or 2 both passes carry
             // the same label.
-            this.RenderAndPrint();
+            if (!this.RenderAndPrint())
+                return;
 
             //Set Copy Parameter
             SetDoctypeParameter(false);

@@ -10,6 +10,10 @@ namespace BravoRo
       {
         components.Dispose();
       }
+      if (disposing)
+      {
+        CloseStreams();
+      }
       base.Dispose(disposing);
     }
 

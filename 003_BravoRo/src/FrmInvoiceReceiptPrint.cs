@@ -133,7 +133,10 @@ namespace BravoRo
     private void Export(LocalReport report)
     {
       string deviceInfo = "<DeviceInfo>  <OutputFormat>EMF</OutputFormat></DeviceInfo>";
-      // A fresh list per render; each rendered page is added to it by CreateStream.
+      // A fresh list per render; each rendered page is added to it by CreateStream. The previous
+      // render's page files are closed first: a render in the same second gives its pages the
+      // same names.
+      CloseStreams();
       m_streams = new List<Stream>();
       Warning[] warnings;
       report.Render("Image", deviceInfo, CreateStream, out warnings);
@@ -152,15 +155,16 @@ namespace BravoRo
       // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
       ev.Graphics.PageUnit = GraphicsUnit.Point;
       ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
+      pageImage.Dispose();
       this.m_currentPageIndex++;
       // PrintDocument keeps raising PrintPage while this is true, once per EMF page.
       ev.HasMorePages = (this.m_currentPageIndex < m_streams.Count);
     }
-    private void Print()
+    private bool Print()
     {
       // Nothing rendered means nothing is printed and no message is shown.
       if (m_streams == null || m_streams.Count == 0)
-        return;
+        return true;
       PrintDocument printDoc = new PrintDocument();
       printDoc.PrintPage += new PrintPageEventHandler(PrintPage);
       try
@@ -171,15 +175,18 @@ namespace BravoRo
       {
         LogErr(e, "From Invoice Print");
         clsCommonLib.MsgBox("חלה תקלה בהדפסה\nאנא בדקו כי המדפסת מחוברת ודולקת!", "הדפסה", MessageBoxIcon.Hand);
+        return false;
       }
+      return true;
     }
     private void LogErr(Exception e, string err)
     {
       clsDBLayer DBLayer = new clsDBLayer();
       DBLayer.LogErr(e, err);
     }
-    // Clean up function for when we're done with the report.
-    public void Dispose()
+    // Clean up function for when we're done with the report: Export and the designer's
+    // Dispose(bool) call it.
+    private void CloseStreams()
     {
       if (m_streams != null)
       {
@@ -198,7 +205,7 @@ namespace BravoRo
         System.IO.Directory.CreateDirectory(path + "\\ZAPrints\\BK");
       }
       // Page images are written as files under ZAPrints\BK beside the application and stay open in
-      // m_streams until Dispose closes them.
+      // m_streams until the next render or the form's disposal closes them.
       Stream stream = new FileStream(path + "\\ZAPrints\\BK\\" + name +
         System.DateTime.Now.ToString("ddMMyyHHmmss") + "." + fileNameExtension, FileMode.Create);
       m_streams.Add(stream);
@@ -318,11 +325,13 @@ namespace BravoRo
     }
     private void btnPrintAll_Click(object sender, EventArgs e)
     {
-      RenderAndPrint(false);
+      // When Print reports an error, the form stays open and the flag unset.
+      if (!RenderAndPrint(false))
+        return;
       WasPrinted = true;
       this.Close();
     }
-    private void RenderAndPrint(bool sleep)
+    private bool RenderAndPrint(bool sleep)
     {
       Export(TransPrintOut.LocalReport);
       m_currentPageIndex = 0; 
@@ -330,7 +339,7 @@ namespace BravoRo
       {
         System.Threading.Thread.Sleep(500);
       }
-      Print(); 
+      return Print(); 
     }
     private void SetDoctypeParameter(bool isOriginal)
     {
@@ -385,7 +394,8 @@ namespace BravoRo
     {
       // The first pass prints with the label set on load, which is original only for a
       // never-printed document.
-      RenderAndPrint(false);
+      if (!RenderAndPrint(false))
+        return;
       SetDoctypeParameter(false); // העתק 
       // The report is refreshed so the copy label takes effect before the second render.
       TransPrintOut.RefreshReport(); 
@@ -396,8 +406,7 @@ namespace BravoRo
     public void PrintInvoiceNoGUI()
     {
       // This path shows no window and leaves closing to the caller.
-      RenderAndPrint(true);
-      WasPrinted = true; 
+      WasPrinted = RenderAndPrint(true); 
     }
     #endregion  
 

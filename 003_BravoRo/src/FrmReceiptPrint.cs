@@ -166,6 +166,9 @@ namespace BravoRo
               "  <OutputFormat>EMF</OutputFormat>" +
               "</DeviceInfo>";
             Warning[] warnings;
+            // The previous render's page files are closed first: a render in the same second
+            // gives its pages the same names.
+            CloseStreams();
             m_streams = new List<Stream>();
             // Render calls CreateStream once per page and writes the EMF into it. Each stream is
             // then rewound so PrintPage reads the page from the start.
@@ -181,16 +184,17 @@ namespace BravoRo
             // Drawn in points: Mono scales a metafile drawn in display units down to 72%.
             ev.Graphics.PageUnit = GraphicsUnit.Point;
             ev.Graphics.DrawImage(pageImage, new RectangleF(0, 0, ev.PageBounds.Width * 0.72f, ev.PageBounds.Height * 0.72f));
+            pageImage.Dispose();
             m_currentPageIndex++;
             // Printing continues until every rendered page stream has been drawn.
             ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
         }
 
-        private void Print()
+        private bool Print()
         {
             // Nothing prints, and no message appears, when rendering produced no pages.
             if (m_streams == null || m_streams.Count == 0)
-                return;
+                return true;
 
             PrintDocument printDoc = new PrintDocument();
             printDoc.PrintPage += new PrintPageEventHandler(PrintPage);
@@ -204,8 +208,9 @@ namespace BravoRo
             {
                 LogErr(ex, "From Receipt Print");
                 clsCommonLib.MsgBox("חלה תקלה בהדפסה\nאנא בדקו כי המדפסת מחוברת ודולקת!", "הדפסה", MessageBoxIcon.Error);
+                return false;
             }
-
+            return true;
         }
 
         private void LogErr(Exception e, string err)
@@ -215,10 +220,9 @@ namespace BravoRo
         }
 
         /// <summary>
-        /// This hides Form.Dispose rather than overriding it. Calls made through a Form or
-        /// IDisposable reference reach the base Dispose and leave these streams open.
+        /// Closes the page files of the last render. Export and the designer's Dispose(bool) call it.
         /// </summary>
-        public new void Dispose()
+        private void CloseStreams()
         {
             if (m_streams != null)
             {
@@ -422,12 +426,14 @@ namespace BravoRo
 
         private void btnPrintAll_Click(object sender, EventArgs e)
         {
-            RenderAndPrint(false);
+            // When Print reports an error, the form stays open and the flag unset.
+            if (!RenderAndPrint(false))
+                return;
             WasPrinted = true;
             Close();
         }
 
-        private void RenderAndPrint(bool sleep)
+        private bool RenderAndPrint(bool sleep)
         {
             Export(TransPrintOut.LocalReport);
             // The page index must reset before every print. Without it, the second pass of a
@@ -436,7 +442,7 @@ namespace BravoRo
             // Only PrintInvoiceNoGUI asks for the 500 ms pause between rendering and printing.
             if (sleep == true)
                 Thread.Sleep(500);
-            Print();
+            return Print();
         }
 
         private void SetDoctypeParameter(bool isOriginal)
@@ -501,7 +507,8 @@ namespace BravoRo
 
         private void btnPrintTwoCopies_Click(object sender, EventArgs e)
         {
-            RenderAndPrint(false);
+            if (!RenderAndPrint(false))
+                return;
             // The first pass prints with the label set in Load ("original" for status 0). The
             // second pass switches the label to "copy" and refreshes before rendering again. For
             // status 1 or 2, both copies carry the same label.
@@ -524,8 +531,7 @@ namespace BravoRo
         public void PrintInvoiceNoGUI()
         {
 
-            RenderAndPrint(true);
-            WasPrinted = true;
+            WasPrinted = RenderAndPrint(true);
 
 
         }

@@ -176,6 +176,14 @@ namespace BravoRo.Tests
             FrmReceiptPrint frm = new FrmReceiptPrint(id, false, false);
             frm.Show();
             frm.GetType().GetMethod("btnPrintTwoCopies_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            // The closed form holds none of the two renders' page files, whose names a render in the same second repeats.
+            FileInfo[] pages = new DirectoryInfo(Path.Combine(Path.GetDirectoryName(clsCommonLib.GetAppPath()), "ZAPrints", "BK")).GetFiles("ReceiptPrint_*")
+                .Where(f => f.LastWriteTime >= start).ToArray();
+            Assert.True(pages.Length >= 2, "Rendered " + pages.Length + " page files");
+            foreach (FileInfo page in pages)
+            {
+                new FileStream(page.FullName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            }
             int printed = 0;
             for (int i = 0; i < 120 && printed < 2; i++)
             {
