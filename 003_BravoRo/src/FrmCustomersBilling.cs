@@ -1337,9 +1337,11 @@ namespace BravoRo
                                     frmTrans.PopulateDataAdapter();
                                     frmTrans.AllowExternalImages(); //#ClnLib
                                     frmTrans.PrintInvoiceNoGUI();
+                                    if (!frmTrans.WasPrinted)
+                                        throw new InvalidOperationException("Document " + InvoiceID + " was not printed");
                                 }
                                 // The document is flagged as printed only after PrintInvoiceNoGUI
-                                // returns without an exception.
+                                // has printed it; a failed print fails the row.
                                 m_dbLayer.UpdateInvoiceReceiptPrinted(InvoiceID);
                             }
                             else
@@ -1349,6 +1351,8 @@ namespace BravoRo
                                     frmReceipt.PopulateDataAdapter();
                                     frmReceipt.AllowExternalImages(); //#ClnLib
                                     frmReceipt.PrintInvoiceNoGUI();
+                                    if (!frmReceipt.WasPrinted)
+                                        throw new InvalidOperationException("Document " + InvoiceID + " was not printed");
                                 }
                                 m_dbLayer.UpdateReceiptPrinted(InvoiceID, false);
                             }
