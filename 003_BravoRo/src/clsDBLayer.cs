@@ -534,10 +534,12 @@ namespace BravoRo
                 // No accessory left selected: -1 matches none, so all the unit's accessories are deleted.
                 if (idstr.Length == 0)
                 {
-                    idstr = ",-1";
+                    idstr = "-1";
                 }
-
-                idstr = idstr.Substring(1);
+                else
+                {
+                    idstr = idstr.Substring(1);
+                }
 
                 sqlstr = "Delete From [AccessoriesForUnit] " +
                             " Where [UnitID] = " + unitID + " And [AccessoryID] Not In (" + idstr + ") ";
@@ -1857,7 +1859,14 @@ namespace BravoRo
         /// </summary>
         private void RefineDateString(ref string datestr)
         {
-            datestr = (datestr == "") ? "Null" : "'" + datestr + "'";
+            if (datestr == "")
+            {
+                datestr = "Null";
+            }
+            else
+            {
+                datestr = "'" + datestr + "'";
+            }
         }
 
         public bool DeactivateCustomer(int custID)
