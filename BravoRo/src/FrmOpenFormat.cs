@@ -62,11 +62,11 @@ namespace BravoRo
         private void Populate()
         {
             
-            String[] str =  Environment.GetLogicalDrives();
+            String[] drives =  Environment.GetLogicalDrives();
 
-            for (int i = 0; i <= str.GetUpperBound(0); i++)
+            for (int i = 0; i <= drives.GetUpperBound(0); i++)
             {
-                String dl = str[i].ToString() ;
+                String dl = drives[i] ;
                 // "C:\" becomes "C:", so the folder built later reads "C:\OPENFRMT\".
                 this.cmbDrives.Items.Add( dl.Replace("\\", "") );
             }
