@@ -163,25 +163,25 @@ namespace BravoRo
             // The scaled value must fit an Int32, or Convert throws OverflowException. With 2
             // decimals the limit is about 21,474,836.47; with 4 it is about 214,748.3647.
             // Convert.ToInt32 rounds half to even, and parsing uses the current culture.
-            Int32 num1 = Convert.ToInt32(  Convert.ToSingle(str) * Math.Pow(10, lenprecision) );
-            String strNum = "";
+            Int32 scaled = Convert.ToInt32(  Convert.ToSingle(str) * Math.Pow(10, lenprecision) );
+            String strSign = "";
 
             // Zero gets "+".
-            if ( Math.Sign(num1) < 0)
-                strNum = "-";
+            if ( Math.Sign(scaled) < 0)
+                strSign = "-";
             else
-                strNum = "+";
+                strSign = "+";
 
-            num1 = Math.Abs(num1);
+            scaled = Math.Abs(scaled);
             int fullSize = lennum + lenprecision;
 
-            str = num1.ToString();
+            str = scaled.ToString();
             if (str.Length < fullSize)
                 retVal = str.PadLeft(fullSize, '0');
             else
                 retVal = str.Substring(0, fullSize);
 
-            retVal = strNum + retVal;
+            retVal = strSign + retVal;
             return retVal;
         }
 
@@ -194,11 +194,11 @@ namespace BravoRo
             String retVal = "";
 
             str = str.PadLeft(1, '0');
-            Int32 num1 = Convert.ToInt32(Convert.ToSingle(str) * Math.Pow(10, lenprecision));
-            num1 = Math.Abs(num1);
+            Int32 scaled = Convert.ToInt32(Convert.ToSingle(str) * Math.Pow(10, lenprecision));
+            scaled = Math.Abs(scaled);
             int fullSize = lennum + lenprecision;
 
-            str = num1.ToString();
+            str = scaled.ToString();
             if (str.Length < fullSize)
                 retVal = str.PadLeft(fullSize, '0');
             else
