@@ -123,7 +123,7 @@ namespace BravoRo
         {
             if (!append)
             {
-                if (System.IO.File.Exists(curPath + filename) == true)
+                if (System.IO.File.Exists(curPath + filename))
                 {
                     System.IO.File.Delete(curPath + filename);
                 }
@@ -236,7 +236,7 @@ namespace BravoRo
             // same start date and time.
             m_ActionStart = System.DateTime.Now;
 
-            basepath = this.cmbDrives.Text.ToString().TrimEnd('/') + "\\OPENFRMT\\";
+            basepath = this.cmbDrives.Text.TrimEnd('/') + "\\OPENFRMT\\";
 
             DateTime sdt = this.dtFromDate.Value;
             DateTime edt = this.dtToDate.Value;
@@ -255,8 +255,7 @@ namespace BravoRo
             // Each calendar year in the range is exported separately, into its own folder with its
             // own file pair. Example: 2019-03-01 to 2021-06-30 becomes 2019-03-01..2019-12-31,
             // 2020-01-01..2020-12-31 and 2021-01-01..2021-06-30.
-            int sub = toYear - fromYear;
-            switch (sub)
+            switch (toYear - fromYear)
             {
                 case 0:
                     CreateDatePerYear(sdt, edt, ref arrFullData);
