@@ -105,21 +105,21 @@ namespace BravoRo
             try
             {
                 DataSet dsBill = null;
-                DataSet dsMasav = null;
+                DataSet dsCustomers = null;
                 bool isEndDateOK = false;
                 DateTime lastBillDate = DateTime.Now;
                 int execCycles;
                 bool isFirstBill = false;
                 bool isOKBills = false;
 
-                dsMasav = this.m_dbLayer.GetCustomersForBilling(this.IsCreditBilling());
+                dsCustomers = this.m_dbLayer.GetCustomersForBilling(this.IsCreditBilling());
 
-                if (dsMasav == null)
+                if (dsCustomers == null)
                 {
                     return false;
                 }
 
-                foreach (DataRow dr in dsMasav.Tables[0].Rows)
+                foreach (DataRow dr in dsCustomers.Tables[0].Rows)
                 {
                     int custID = Convert.ToInt32(dr["CustID"]);
                     if (IsCreditBilling())
@@ -192,7 +192,7 @@ namespace BravoRo
             try
             {
                 DataSet dsBill = null;
-                DataSet dsMasav = null;
+                DataSet dsCustomers = null;
                 bool isEndDateOK = false;
                 DateTime lastBillDate = DateTime.Now;
                 bool isFirstBill = false;
@@ -206,14 +206,14 @@ namespace BravoRo
                     return false;
                 }
 
-                dsMasav = this.m_dbLayer.GetCustomersForBilling(IsCreditBilling());
+                dsCustomers = this.m_dbLayer.GetCustomersForBilling(IsCreditBilling());
 
-                if (dsMasav == null)
+                if (dsCustomers == null)
                 {
                     return false;
                 }
 
-                foreach (DataRow dr in dsMasav.Tables[0].Rows)
+                foreach (DataRow dr in dsCustomers.Tables[0].Rows)
                 {
                     int custID = Convert.ToInt32(dr["CustID"]);
                     dsBill = ZCredBillFrm.GetCustomerLastBillData(custID, m_BillingID_ForInvoiceRecoveryMode);
@@ -586,16 +586,16 @@ namespace BravoRo
         {
             try
             {
-                string Sum;
+                string custID;
                 for (int i = 0; i < GrdBillingData.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(GrdBillingData["Active", i].Value)) //Check if row is active
                     {
                         // The value passed is the customer ID cell of each active row, not an
                         // amount.
-                        Sum = GrdBillingData["CustID", i].Value.ToString();
+                        custID = GrdBillingData["CustID", i].Value.ToString();
 
-                        this.m_dbLayer.UpdateCustTempSumBillingData(Sum);
+                        this.m_dbLayer.UpdateCustTempSumBillingData(custID);
                     }
                 }
             }
