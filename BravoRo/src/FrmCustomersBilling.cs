@@ -1761,7 +1761,7 @@ namespace BravoRo
             bool more = MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
             // HasMorePages defaults to false, so the job ends on the first page for which the
             // printer reports nothing more.
-            if (more == true)
+            if (more)
                 e.HasMorePages = true;
         }
 
