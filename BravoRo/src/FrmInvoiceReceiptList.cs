@@ -272,7 +272,7 @@ namespace BravoRo
             LoadGridData();
         }
 
-        private bool PromptForDocPrint(int m_DocID)
+        private bool PromptForDocPrint(int nDocID)
         {
             bool bIsEnglishDoc = false;
             try
@@ -285,7 +285,7 @@ namespace BravoRo
                 // used.
                 bIsEnglishDoc = false;
             }
-            var Frm = new FrmInvoiceReceiptPrint(m_DocID, bIsEnglishDoc);
+            var Frm = new FrmInvoiceReceiptPrint(nDocID, bIsEnglishDoc);
             Frm.ShowDialog();
             using (Frm)
             return Frm.WasPrinted;
