@@ -133,11 +133,11 @@ namespace BravoRo
             // signPDF returns the signed path, the input path when no certificate exists, or an
             // empty string on failure. On failure the unsigned file is returned after the message,
             // so callers always get a written file.
-            string signedOk = signPDF(path);
+            string signedFile = signPDF(path);
             
-            if (signedOk != "")
+            if (signedFile != "")
                 
-                return signedOk;
+                return signedFile;
             else
             {
                 clsCommonLib.MsgBox("תקלה בחתימת המסמך", "חתימה", MessageBoxIcon.Error);
@@ -345,11 +345,11 @@ namespace BravoRo
             if (!Directory.Exists(dirPath + "\\ZAPrints\\BK"))
                 Directory.CreateDirectory(dirPath + "\\ZAPrints\\BK");
                 
-            Stream WebResStream = new
+            Stream stream = new
                         FileStream(dirPath + "\\ZAPrints\\BK\\" + name + DateTime.Now.ToString("ddMMyyHHmmss") + "." + fileNameExtension, FileMode.Create);
             
-            m_streams.Add(WebResStream);
-            return WebResStream;
+            m_streams.Add(stream);
+            return stream;
 
         }
         private void ShellOpenFile(string fname)
@@ -457,7 +457,7 @@ namespace BravoRo
             {
                 string attachedFName = ExportReportToPDF();
 
-                string m_content = "<font name=\"Arial\" size =3>שלום רב" +
+                string sContent = "<font name=\"Arial\" size =3>שלום רב" +
                                    "<br>מצורף תדפיס " + m_DocName +
                                    "<br><br>" +
                                     "בברכה!<br><br>" +
@@ -479,23 +479,23 @@ namespace BravoRo
                 // The last argument is the kind plus 2, e.g. 3 for kind 1 and 8 for kind 6. The
                 // customer email is read only when a CustomerID is present; otherwise -1 and an
                 // empty address are passed.
-                FrmSendMail testForm = new FrmSendMail(sCustomerEmail,
+                FrmSendMail formMail = new FrmSendMail(sCustomerEmail,
                                                        "תדפיס " + m_DocName,
-                                                       m_content,
+                                                       sContent,
                                                        nCustomerID,
                                                        attachedFName,
                                                        m_DocKind + 2);
-                testForm.ShowDialog();
+                formMail.ShowDialog();
                 // Only a confirmed send marks the document as printed and closes the form. The PDF
                 // has already been written either way.
-                if (testForm.EmailSent() == true)
+                if (formMail.EmailSent() == true)
                 {
                     this.WasPrinted = true;
                     this.Close();
                 }
                 else
                     this.WasPrinted = false;
-                testForm.Dispose();
+                formMail.Dispose();
             }
             catch (Exception ex)
             {
