@@ -45,7 +45,7 @@ namespace BravoRo
             switch (m_DocKind)
             {
                 case 1:
-                    if (isRefund == true)
+                    if (isRefund)
                     {
                         m_DocType = 12;
                         sDocName = "חשבונית מס זיכוי";
@@ -57,7 +57,7 @@ namespace BravoRo
                     }
                     break;
                 case 6:
-                    if (isRefund == true)
+                    if (isRefund)
                     {
                         m_DocType = 62;
                         sDocName = "תעודת משלוח זיכוי";
@@ -69,7 +69,7 @@ namespace BravoRo
                     }
                     break;
                 case 7:
-                    if (isRefund == true)
+                    if (isRefund)
                     {
                         m_DocType = 72;
                         sDocName = "הצעת מחיר זיכוי";
@@ -81,7 +81,7 @@ namespace BravoRo
                     }
                     break;
                 case 8:
-                    if (isRefund == true)
+                    if (isRefund)
                     {
                         m_DocType = 82;
                         sDocName = "הזמנה זיכוי";
@@ -93,7 +93,7 @@ namespace BravoRo
                     }
                     break;
                 case 9:
-                    if (isRefund == true)
+                    if (isRefund)
                     {
                         m_DocType = 92;
                         sDocName = "חשבונית עסקה זיכוי";
@@ -226,7 +226,7 @@ namespace BravoRo
             if (nDocStatus == 0)
             {
 
-                if (isOriginal == true)
+                if (isOriginal)
                 {
                     param = new ReportParameter("DocType", "מקור");
                     this.TransPrintOut.LocalReport.SetParameters(new ReportParameter[] { param });
@@ -488,7 +488,7 @@ namespace BravoRo
                 formMail.ShowDialog();
                 // Only a confirmed send marks the document as printed and closes the form. The PDF
                 // has already been written either way.
-                if (formMail.EmailSent() == true)
+                if (formMail.EmailSent())
                 {
                     this.WasPrinted = true;
                     this.Close();
@@ -511,7 +511,7 @@ namespace BravoRo
             switch (m_DocKind)
             {
                 case 1:             //Invoice
-                    if (m_IsRefund == true)
+                    if (m_IsRefund)
                         drHeaderRow = this._BravoRo_TaxData.Invoice_Refund.Rows[0];
                     else
                         drHeaderRow = this._BravoRo_TaxData.Invoice.Rows[0];
