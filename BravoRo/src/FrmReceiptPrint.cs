@@ -43,20 +43,20 @@ namespace BravoRo
 
         private string ExtractDocName()
         {
-            String FName = "";
+            String docName = "";
 
             if (m_IsRefund == false)
             {
-                FName = "קבלה";
+                docName = "קבלה";
                 m_DocType = 31;
             }
             else
             {
-                FName = "תעודת החזר";
+                docName = "תעודת החזר";
                 m_DocType = 32;
             }
 
-            return FName;
+            return docName;
         }
 
 
@@ -115,10 +115,10 @@ namespace BravoRo
                     metaData.Producer = "";
                     // The signed file sits next to the input, e.g. DocT31_Print_<stamp>.pdf
                     // becomes DocT31_Print_<stamp>_Signed.pdf.
-                    string OutPutDir = filename.Replace(".pdf", "_Signed.pdf");
-                    PDFSigner borderedSigner = new PDFSigner(filename, OutPutDir, cert, metaData);
-                    borderedSigner.Sign("Invoice Signing", "", "", false);
-                    return OutPutDir;
+                    string signedFile = filename.Replace(".pdf", "_Signed.pdf");
+                    PDFSigner signer = new PDFSigner(filename, signedFile, cert, metaData);
+                    signer.Sign("Invoice Signing", "", "", false);
+                    return signedFile;
                 }
                 else
                 {
