@@ -103,7 +103,7 @@ namespace BravoRo
             try
             {
                 // Without a certificate, the unsigned file is returned with no message.
-                if (clsCommonLib.IsSigningCertificatePresent() == true)
+                if (clsCommonLib.IsSigningCertificatePresent())
                 {
                     Cert cert = new Cert(clsCommonLib.GetDBPath() + "\\signcert.pfx", clsCommonLib.GetPDFSignPassword());
                     MetaData metaData = new MetaData();
@@ -392,7 +392,7 @@ namespace BravoRo
 
                 // WasPrinted is set and the form closes only when the mail went out. Otherwise the
                 // window stays open.
-                if (frm.EmailSent() == true)
+                if (frm.EmailSent())
                 {
                     WasPrinted = true;
                     this.Close();
@@ -440,7 +440,7 @@ namespace BravoRo
             // two-copy print would start past the last page.
             m_currentPageIndex = 0;
             // Only PrintInvoiceNoGUI asks for the 500 ms pause between rendering and printing.
-            if (sleep == true)
+            if (sleep)
                 Thread.Sleep(500);
             return Print();
         }
@@ -465,7 +465,7 @@ namespace BravoRo
             // other value leaves the parameter as it was.
             if (doc_status == 0)
             {
-                if (isOriginal == true)
+                if (isOriginal)
                 {
                     parameter = new ReportParameter("DocType", "מקור");
                     this.TransPrintOut.LocalReport.SetParameters(new ReportParameter[] { parameter });
