@@ -674,9 +674,7 @@ namespace BravoRo
                     }
                 }
 
-                clsMasavCreation cls = new clsMasavCreation(ref m_dbLayer, ArrGridData, txtFilePath.Text);
-
-                return cls.CreateMasavFile();
+                return new clsMasavCreation(ref m_dbLayer, ArrGridData, txtFilePath.Text).CreateMasavFile();
             }
             catch (Exception ex)
             {
