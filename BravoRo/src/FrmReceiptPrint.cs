@@ -43,20 +43,20 @@ namespace BravoRo
 
         private string ExtractDocName()
         {
-            String FName = "";
+            String docName = "";
 
             if (m_IsRefund == false)
             {
-                FName = "קבלה";
+                docName = "קבלה";
                 m_DocType = 31;
             }
             else
             {
-                FName = "תעודת החזר";
+                docName = "תעודת החזר";
                 m_DocType = 32;
             }
 
-            return FName;
+            return docName;
         }
 
 
@@ -103,7 +103,7 @@ namespace BravoRo
             try
             {
                 // Without a certificate, the unsigned file is returned with no message.
-                if (clsCommonLib.IsSigningCertificatePresent() == true)
+                if (clsCommonLib.IsSigningCertificatePresent())
                 {
                     Cert cert = new Cert(clsCommonLib.GetDBPath() + "\\signcert.pfx", clsCommonLib.GetPDFSignPassword());
                     MetaData metaData = new MetaData();
@@ -115,10 +115,10 @@ namespace BravoRo
                     metaData.Producer = "";
                     // The signed file sits next to the input, e.g. DocT31_Print_<stamp>.pdf
                     // becomes DocT31_Print_<stamp>_Signed.pdf.
-                    string OutPutDir = filename.Replace(".pdf", "_Signed.pdf");
-                    PDFSigner borderedSigner = new PDFSigner(filename, OutPutDir, cert, metaData);
-                    borderedSigner.Sign("Invoice Signing", "", "", false);
-                    return OutPutDir;
+                    string signedFile = filename.Replace(".pdf", "_Signed.pdf");
+                    PDFSigner signer = new PDFSigner(filename, signedFile, cert, metaData);
+                    signer.Sign("Invoice Signing", "", "", false);
+                    return signedFile;
                 }
                 else
                 {
@@ -392,7 +392,7 @@ namespace BravoRo
 
                 // WasPrinted is set and the form closes only when the mail went out. Otherwise the
                 // window stays open.
-                if (frm.EmailSent() == true)
+                if (frm.EmailSent())
                 {
                     WasPrinted = true;
                     this.Close();
@@ -440,7 +440,7 @@ namespace BravoRo
             // two-copy print would start past the last page.
             m_currentPageIndex = 0;
             // Only PrintInvoiceNoGUI asks for the 500 ms pause between rendering and printing.
-            if (sleep == true)
+            if (sleep)
                 Thread.Sleep(500);
             return Print();
         }
@@ -465,7 +465,7 @@ namespace BravoRo
             // other value leaves the parameter as it was.
             if (doc_status == 0)
             {
-                if (isOriginal == true)
+                if (isOriginal)
                 {
                     parameter = new ReportParameter("DocType", "מקור");
                     this.TransPrintOut.LocalReport.SetParameters(new ReportParameter[] { parameter });
