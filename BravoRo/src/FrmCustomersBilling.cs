@@ -591,8 +591,6 @@ namespace BravoRo
                 {
                     if (Convert.ToBoolean(GrdBillingData["Active", i].Value)) //Check if row is active
                     {
-                        // The value passed is the customer ID cell of each active row, not an
-                        // amount.
                         custID = GrdBillingData["CustID", i].Value.ToString();
 
                         this.m_dbLayer.UpdateCustTempSumBillingData(custID);

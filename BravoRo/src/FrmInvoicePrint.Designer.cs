@@ -496,7 +496,7 @@ namespace BravoRo
             this.ShowInTaskbar = false;
             this.Text = "הדפסת מסמך: חשבונית מס";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.FrmInvoiceReceiptPrint_Load);
+            this.Load += new System.EventHandler(this.FrmInvoicePrint_Load);
             ((System.ComponentModel.ISupportInitialize)(this.BusinessDetailsBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._BravoRoDataSet)).EndInit();
             this.toolStrip1.ResumeLayout(false);

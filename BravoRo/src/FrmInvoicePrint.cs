@@ -371,7 +371,7 @@ namespace BravoRo
 
         }
 
-        private void FrmInvoiceReceiptPrint_Load(object sender, EventArgs e)
+        private void FrmInvoicePrint_Load(object sender, EventArgs e)
         {
             PopulateDataAdapter();
             this.TransPrintOut.LocalReport.EnableExternalImages = true;
