@@ -38,22 +38,22 @@ namespace BravoRo
 					m_IsSilentSave = true;
 					this.SaveReservation();
 					m_IsSilentSave = false;
-					FrmInvoiceReceipt frmInvoiceReceipt2 = new FrmInvoiceReceipt(ref this.DBLayerCls, m_IsTrial);
-					frmInvoiceReceipt2.LoadReservationDataToDoc(m_ReservationID);
+					FrmInvoiceReceipt frmInvoiceReceipt = new FrmInvoiceReceipt(ref this.DBLayerCls, m_IsTrial);
+					frmInvoiceReceipt.LoadReservationDataToDoc(m_ReservationID);
 					// IsSaved false means the invoice was not saved. m_InvoiceID stays negative,
 					// so the next click offers generation again.
-					if (frmInvoiceReceipt2.IsSaved)
+					if (frmInvoiceReceipt.IsSaved)
 					{
-						m_InvoiceID = frmInvoiceReceipt2.DocID;
+						m_InvoiceID = frmInvoiceReceipt.DocID;
 						BtnGenerateInvoice.Text = "צפייה בחשבונית";
 						this.DBLayerCls.UpdateReservationWithInvoiceID(m_ReservationID, m_InvoiceID);
-						clsCommonLib.MsgBox("חשבונית מס/קבלה שמספרה: " + frmInvoiceReceipt2.DocID.ToString() + ", הופקה בהצלחה!", "חשבונית", MessageBoxIcon.Asterisk);
+						clsCommonLib.MsgBox("חשבונית מס/קבלה שמספרה: " + frmInvoiceReceipt.DocID.ToString() + ", הופקה בהצלחה!", "חשבונית", MessageBoxIcon.Asterisk);
 					}
 					else
 					{
 						clsCommonLib.MsgBox("תהליך הפקת החשבונית בוטל על ידי המשתמש!", "הפקת חשבונית", MessageBoxIcon.Asterisk);
 					}
-					frmInvoiceReceipt2.Dispose();
+					frmInvoiceReceipt.Dispose();
 				}
 			}
 			catch (Exception e)

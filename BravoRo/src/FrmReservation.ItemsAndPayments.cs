@@ -271,19 +271,19 @@ namespace BravoRo
 
                 FrmCustomerSearch oSearchDlg = new FrmCustomerSearch(ReturnedSearch, "אנא בחרו פריט מכירה", false);
                 oSearchDlg.MoveForm(SaleItemsGrid.Left, SaleItemsGrid.Top, 1000, SaleItemsGrid.Height * 2);
-                int nCustID = oSearchDlg.GetRequestedID();
+                int nItemID = oSearchDlg.GetRequestedID();
                 oSearchDlg.Dispose();
 
 
                 // A result of -1 means the search dialog was closed without a choice.
-                if (nCustID == -1)
+                if (nItemID == -1)
                 {
                     return false;
                 }
 
                 // The item's details are fetched as of the arrival date, so the price shown
                 // matches the stay dates. Columns 0, 2 and 4 are used as code, name and price.
-                ReturnedSearch = DBLayerCls.GetSaleItemData(nCustID, dtArrival.Value.ToShortDateString(), true);
+                ReturnedSearch = DBLayerCls.GetSaleItemData(nItemID, dtArrival.Value.ToShortDateString(), true);
                 if (ReturnedSearch == null)
                 {
                     return false;

@@ -503,7 +503,7 @@ namespace BravoRo
         }
 
 
-        private bool SaveCustomerDetailsForReservation(int m_ReservationID)
+        private bool SaveCustomerDetailsForReservation(int ReservationID)
         {
             try
             {
@@ -518,7 +518,7 @@ namespace BravoRo
                                                           DateTime.Now.ToString("dd/MM/yyyy"), false);
 
                     if (newClientID >= 0)
-                        blnRes = blnRes && DBLayerCls.UpdateReservationWithCustID(m_ReservationID, newClientID);
+                        blnRes = blnRes && DBLayerCls.UpdateReservationWithCustID(ReservationID, newClientID);
                 }
                 else
                 {

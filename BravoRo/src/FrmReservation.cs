@@ -321,9 +321,9 @@ namespace BravoRo
                 // The checked unit codes are saved before the list is rebuilt, because Items.Clear
                 // drops the check marks. The codes are used as keys, so two checked items with the
                 // same code would make Hashtable.Add throw.
-                foreach (ComboBoxItem obj in lstUnits.CheckedItems)
+                foreach (ComboBoxItem checkedUnit in lstUnits.CheckedItems)
                 {
-                    htCheckeditems.Add(Convert.ToInt32(obj.GetData()), obj);
+                    htCheckeditems.Add(Convert.ToInt32(checkedUnit.GetData()), checkedUnit);
                 }
 
                 // The list is cleared before the null and empty checks, so a failed or empty
@@ -343,17 +343,17 @@ namespace BravoRo
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     string code = ds.Tables[0].Rows[i].ItemArray[0].ToString();
-                    string nameA = ds.Tables[0].Rows[i].ItemArray[1].ToString();
-                    string nameB = ds.Tables[0].Rows[i].ItemArray[2].ToString();
+                    string unitName = ds.Tables[0].Rows[i].ItemArray[1].ToString();
+                    string unitDesc = ds.Tables[0].Rows[i].ItemArray[2].ToString();
 
                     // The second name is appended only when it is present, e.g. "A" and "B" give
                     // "A - B", and "A" with an empty second name stays "A".
-                    if (nameB.Length > 0)
+                    if (unitDesc.Length > 0)
                     {
-                        nameA = nameA + " - " + nameB;
+                        unitName = unitName + " - " + unitDesc;
                     }
 
-                    lstUnits.Items.Add(new ComboBoxItem(nameA, code));
+                    lstUnits.Items.Add(new ComboBoxItem(unitName, code));
                 }
 
                 //re-check
