@@ -192,7 +192,7 @@ namespace BravoRo
             {
                 txtPriceForAllNights.Text = "0";
 
-                  if (clsCommonLib.GetAppType() == 3)
+                  if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
                      lblAllNights.Text = "סה\"כ מחיר עבור אירוע:";
                   else
                      lblAllNights.Text = "סה\"כ מחיר עבור לינה:";
@@ -211,7 +211,7 @@ namespace BravoRo
 
             unitsPrice = DBLayerCls.GetPriceForUnits(selectedUnitsIDList.Substring(1),weekdaysCount,weekendsCount);
 
-            if (clsCommonLib.GetAppType() == 3)
+            if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
                 lblAllNights.Text = "סה\"כ מחיר לאירוע: ";
             else
               lblAllNights.Text = "סה\"כ מחיר ל " + Convert.ToString(weekdaysCount + weekendsCount) + " לילות: ";

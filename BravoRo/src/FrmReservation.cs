@@ -410,7 +410,7 @@ namespace BravoRo
 
             // App type 3 switches the labels to event wording, with halls in place of lodging
             // units.
-            if (clsCommonLib.GetAppType() == 3)
+            if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
             {
                 PopulateEventText();
             }
@@ -759,7 +759,7 @@ namespace BravoRo
             NumBabies.Value = 0;
             txtExtraInfo.Clear();
             txtPriceForAllNights.Text = "";
-            if (clsCommonLib.GetAppType() == 3)
+            if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
             {
                 lblAllNights.Text = "סה\"כ מחיר עבור אירוע: ";
             }
