@@ -739,9 +739,7 @@ namespace BravoRo
 
             ToolStripItem itemClicked = e.ClickedItem;
 
-            int nRow = this.m_PayRowClicked;
-
-            ChoosePayTypeFromContexMenu(nRow, itemClicked.Tag.ToString(), itemClicked.Text);
+            ChoosePayTypeFromContexMenu(this.m_PayRowClicked, itemClicked.Tag.ToString(), itemClicked.Text);
         }
         #endregion
 
@@ -754,7 +752,7 @@ namespace BravoRo
         private void GotoReservationManager()
         {
 
-            if (CheckForSave() == true)
+            if (CheckForSave())
             {
 
                   try
@@ -867,7 +865,7 @@ namespace BravoRo
             // When the dates have changed, the occupancy for the old range is also refreshed, so
             // that the old nights are released on the site. This runs only after the original
             // dates have been recorded.
-            if (this.OriginalDatesSaved == true)
+            if (this.OriginalDatesSaved)
             {
                 if ((this.OriginalArrivalDate.Equals(this.dtArrival.Value) == false) ||
                     (this.OriginalDepartureDate.Equals(this.dtDeparture.Value) == false))

@@ -173,13 +173,13 @@ namespace BravoRo
                 dtDeparture.Value = dtArrival.Value;
 
             TimeSpan ts = dtDeparture.Value.Subtract(dtArrival.Value);
-            if ((decimal)ts.Days > txtNights.Maximum)
+            if (ts.Days > txtNights.Maximum)
             {
                 dtDeparture.Value = dtArrival.Value.AddDays( Convert.ToDouble( txtNights.Maximum));
                 ts = dtDeparture.Value.Subtract(dtArrival.Value);
             }
 
-            txtNights.Value = ((decimal)ts.Days);
+            txtNights.Value = ts.Days;
         }
 
         private void CalcPricesPerUnits()
