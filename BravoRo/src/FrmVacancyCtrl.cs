@@ -214,8 +214,8 @@ namespace BravoRo
         {
             if (e.Menu.Id == SchedulerMenuItemId.DefaultMenu)
             {
-                ((DXMenuItem)e.Menu.GetMenuItemById(SchedulerMenuItemId.Today)).Caption = "מעבר להיום";
-                ((DXMenuItem)e.Menu.GetMenuItemById(SchedulerMenuItemId.GotoDate)).Caption = "מעבר לתאריך";
+                e.Menu.GetMenuItemById(SchedulerMenuItemId.Today).Caption = "מעבר להיום";
+                e.Menu.GetMenuItemById(SchedulerMenuItemId.GotoDate).Caption = "מעבר לתאריך";
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectColor);
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectResource);
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectView);
