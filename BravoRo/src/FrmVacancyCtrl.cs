@@ -299,10 +299,10 @@ namespace BravoRo
             else
             {
                 //Update reservation
-                FrmReservation frmNewRes = new FrmReservation(ref m_DbLayer, resID);
+                FrmReservation frmRes = new FrmReservation(ref m_DbLayer, resID);
                 this.Close();
-                frmNewRes.ShowDialog();
-                frmNewRes.Dispose();
+                frmRes.ShowDialog();
+                frmRes.Dispose();
             }
             // This runs only after the modal reservation form has been closed.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
