@@ -178,16 +178,16 @@ namespace BravoRo
     int Key = Convert.ToInt32(GrdDataList.Rows[CurRow].Cells[0].Value.ToString());
     DeletedSaleItems.Add(DeletedSaleItems.Count, Key);
    }
-   int CurCol = Convert.ToInt32(GrdDataList.Rows[CurRow].Cells[5].Value);
+   int CurColKey = Convert.ToInt32(GrdDataList.Rows[CurRow].Cells[5].Value);
    // The last row is the grid's new-row placeholder and is not removed.
    if (GrdDataList.CurrentRow.Index < GrdDataList.Rows.Count - 1)
    {
     GrdDataList.Rows.Remove(GrdDataList.CurrentRow);
    }
 
-   if (ItemsList.Contains(CurCol))
+   if (ItemsList.Contains(CurColKey))
    {
-    ItemsList.Remove(CurCol);
+    ItemsList.Remove(CurColKey);
    }
 
   }
@@ -207,7 +207,7 @@ namespace BravoRo
   {
    try
    {
-    bool val = true;
+    bool succeeded = true;
     if (!ValidateData())
     {
      return;
@@ -224,11 +224,11 @@ namespace BravoRo
       CurEntryKey = Convert.ToInt32(GrdDataList.Rows[i].Cells[0].Value.ToString());
       // Because of &&, once any call returns false the remaining database calls in this loop are
       // not made.
-      val = val && DBLayerCls.UpdateSaleItemEntry(CurEntryKey, ItemCode, ItemName, ItemType);
+      succeeded = succeeded && DBLayerCls.UpdateSaleItemEntry(CurEntryKey, ItemCode, ItemName, ItemType);
      }
      else
      {
-      val = val && DBLayerCls.InsertSaleItemEntry(ItemCode, ItemName, ItemType);
+      succeeded = succeeded && DBLayerCls.InsertSaleItemEntry(ItemCode, ItemName, ItemType);
       // A new item has no ID until it is inserted. The saved ID is read back so its prices are
       // attached to the new row.
       CurEntryKey = Convert.ToInt32(DBLayerCls.GetSavedIDNum("SaleItems"));
@@ -241,26 +241,26 @@ namespace BravoRo
        // A price ID of -1 is treated as a price not yet in the database.
        if (curpitm.ID == -1)
        {
-        val = val && DBLayerCls.InsertItemPriceEntry(CurEntryKey, curpitm.FromDate, curpitm.ToDate, curpitm.price, curpitm.Description);
+        succeeded = succeeded && DBLayerCls.InsertItemPriceEntry(CurEntryKey, curpitm.FromDate, curpitm.ToDate, curpitm.price, curpitm.Description);
        }
        else
        {
-        val = val && DBLayerCls.UpdateItemPriceEntry(curpitm.ID, curpitm.FromDate, curpitm.ToDate, curpitm.price, curpitm.Description);
+        succeeded = succeeded && DBLayerCls.UpdateItemPriceEntry(curpitm.ID, curpitm.FromDate, curpitm.ToDate, curpitm.price, curpitm.Description);
        }
       }
      }
     }
 
-    if (!val)
+    if (!succeeded)
     {
      System.Windows.Forms.MessageBox.Show("חלה תקלה בשמירת הנתונים", "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
-    // val is reset so that a delete failure is reported apart from a save failure. Deletions run
-    // only after all inserts and updates.
-    val = true;
-    val = val && DBLayerCls.DeletedSaleItemsEntries(DeletedSaleItems);
-    val = val && DBLayerCls.DeletedItemsPriceEntries(DeletedPrices);
-    if (!val)
+    // succeeded is reset so that a delete failure is reported apart from a save failure.
+    // Deletions run only after all inserts and updates.
+    succeeded = true;
+    succeeded = succeeded && DBLayerCls.DeletedSaleItemsEntries(DeletedSaleItems);
+    succeeded = succeeded && DBLayerCls.DeletedItemsPriceEntries(DeletedPrices);
+    if (!succeeded)
     {
      System.Windows.Forms.MessageBox.Show("חלה תקלה במחיקת השורות המבוקשות", "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
@@ -352,8 +352,8 @@ namespace BravoRo
      System.Windows.Forms.MessageBox.Show("חובה להזין את תאור הפריט" + "\n" + "אנא עדכנו את שורה מספר " + (i + 1).ToString(), "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
      return false;
     }
-    int temp;
-    if (!int.TryParse(GrdDataList.Rows[i].Cells[1].Value.ToString(), out temp))
+    int itemCode;
+    if (!int.TryParse(GrdDataList.Rows[i].Cells[1].Value.ToString(), out itemCode))
     {
      System.Windows.Forms.MessageBox.Show("מספר הפריט שהוזן בשורה מספר " + (i + 1).ToString() + " אינו מספר חוקי!", "בדיקת מערכת", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
      return false;
@@ -534,10 +534,10 @@ namespace BravoRo
     }
     if (grdPriceList.Rows[RowIndex].Cells[4].Value != null)
     {
-     float temp;
-     if (float.TryParse(grdPriceList.Rows[RowIndex].Cells[4].Value.ToString(), out temp))
+     float price;
+     if (float.TryParse(grdPriceList.Rows[RowIndex].Cells[4].Value.ToString(), out price))
      {
-      ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).price = temp;
+      ((clsItemPrice)CurSaleItem.colItemPrices[curSelectedItemPrice]).price = price;
      }
      else
      {
