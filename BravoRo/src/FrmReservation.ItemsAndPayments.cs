@@ -931,7 +931,7 @@ namespace BravoRo
                 }
 
                 string exp = this.txtCreditCardValidityDateForCancelation.Text;
-                string exactID = this.txtCardHolderIDForCancelation.Text;
+                string holderID = this.txtCardHolderIDForCancelation.Text;
                 string cvv = this.txtCardHolderCVVForCancelation.Text;
                 string amount = this.txtCancelationFee.Text;
                 string retString = "";
@@ -939,7 +939,7 @@ namespace BravoRo
                 this.Cursor = Cursors.WaitCursor;
                 // The check is run for 1.0 rather than the cancellation fee, which is read above
                 // but not passed.
-                bool ret = new ZCredit.FrmMain(true).RunCardCheckWithNoGUI(ccnum, ref exp, exactID, cvv, ref nConfirmNum, ref approval, ref cardName, (float)1.0);
+                bool ret = new ZCredit.FrmMain(true).RunCardCheckWithNoGUI(ccnum, ref exp, holderID, cvv, ref nConfirmNum, ref approval, ref cardName, (float)1.0);
                 this.Cursor = Cursors.Default;
 
                 retString = "תוצאות הבדיקה:\n" +
