@@ -373,7 +373,7 @@ namespace BravoRo
         {
             try
             {
-                float fTotalSaleItem = 0;
+                float fTotal = 0;
                 float fTotalPaid = 0;
                 float fNetTotal = 0;
                 float fDiscountPercent = 0;
@@ -381,14 +381,14 @@ namespace BravoRo
 
                 if (txtPriceForAllNights.Text.Length > 0)
                 {
-                    fTotalSaleItem = fTotalSaleItem + Convert.ToSingle(txtPriceForAllNights.Text);
+                    fTotal = fTotal + Convert.ToSingle(txtPriceForAllNights.Text);
                 }
 
                 // Rows.Count includes the grid's trailing new-row placeholder when adding rows is
                 // allowed, so stopping at Count - 1 keeps that empty row out of the sum.
                 for (int i = 0; i < SaleItemsGrid.Rows.Count - 1; i++) //  -1 To ignore new row
                 {
-                    fTotalSaleItem = fTotalSaleItem + Convert.ToSingle(SaleItemsGrid.Rows[i].Cells["Ttl"].Value);
+                    fTotal = fTotal + Convert.ToSingle(SaleItemsGrid.Rows[i].Cells["Ttl"].Value);
                 }
 
                 // The payments grid also ends in a placeholder row, so the last row is skipped.
@@ -397,7 +397,7 @@ namespace BravoRo
                 {
                     fTotalPaid += Convert.ToSingle(PaymentsGrid.Rows[j].Cells["Total"].Value);
                 }
-                txtReservationTotal.Text = fTotalSaleItem.ToString("0.00");
+                txtReservationTotal.Text = fTotal.ToString("0.00");
                 txtReservationPaid.Text = fTotalPaid.ToString("0.00");
 
                 // Calc NetTotal
@@ -415,7 +415,7 @@ namespace BravoRo
                 // The percent discount comes off first and the fixed sum after it. For example,
                 // 1000 with 10% and 50 off gives 1000 * 0.9 - 50 = 850, where taking the 50 first
                 // would give 855.
-                fNetTotal = fTotalSaleItem * (1 - (fDiscountPercent / 100));
+                fNetTotal = fTotal * (1 - (fDiscountPercent / 100));
                 fNetTotal = fNetTotal - fDiscountSum;
                 txtReservationNetTotal.Text = fNetTotal.ToString("0.00");
  
