@@ -214,8 +214,8 @@ namespace BravoRo
         {
             if (e.Menu.Id == SchedulerMenuItemId.DefaultMenu)
             {
-                ((DXMenuItem)e.Menu.GetMenuItemById(SchedulerMenuItemId.Today)).Caption = "מעבר להיום";
-                ((DXMenuItem)e.Menu.GetMenuItemById(SchedulerMenuItemId.GotoDate)).Caption = "מעבר לתאריך";
+                e.Menu.GetMenuItemById(SchedulerMenuItemId.Today).Caption = "מעבר להיום";
+                e.Menu.GetMenuItemById(SchedulerMenuItemId.GotoDate).Caption = "מעבר לתאריך";
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectColor);
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectResource);
                 e.Menu.RemoveMenuItem(SchedulerMenuItemId.SelectView);
@@ -299,10 +299,10 @@ namespace BravoRo
             else
             {
                 //Update reservation
-                FrmReservation frmNewRes = new FrmReservation(ref m_DbLayer, resID);
+                FrmReservation frmRes = new FrmReservation(ref m_DbLayer, resID);
                 this.Close();
-                frmNewRes.ShowDialog();
-                frmNewRes.Dispose();
+                frmRes.ShowDialog();
+                frmRes.Dispose();
             }
             // This runs only after the modal reservation form has been closed.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;

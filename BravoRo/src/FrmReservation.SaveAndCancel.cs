@@ -173,13 +173,13 @@ namespace BravoRo
                 dtDeparture.Value = dtArrival.Value;
 
             TimeSpan ts = dtDeparture.Value.Subtract(dtArrival.Value);
-            if ((decimal)ts.Days > txtNights.Maximum)
+            if (ts.Days > txtNights.Maximum)
             {
                 dtDeparture.Value = dtArrival.Value.AddDays( Convert.ToDouble( txtNights.Maximum));
                 ts = dtDeparture.Value.Subtract(dtArrival.Value);
             }
 
-            txtNights.Value = ((decimal)ts.Days);
+            txtNights.Value = ts.Days;
         }
 
         private void CalcPricesPerUnits()
@@ -192,7 +192,7 @@ namespace BravoRo
             {
                 txtPriceForAllNights.Text = "0";
 
-                  if (clsCommonLib.GetAppType() == 3)
+                  if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
                      lblAllNights.Text = "סה\"כ מחיר עבור אירוע:";
                   else
                      lblAllNights.Text = "סה\"כ מחיר עבור לינה:";
@@ -211,7 +211,7 @@ namespace BravoRo
 
             unitsPrice = DBLayerCls.GetPriceForUnits(selectedUnitsIDList.Substring(1),weekdaysCount,weekendsCount);
 
-            if (clsCommonLib.GetAppType() == 3)
+            if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
                 lblAllNights.Text = "סה\"כ מחיר לאירוע: ";
             else
               lblAllNights.Text = "סה\"כ מחיר ל " + Convert.ToString(weekdaysCount + weekendsCount) + " לילות: ";
@@ -503,7 +503,7 @@ namespace BravoRo
         }
 
 
-        private bool SaveCustomerDetailsForReservation(int m_ReservationID)
+        private bool SaveCustomerDetailsForReservation(int ReservationID)
         {
             try
             {
@@ -518,7 +518,7 @@ namespace BravoRo
                                                           DateTime.Now.ToString("dd/MM/yyyy"), false);
 
                     if (newClientID >= 0)
-                        blnRes = blnRes && DBLayerCls.UpdateReservationWithCustID(m_ReservationID, newClientID);
+                        blnRes = blnRes && DBLayerCls.UpdateReservationWithCustID(ReservationID, newClientID);
                 }
                 else
                 {

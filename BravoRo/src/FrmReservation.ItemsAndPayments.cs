@@ -271,19 +271,19 @@ namespace BravoRo
 
                 FrmCustomerSearch oSearchDlg = new FrmCustomerSearch(ReturnedSearch, "אנא בחרו פריט מכירה", false);
                 oSearchDlg.MoveForm(SaleItemsGrid.Left, SaleItemsGrid.Top, 1000, SaleItemsGrid.Height * 2);
-                int nCustID = oSearchDlg.GetRequestedID();
+                int nItemID = oSearchDlg.GetRequestedID();
                 oSearchDlg.Dispose();
 
 
                 // A result of -1 means the search dialog was closed without a choice.
-                if (nCustID == -1)
+                if (nItemID == -1)
                 {
                     return false;
                 }
 
                 // The item's details are fetched as of the arrival date, so the price shown
                 // matches the stay dates. Columns 0, 2 and 4 are used as code, name and price.
-                ReturnedSearch = DBLayerCls.GetSaleItemData(nCustID, dtArrival.Value.ToShortDateString(), true);
+                ReturnedSearch = DBLayerCls.GetSaleItemData(nItemID, dtArrival.Value.ToShortDateString(), true);
                 if (ReturnedSearch == null)
                 {
                     return false;
@@ -373,7 +373,7 @@ namespace BravoRo
         {
             try
             {
-                float fTotalSaleItem = 0;
+                float fTotal = 0;
                 float fTotalPaid = 0;
                 float fNetTotal = 0;
                 float fDiscountPercent = 0;
@@ -381,14 +381,14 @@ namespace BravoRo
 
                 if (txtPriceForAllNights.Text.Length > 0)
                 {
-                    fTotalSaleItem = fTotalSaleItem + Convert.ToSingle(txtPriceForAllNights.Text);
+                    fTotal = fTotal + Convert.ToSingle(txtPriceForAllNights.Text);
                 }
 
                 // Rows.Count includes the grid's trailing new-row placeholder when adding rows is
                 // allowed, so stopping at Count - 1 keeps that empty row out of the sum.
                 for (int i = 0; i < SaleItemsGrid.Rows.Count - 1; i++) //  -1 To ignore new row
                 {
-                    fTotalSaleItem = fTotalSaleItem + Convert.ToSingle(SaleItemsGrid.Rows[i].Cells["Ttl"].Value);
+                    fTotal = fTotal + Convert.ToSingle(SaleItemsGrid.Rows[i].Cells["Ttl"].Value);
                 }
 
                 // The payments grid also ends in a placeholder row, so the last row is skipped.
@@ -397,7 +397,7 @@ namespace BravoRo
                 {
                     fTotalPaid += Convert.ToSingle(PaymentsGrid.Rows[j].Cells["Total"].Value);
                 }
-                txtReservationTotal.Text = fTotalSaleItem.ToString("0.00");
+                txtReservationTotal.Text = fTotal.ToString("0.00");
                 txtReservationPaid.Text = fTotalPaid.ToString("0.00");
 
                 // Calc NetTotal
@@ -415,7 +415,7 @@ namespace BravoRo
                 // The percent discount comes off first and the fixed sum after it. For example,
                 // 1000 with 10% and 50 off gives 1000 * 0.9 - 50 = 850, where taking the 50 first
                 // would give 855.
-                fNetTotal = fTotalSaleItem * (1 - (fDiscountPercent / 100));
+                fNetTotal = fTotal * (1 - (fDiscountPercent / 100));
                 fNetTotal = fNetTotal - fDiscountSum;
                 txtReservationNetTotal.Text = fNetTotal.ToString("0.00");
  
@@ -739,9 +739,7 @@ namespace BravoRo
 
             ToolStripItem itemClicked = e.ClickedItem;
 
-            int nRow = this.m_PayRowClicked;
-
-            ChoosePayTypeFromContexMenu(nRow, itemClicked.Tag.ToString(), itemClicked.Text);
+            ChoosePayTypeFromContexMenu(this.m_PayRowClicked, itemClicked.Tag.ToString(), itemClicked.Text);
         }
         #endregion
 
@@ -754,7 +752,7 @@ namespace BravoRo
         private void GotoReservationManager()
         {
 
-            if (CheckForSave() == true)
+            if (CheckForSave())
             {
 
                   try
@@ -867,7 +865,7 @@ namespace BravoRo
             // When the dates have changed, the occupancy for the old range is also refreshed, so
             // that the old nights are released on the site. This runs only after the original
             // dates have been recorded.
-            if (this.OriginalDatesSaved == true)
+            if (this.OriginalDatesSaved)
             {
                 if ((this.OriginalArrivalDate.Equals(this.dtArrival.Value) == false) ||
                     (this.OriginalDepartureDate.Equals(this.dtDeparture.Value) == false))
@@ -933,7 +931,7 @@ namespace BravoRo
                 }
 
                 string exp = this.txtCreditCardValidityDateForCancelation.Text;
-                string exactID = this.txtCardHolderIDForCancelation.Text;
+                string holderID = this.txtCardHolderIDForCancelation.Text;
                 string cvv = this.txtCardHolderCVVForCancelation.Text;
                 string amount = this.txtCancelationFee.Text;
                 string retString = "";
@@ -941,7 +939,7 @@ namespace BravoRo
                 this.Cursor = Cursors.WaitCursor;
                 // The check is run for 1.0 rather than the cancellation fee, which is read above
                 // but not passed.
-                bool ret = new ZCredit.FrmMain(true).RunCardCheckWithNoGUI(ccnum, ref exp, exactID, cvv, ref nConfirmNum, ref approval, ref cardName, (float)1.0);
+                bool ret = new ZCredit.FrmMain(true).RunCardCheckWithNoGUI(ccnum, ref exp, holderID, cvv, ref nConfirmNum, ref approval, ref cardName, (float)1.0);
                 this.Cursor = Cursors.Default;
 
                 retString = "תוצאות הבדיקה:\n" +
