@@ -290,10 +290,10 @@ namespace BravoRo
 
         private void LoadMailForm()
         {
-            string to = this.txtFirstName.Text + " " + this.txtLastName.Text;
+            string custName = this.txtFirstName.Text + " " + this.txtLastName.Text;
             // The customer ID is passed along with the address, presumably so the send can be tied
             // to this customer's message history, which is loaded by the same ID.
-            FrmSendMail mail = new FrmSendMail(this.txtEmail.Text, "מידע ל" + to, "שלום " + to + " ,\n", this.custID);
+            FrmSendMail mail = new FrmSendMail(this.txtEmail.Text, "מידע ל" + custName, "שלום " + custName + " ,\n", this.custID);
             mail.ShowDialog();
             mail.Dispose();
         }
@@ -305,12 +305,12 @@ namespace BravoRo
 
         private void LoadSmsForm()
         {
-            string str = this.txtFirstName.Text + " " + this.txtLastName.Text;
+            string custName = this.txtFirstName.Text + " " + this.txtLastName.Text;
             // The SMS goes to the cell number field. The other phone fields are not used for
             // messages.
-            FrmSmsSend send = new FrmSmsSend(this.txtCell.Text, "שלום " + str + ",", this.custID);
-            send.ShowDialog();
-            send.Dispose();
+            FrmSmsSend sms = new FrmSmsSend(this.txtCell.Text, "שלום " + custName + ",", this.custID);
+            sms.ShowDialog();
+            sms.Dispose();
         }
 
         private void MenuItemSendBrochure_Click(object sender, EventArgs e)
@@ -592,15 +592,15 @@ namespace BravoRo
                 // other value selects an update. The flag is captured before the call because a
                 // successful insert replaces custID with the new key, and the acknowledgement
                 // below still has to know which path ran.
-                bool flag = (this.custID == -1) ? true : false;
-                if (!(flag ? this.InsertCustData(ref this.custID) : this.UpdateCustData(this.custID)))
+                bool isNewCustomer = this.custID == -1;
+                if (!(isNewCustomer ? this.InsertCustData(ref this.custID) : this.UpdateCustData(this.custID)))
                 {
                     MessageBox.Show("חלה שגיאה בשמירת המידע עבור הלקוח\nאנא צרו קשר עם מוקד השירות להמשך הטיפול!", "שמירה", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
                 if (showAck)
                 {
-                    if (flag)
+                    if (isNewCustomer)
                     {
                         MessageBox.Show("פרטי הלקוח הוקמו בהצלחה במערכת", "שמירה", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // After a first insert, the form reopens on the newly assigned custID so
@@ -654,55 +654,55 @@ namespace BravoRo
         {
             try
             {
-                int num;
-                string str;
-                string str2;
-                string str3;
-                string str4;
+                int gender;
+                string cityID;
+                string custType;
+                string custStatus;
+                string dealer;
                 if (this.rdoMale.Checked)
                 {
                     // Gender is saved as 1 for male and 2 otherwise. Because the form always has
                     // one of the two buttons selected, female maps to 2.
-                    num = 1;
+                    gender = 1;
                 }
                 else
                 {
-                    num = 2;
+                    gender = 2;
                 }
                 if (this.cmbCities.SelectedValue == null)
                 {
                     // The literal text "Null" stands in for an unselected lookup, so the data
                     // layer receives a string in every case. The same convention applies to type,
                     // status and dealer below.
-                    str = "Null";
+                    cityID = "Null";
                 }
                 else
                 {
-                    str = this.cmbCities.SelectedValue.ToString();
+                    cityID = this.cmbCities.SelectedValue.ToString();
                 }
                 if (this.cmbCustomerType.SelectedValue == null)
                 {
-                    str2 = "Null";
+                    custType = "Null";
                 }
                 else
                 {
-                    str2 = this.cmbCustomerType.SelectedValue.ToString();
+                    custType = this.cmbCustomerType.SelectedValue.ToString();
                 }
                 if (this.cmbCustomerStatus.SelectedValue == null)
                 {
-                    str3 = "Null";
+                    custStatus = "Null";
                 }
                 else
                 {
-                    str3 = this.cmbCustomerStatus.SelectedValue.ToString();
+                    custStatus = this.cmbCustomerStatus.SelectedValue.ToString();
                 }
                 if (this.cmbDealer.SelectedValue == null)
                 {
-                    str4 = "Null";
+                    dealer = "Null";
                 }
                 else
                 {
-                    str4 = this.cmbDealer.SelectedValue.ToString();
+                    dealer = this.cmbDealer.SelectedValue.ToString();
                 }
                 // An unselected business type is forced to the first entry before saving, because
                 // its index, not a looked-up value, is what is stored. This changes the visible
@@ -713,7 +713,7 @@ namespace BravoRo
                 }
                 // Dates are sent as DateTime.ToString() text in the current culture's format, not
                 // as DateTime values.
-                return DBLayerCls.UpdateCustomerDetails(custID, this.txtLastName.Text, this.txtFirstName.Text, this.txtCustNumber.Text, this.txtHolderID.Text, num, this.txtStreet.Text, this.txtStreetNumber.Text, str, this.txtZipCode.Text, this.txtPhone.Text, this.txtFax.Text, this.txtCell.Text, this.txtOtherPhone.Text, this.txtEmail.Text, this.dtBirthDate.Value.ToString(), this.dtSpouceBirthDate.Value.ToString(), this.dtanniversary.Value.ToString(), this.chkAllowsEmails.Checked, this.chkAllowsSMS.Checked, this.txtExtraData.Text, this.txtPicturePath.Text, this.chkIsCompany.Checked, this.txtContactName.Text, this.txtMailingAddress.Text, this.txtBNumber.Text, this.cmbBussType.SelectedIndex, str2, str3, str4, chkNoTaxCust.Checked);
+                return DBLayerCls.UpdateCustomerDetails(custID, this.txtLastName.Text, this.txtFirstName.Text, this.txtCustNumber.Text, this.txtHolderID.Text, gender, this.txtStreet.Text, this.txtStreetNumber.Text, cityID, this.txtZipCode.Text, this.txtPhone.Text, this.txtFax.Text, this.txtCell.Text, this.txtOtherPhone.Text, this.txtEmail.Text, this.dtBirthDate.Value.ToString(), this.dtSpouceBirthDate.Value.ToString(), this.dtanniversary.Value.ToString(), this.chkAllowsEmails.Checked, this.chkAllowsSMS.Checked, this.txtExtraData.Text, this.txtPicturePath.Text, this.chkIsCompany.Checked, this.txtContactName.Text, this.txtMailingAddress.Text, this.txtBNumber.Text, this.cmbBussType.SelectedIndex, custType, custStatus, dealer, chkNoTaxCust.Checked);
             }
             catch (Exception exception)
             {
@@ -727,51 +727,51 @@ namespace BravoRo
         {
             try
             {
-                int num;
-                string str;
-                string str2;
-                string str3;
-                bool flag;
-                string str4;
+                int gender;
+                string cityID;
+                string custType;
+                string custStatus;
+                bool inserted;
+                string dealer;
                 if (this.rdoMale.Checked)
                 {
-                    num = 1;
+                    gender = 1;
                 }
                 else
                 {
-                    num = 2;
+                    gender = 2;
                 }
                 if (this.cmbCities.SelectedValue == null)
                 {
-                    str = "Null";
+                    cityID = "Null";
                 }
                 else
                 {
-                    str = this.cmbCities.SelectedValue.ToString();
+                    cityID = this.cmbCities.SelectedValue.ToString();
                 }
                 if (this.cmbCustomerType.SelectedValue == null)
                 {
-                    str2 = "Null";
+                    custType = "Null";
                 }
                 else
                 {
-                    str2 = this.cmbCustomerType.SelectedValue.ToString();
+                    custType = this.cmbCustomerType.SelectedValue.ToString();
                 }
                 if (this.cmbCustomerStatus.SelectedValue == null)
                 {
-                    str3 = "Null";
+                    custStatus = "Null";
                 }
                 else
                 {
-                    str3 = this.cmbCustomerStatus.SelectedValue.ToString();
+                    custStatus = this.cmbCustomerStatus.SelectedValue.ToString();
                 }
                 if (this.cmbDealer.SelectedValue == null)
                 {
-                    str4 = "Null";
+                    dealer = "Null";
                 }
                 else
                 {
-                    str4 = this.cmbDealer.SelectedValue.ToString();
+                    dealer = this.cmbDealer.SelectedValue.ToString();
                 }
                 if (this.cmbBussType.SelectedIndex < 0)
                 {
@@ -779,15 +779,15 @@ namespace BravoRo
                 }
                 // Unlike the update call, the insert also passes the create date typed into the
                 // form, which PopulateInsertCustomer sets to today in dd/MM/yyyy format.
-                flag = DBLayerCls.InsertNewCustomer(ref custNewID, this.txtLastName.Text, this.txtFirstName.Text, this.txtCustNumber.Text, this.txtHolderID.Text, num, this.txtStreet.Text, this.txtStreetNumber.Text, str, this.txtZipCode.Text, this.txtPhone.Text, this.txtFax.Text, this.txtCell.Text, this.txtOtherPhone.Text, this.txtEmail.Text, this.dtBirthDate.Value.ToString(), this.dtSpouceBirthDate.Value.ToString(), this.dtanniversary.Value.ToString(), this.chkAllowsEmails.Checked, this.chkAllowsSMS.Checked, this.txtExtraData.Text, this.txtPicturePath.Text, this.chkIsCompany.Checked, this.txtContactName.Text, this.txtMailingAddress.Text, this.txtBNumber.Text, this.cmbBussType.SelectedIndex, str2, str3, str4, this.txtCreateDate.Text,this.chkNoTaxCust.Checked);
+                inserted = DBLayerCls.InsertNewCustomer(ref custNewID, this.txtLastName.Text, this.txtFirstName.Text, this.txtCustNumber.Text, this.txtHolderID.Text, gender, this.txtStreet.Text, this.txtStreetNumber.Text, cityID, this.txtZipCode.Text, this.txtPhone.Text, this.txtFax.Text, this.txtCell.Text, this.txtOtherPhone.Text, this.txtEmail.Text, this.dtBirthDate.Value.ToString(), this.dtSpouceBirthDate.Value.ToString(), this.dtanniversary.Value.ToString(), this.chkAllowsEmails.Checked, this.chkAllowsSMS.Checked, this.txtExtraData.Text, this.txtPicturePath.Text, this.chkIsCompany.Checked, this.txtContactName.Text, this.txtMailingAddress.Text, this.txtBNumber.Text, this.cmbBussType.SelectedIndex, custType, custStatus, dealer, this.txtCreateDate.Text,this.chkNoTaxCust.Checked);
                 // The insert can report success yet leave the key at -1. That result is treated as
                 // failure because SaveData would otherwise keep custID at -1 and insert the
                 // customer again on the next save.
                 if (custNewID == -1)
                 {
-                    flag = false;
+                    inserted = false;
                 }
-                return flag;
+                return inserted;
             }
             catch (Exception exception)
             {
@@ -869,12 +869,12 @@ namespace BravoRo
         {
             try
             {
-                string str = this.dtBirthDate.Value.ToString("dd/MM");
+                string date = this.dtBirthDate.Value.ToString("dd/MM");
                 // Whole calendar years elapsed, plus one, names the next birthday to come. Example:
                 // born 1 January 2000 and viewed on 1 January 2030 gives 30, plus one announces the
                 // 31st birthday.
-                int num = WholeYearsSince(this.dtBirthDate.Value) + 1;
-                this.txtNextBirthday.Text = "בתאריך " + str + " יחגוג הלקוח יום הולדת " + num;
+                int age = WholeYearsSince(this.dtBirthDate.Value) + 1;
+                this.txtNextBirthday.Text = "בתאריך " + date + " יחגוג הלקוח יום הולדת " + age;
             }
             catch (Exception exception)
             {
@@ -892,12 +892,12 @@ namespace BravoRo
         {
             try
             {
-                string str = this.dtSpouceBirthDate.Value.ToString("dd/MM");
+                string date = this.dtSpouceBirthDate.Value.ToString("dd/MM");
                 // Same count as the customer birthday: the shown number is whole elapsed years plus
                 // one, so it names the next birthday to come. With the 01/01/2000 default set by
                 // ClearData, the result depends only on today's date.
-                int num = WholeYearsSince(this.dtSpouceBirthDate.Value) + 1;
-                this.txtSpouceBirthday.Text = "בתאריך " + str + " יחגוג בן הזוג יום הולדת " + num;
+                int age = WholeYearsSince(this.dtSpouceBirthDate.Value) + 1;
+                this.txtSpouceBirthday.Text = "בתאריך " + date + " יחגוג בן הזוג יום הולדת " + age;
             }
             catch (Exception exception)
             {
@@ -915,11 +915,11 @@ namespace BravoRo
         {
             try
             {
-                string str = this.dtanniversary.Value.ToString("dd/MM");
+                string date = this.dtanniversary.Value.ToString("dd/MM");
                 // The anniversary number uses the same whole years + 1. The years of a date later
                 // than today count toward zero, so anything under a year in the future still shows 1.
-                int num = WholeYearsSince(this.dtanniversary.Value) + 1;
-                this.txtNextAnniverssary.Text = "בתאריך " + str + " יחגוג הזוג את יום נישואיו ה " + num.ToString();
+                int years = WholeYearsSince(this.dtanniversary.Value) + 1;
+                this.txtNextAnniverssary.Text = "בתאריך " + date + " יחגוג הזוג את יום נישואיו ה " + years.ToString();
             }
             catch (Exception exception)
             {
@@ -961,20 +961,20 @@ namespace BravoRo
 
         private void DeactivateCustomer(int custID)
         {
-            bool flag = true;
+            bool hasBilling = true;
             // A customer with recurring billing definitions cannot be deactivated until those
             // definitions are removed. A null result or an empty table both count as having no
             // billing.
             DataSet custBillingData = DBLayerCls.GetCustBillingData(custID);
             if (custBillingData == null)
             {
-                flag = false;
+                hasBilling = false;
             }
             else if (custBillingData.Tables[0].Rows.Count == 0)
             {
-                flag = false;
+                hasBilling = false;
             }
-            if (flag)
+            if (hasBilling)
             {
                 clsCommonLib.MsgBox("ללקוח זה קיימת הגדרת חיובים קבועים\nאנא מחקו את הגדרת החיוב הקבוע\nולאחר מכן מחקו את כרטיס הלקוח", "חיובים קבועים", MessageBoxIcon.Asterisk);
             }
