@@ -474,8 +474,8 @@ namespace BravoRo
                 // Column 0 of the index table is the stored value and column 1 is the shown text.
                 // Rows loaded later put an Int32 into column 2, so the value column must hold ints
                 // that match.
-                cmbCellAddInfo.ValueMember = dst.Tables[0].Columns[0].ColumnName.ToString();
-                cmbCellAddInfo.DisplayMember = dst.Tables[0].Columns[1].ColumnName.ToString();
+                cmbCellAddInfo.ValueMember = dst.Tables[0].Columns[0].ColumnName;
+                cmbCellAddInfo.DisplayMember = dst.Tables[0].Columns[1].ColumnName;
                 // Loading after the DataSource is bound lets each row's ParmID value resolve
                 // against the item list.
                 LoadAdditionnalInfoForCust();
@@ -527,7 +527,7 @@ namespace BravoRo
             // GetAppType is called once per test. Types 1 and 3 keep the reservation history.
             // Every other type hides it and grows the send-history box upward into the freed
             // space.
-            if (clsCommonLib.GetAppType() != 1 && clsCommonLib.GetAppType() != 3)
+            if (clsCommonLib.GetAppType() != (int)eAppTypes.eZimmer && clsCommonLib.GetAppType() != (int)eAppTypes.eEldanex)
             { //Hide Animals Reservation History
                 grpReservationHistory.Visible = false;
                 // The height grows by the hidden box's full height and the top moves to its top.
@@ -538,7 +538,7 @@ namespace BravoRo
                 BtnReservation.Visible = false;
                 toolStripSeparator3.Visible = false;
             }
-            if (clsCommonLib.GetAppType() == 3)
+            if (clsCommonLib.GetAppType() == (int)eAppTypes.eEldanex)
             {
                 // Type 3 keeps the reservation button but relabels it with the event wording.
                 BtnReservation.Text = "הזמנת אירוע";
