@@ -73,13 +73,13 @@ namespace BravoRo
             // nothing.
             if (this.custID < 0)
             {
-                DateTime now = DateTime.Now.Date;
-                FrmChooseDay day = new FrmChooseDay(Cursor.Position.X, Cursor.Position.Y);
-                if (day.ChooseDay(ref now))
+                DateTime date = DateTime.Now.Date;
+                FrmChooseDay frm = new FrmChooseDay(Cursor.Position.X, Cursor.Position.Y);
+                if (frm.ChooseDay(ref date))
                 {
-                    this.txtCreateDate.Text = now.ToString("dd/MM/yyyy");
+                    this.txtCreateDate.Text = date.ToString("dd/MM/yyyy");
                 }
-                day.Dispose();
+                frm.Dispose();
             }
         }
 
@@ -109,13 +109,13 @@ namespace BravoRo
         {
             try
             {
-                DateTime now = DateTime.Now.Date;
-                FrmChooseDay day = new FrmChooseDay(Cursor.Position.X, Cursor.Position.Y);
-                if (day.ChooseDay(ref now))
+                DateTime date = DateTime.Now.Date;
+                FrmChooseDay frm = new FrmChooseDay(Cursor.Position.X, Cursor.Position.Y);
+                if (frm.ChooseDay(ref date))
                 {
-                    this.GrdAddInfo["ParmDate", row].Value = now.ToString("dd/MM/yyyy");
+                    this.GrdAddInfo["ParmDate", row].Value = date.ToString("dd/MM/yyyy");
                 }
-                day.Dispose();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -173,7 +173,7 @@ namespace BravoRo
 
         private bool SaveAddInfoData()
         {
-            bool flag;
+            bool saved;
             try
             {
                 if (!this.ValidateAddInfoData())
@@ -196,9 +196,7 @@ namespace BravoRo
                 // DeleteExcessAddInfo also runs when no saved row is left, and then deletes them all.
                 // It runs before the save loop, so the rows kept on screen are then written after
                 // it.
-                {
-                    this.DBLayerCls.DeleteExcessAddInfo(aInfoIDs, this.custID);
-                }
+                this.DBLayerCls.DeleteExcessAddInfo(aInfoIDs, this.custID);
                 for (int j = 0; j < (this.GrdAddInfo.Rows.Count - 1); j++)
                 {
                     string topic;
@@ -224,15 +222,15 @@ namespace BravoRo
                     // 3 throws on ToString and is reported through the catch.
                     this.DBLayerCls.SaveAddInfo(this.custID, topic, this.GrdAddInfo[1, j].Value.ToString(), Convert.ToInt32(cell.Value), this.GrdAddInfo[3, j].Value.ToString());
                 }
-                flag = true;
+                saved = true;
             }
             catch (Exception exception)
             {
                 this.DBLayerCls.LogErr(exception, "From SaveAddInfoData()");
                 clsCommonLib.MsgBox("שגיאה בשמירת נתונים נוספים\nאנא נסו שנית", "נתונים נוספים", MessageBoxIcon.Hand);
-                flag = false;
+                saved = false;
             }
-            return flag;
+            return saved;
         }
 
         private bool ValidateAddInfoData()
@@ -315,16 +313,16 @@ namespace BravoRo
         private void ProcessPrintRequest()
         {
             FrmGetExportChoice choice = new FrmGetExportChoice();
-            int num = choice.GetChoices();
+            int action = choice.GetChoices();
             choice.Dispose();
             // Only 1 prints and only 2 exports. 0 or any other value does nothing.
-            if (num != 0)
+            if (action != 0)
             {
-                if (num == 1)
+                if (action == 1)
                 {
                     this.PrintGrid();
                 }
-                else if (num == 2)
+                else if (action == 2)
                 {
                     this.ExportTable();
                 }
