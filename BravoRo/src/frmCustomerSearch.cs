@@ -124,7 +124,7 @@ namespace BravoRo
         {
             try
             {
-                string text = "";
+                string filter = "";
                 DataView dv = new DataView(this.FullListDataSet.Tables[0]);
                 if (txt.Length > 0)
                 {
@@ -135,15 +135,15 @@ namespace BravoRo
                     txt = txt.Replace("*", "");
                     foreach (DataColumn column in dv.Table.Columns)
                     {
-                        if (text.Length > 0)
+                        if (filter.Length > 0)
                         {
-                            text = text + " OR ";
+                            filter = filter + " OR ";
                         }
                         // With columns ID and Name and text "ab", the filter becomes "[ID] like
                         // '*ab*' OR [Name] like '*ab*'".
-                        text = text + "[" + column.ColumnName + "] like '*" + txt + "*'";
+                        filter = filter + "[" + column.ColumnName + "] like '*" + txt + "*'";
                     }
-                    dv.RowFilter = text;
+                    dv.RowFilter = filter;
                 }
                 this.GrdDataList.DataSource = dv;
                 // The new source generates the columns again, so the ID column is hidden again.
@@ -229,7 +229,7 @@ namespace BravoRo
             this.SuspendLayout();
             this.nicePanel1.BackColor = Color.Transparent;
             this.nicePanel1.CollapseButton = false;
-            ContainerImage image = new ContainerImage
+            ContainerImage containerImage = new ContainerImage
             {
                 Alignment = ContentAlignment.BottomRight,
                 ClipArt = ImageClipArt.ACE,
@@ -237,24 +237,24 @@ namespace BravoRo
                 Size = ContainerImageSize.Tiny,
                 Transparency = 50
             };
-            this.nicePanel1.ContainerImage = image;
+            this.nicePanel1.ContainerImage = containerImage;
             this.nicePanel1.ContextMenuButton = false;
             this.nicePanel1.Controls.Add(this.PanelHolder);
             this.nicePanel1.Dock = DockStyle.Fill;
-            HeaderImage image2 = new HeaderImage
+            HeaderImage footerImage = new HeaderImage
             {
                 ClipArt = ImageClipArt.ACE,
                 Image = null
             };
-            this.nicePanel1.FooterImage = image2;
+            this.nicePanel1.FooterImage = footerImage;
             this.nicePanel1.FooterText = "";
             this.nicePanel1.ForeColor = Color.Black;
-            HeaderImage image3 = new HeaderImage
+            HeaderImage headerImage = new HeaderImage
             {
                 ClipArt = ImageClipArt.EARTH_MAP,
                 Image = null
             };
-            this.nicePanel1.HeaderImage = image3;
+            this.nicePanel1.HeaderImage = headerImage;
             this.nicePanel1.HeaderText = "חיפוש במאגר הלקוחות";
             this.nicePanel1.IsExpanded = true;
             this.nicePanel1.Location = new Point(0, 0);
@@ -263,7 +263,7 @@ namespace BravoRo
             this.nicePanel1.OriginalHeight = 0;
             this.nicePanel1.Resizable = false;
             this.nicePanel1.Size = new Size(0x3e2, 0x225);
-            ContainerStyle style = new ContainerStyle
+            ContainerStyle containerStyle = new ContainerStyle
             {
                 BackColor = Color.LightSteelBlue,
                 BaseColor = Color.Transparent,
@@ -278,11 +278,11 @@ namespace BravoRo
                 ForeColor = Color.Black,
                 Shape = PureComponents.NicePanel.Shape.Rounded
             };
-            PanelStyle style2 = new PanelStyle
+            PanelStyle panelStyle = new PanelStyle
             {
-                ContainerStyle = style
+                ContainerStyle = containerStyle
             };
-            PanelHeaderStyle style3 = new PanelHeaderStyle
+            PanelHeaderStyle footerStyle = new PanelHeaderStyle
             {
                 BackColor = Color.FromArgb(9, 0x2a, 0x7f),
                 ButtonColor = Color.FromArgb(0xac, 0xbf, 0xe3),
@@ -295,8 +295,8 @@ namespace BravoRo
                 ForeColor = Color.FromArgb(0xa9, 0xc6, 0xed),
                 Size = PanelHeaderSize.Small
             };
-            style2.FooterStyle = style3;
-            PanelHeaderStyle style4 = new PanelHeaderStyle
+            panelStyle.FooterStyle = footerStyle;
+            PanelHeaderStyle headerStyle = new PanelHeaderStyle
             {
                 BackColor = Color.FromArgb(0x66, 0x91, 0xd7),
                 ButtonColor = Color.FromArgb(0xac, 0xbf, 0xe3),
@@ -310,8 +310,8 @@ namespace BravoRo
                 Size = PanelHeaderSize.Medium,
                 TextAlign = ContentAlignment.MiddleCenter
             };
-            style2.HeaderStyle = style4;
-            this.nicePanel1.Style = style2;
+            panelStyle.HeaderStyle = headerStyle;
+            this.nicePanel1.Style = panelStyle;
             this.nicePanel1.TabIndex = 0;
             this.PanelHolder.ColumnCount = 1;
             this.PanelHolder.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -411,7 +411,7 @@ namespace BravoRo
             this.GrdDataList.AllowUserToAddRows = false;
             this.GrdDataList.AllowUserToDeleteRows = false;
             this.GrdDataList.AllowUserToResizeRows = false;
-            DataGridViewCellStyle style5 = new DataGridViewCellStyle
+            DataGridViewCellStyle alternatingRowsStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleLeft,
                 BackColor = Color.AliceBlue,
@@ -419,8 +419,8 @@ namespace BravoRo
                 SelectionBackColor = Color.FromArgb(0xff, 0xff, 0xc0),
                 SelectionForeColor = Color.Black
             };
-            this.GrdDataList.AlternatingRowsDefaultCellStyle = style5;
-            DataGridViewCellStyle style6 = new DataGridViewCellStyle
+            this.GrdDataList.AlternatingRowsDefaultCellStyle = alternatingRowsStyle;
+            DataGridViewCellStyle columnHeadersStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.LightGray,
@@ -430,9 +430,9 @@ namespace BravoRo
                 SelectionForeColor = SystemColors.HighlightText,
                 WrapMode = DataGridViewTriState.True
             };
-            this.GrdDataList.ColumnHeadersDefaultCellStyle = style6;
+            this.GrdDataList.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
             this.GrdDataList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            DataGridViewCellStyle style7 = new DataGridViewCellStyle
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleLeft,
                 BackColor = SystemColors.Window,
@@ -442,13 +442,13 @@ namespace BravoRo
                 SelectionForeColor = Color.Black,
                 WrapMode = DataGridViewTriState.False
             };
-            this.GrdDataList.DefaultCellStyle = style7;
+            this.GrdDataList.DefaultCellStyle = cellStyle;
             this.GrdDataList.Dock = DockStyle.Fill;
             this.GrdDataList.Location = new Point(0, 0);
             this.GrdDataList.MultiSelect = false;
             this.GrdDataList.Name = "GrdDataList";
             this.GrdDataList.ReadOnly = true;
-            DataGridViewCellStyle style8 = new DataGridViewCellStyle
+            DataGridViewCellStyle rowHeadersStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.LightGray,
@@ -458,7 +458,7 @@ namespace BravoRo
                 SelectionForeColor = Color.Black,
                 WrapMode = DataGridViewTriState.True
             };
-            this.GrdDataList.RowHeadersDefaultCellStyle = style8;
+            this.GrdDataList.RowHeadersDefaultCellStyle = rowHeadersStyle;
             this.GrdDataList.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.GrdDataList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.GrdDataList.Size = new Size(0x3d5, 0x196);
