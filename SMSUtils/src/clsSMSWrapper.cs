@@ -11,8 +11,7 @@ namespace SMSUtils
             // Each send builds a new service proxy.
             il.co.inforu.www.WebService wsWebsvc = new il.co.inforu.www.WebService();
             // Result codes pass back unchanged; nothing here checks them or retries.
-            int[] intResult = wsWebsvc.SendSmsToListWithSender(szProjectUserName, szProjectPassword, szMessage, szCellNumbersList, szOverrideSenderNumber);
-            return intResult;
+            return wsWebsvc.SendSmsToListWithSender(szProjectUserName, szProjectPassword, szMessage, szCellNumbersList, szOverrideSenderNumber);
         }
     }
 }
