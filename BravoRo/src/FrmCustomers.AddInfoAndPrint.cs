@@ -199,15 +199,15 @@ namespace BravoRo
                 this.DBLayerCls.DeleteExcessAddInfo(aInfoIDs, this.custID);
                 for (int j = 0; j < (this.GrdAddInfo.Rows.Count - 1); j++)
                 {
-                    string topic;
+                    string infoID;
                     if (this.GrdAddInfo[0, j].Value == null)
                     {
-                        // A row without a column 0 value is saved with an empty topic.
-                        topic = "";
+                        // A row without a column 0 value is saved with an empty ID.
+                        infoID = "";
                     }
                     else
                     {
-                        topic = this.GrdAddInfo[0, j].Value.ToString();
+                        infoID = this.GrdAddInfo[0, j].Value.ToString();
                     }
                     DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)this.GrdAddInfo[2, j];
                     // Mono stores the picked item's text, not its ValueMember as .NET does.
@@ -220,7 +220,7 @@ namespace BravoRo
                     }
                     // Column 2 was checked for null in ValidateAddInfoData. A null in column 1 or
                     // 3 throws on ToString and is reported through the catch.
-                    this.DBLayerCls.SaveAddInfo(this.custID, topic, this.GrdAddInfo[1, j].Value.ToString(), Convert.ToInt32(cell.Value), this.GrdAddInfo[3, j].Value.ToString());
+                    this.DBLayerCls.SaveAddInfo(this.custID, infoID, this.GrdAddInfo[1, j].Value.ToString(), Convert.ToInt32(cell.Value), this.GrdAddInfo[3, j].Value.ToString());
                 }
                 saved = true;
             }
