@@ -297,7 +297,7 @@ namespace BravoRo
             }
         }
 
-        private void glassButton11_Click(object sender, EventArgs e)
+        private void btnTaxDocs_Click(object sender, EventArgs e)
         {
             TaxDocsMenu menu = new TaxDocsMenu(this.DBLayerCls, m_IsTrial);
             menu.LockCustomersButton();
