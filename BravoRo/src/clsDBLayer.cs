@@ -3397,7 +3397,7 @@ namespace BravoRo
                     DocID = Convert.ToInt32(GenerateDocID(doctype)) + 1;
                     string _allocationID = "";
                     if (GetInvoiceAllocation(DocID,
-                        GetDocTaxType(10,false),
+                        GetDocTaxType(clsReceiptPrint.DOC_INVOICERECEIPT,false),
                         DocDate.ToString("yyyy-MM-dd"),
                         System.DateTime.Now.ToString("yyyy-MM-dd"),
                         subtotal,
@@ -4629,7 +4629,7 @@ namespace BravoRo
         {
             try
             {
-                string tableName = GetDocName(1, isRefund);
+                string tableName = GetDocName(clsReceiptPrint.DOC_TAXINVOICE, isRefund);
                 string sqlstr;
 
                 sqlstr = "Select " +
