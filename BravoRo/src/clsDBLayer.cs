@@ -2179,7 +2179,7 @@ namespace BravoRo
             }
             catch (Exception e)
             {
-                LogErr(e, "From GetOccupiedUnits(" + arrivalDate.ToString() + "," + departureDate.ToString() + ")");
+                LogErr(e, "From GetOccupiedUnits(" + arrivalDate + "," + departureDate + ")");
                 return null;
             }
         }
@@ -2202,7 +2202,7 @@ namespace BravoRo
             }
             catch (Exception e)
             {
-                LogErr(e, "From GetOccupiedUnitsForDay(" + dt.ToString() + ")");
+                LogErr(e, "From GetOccupiedUnitsForDay(" + dt + ")");
                 return 0;
             }
         }
@@ -5857,7 +5857,7 @@ namespace BravoRo
                 m_OleAdapter.InsertCommand.ExecuteNonQuery();
 
 
-                return Convert.ToInt32(GetMaxID("Masav_Header"));
+                return GetMaxID("Masav_Header");
             }
             catch (Exception e)
             {
