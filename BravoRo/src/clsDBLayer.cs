@@ -977,22 +977,22 @@ namespace BravoRo
             }
         }
 
-        public bool UpdateDeletedDataListEntries(string TableName, Hashtable DeletedSaleItems)
+        public bool UpdateDeletedDataListEntries(string TableName, Hashtable DeletedEntries)
         {
             try
             {
                 string idstr = "";
 
-                if (DeletedSaleItems == null)
+                if (DeletedEntries == null)
                 {
                     return true;
                 }
-                if (DeletedSaleItems.Count == 0)
+                if (DeletedEntries.Count == 0)
                 {
                     return true;
                 }
 
-                foreach (int itemid in DeletedSaleItems.Values)
+                foreach (int itemid in DeletedEntries.Values)
                 {
                     if (idstr.Length == 0)
                     {
@@ -2265,7 +2265,7 @@ namespace BravoRo
             }
         }
 
-        public bool CancelReservation(int m_ReservationID, bool CancelationFeeCharged)
+        public bool CancelReservation(int reservationID, bool CancelationFeeCharged)
         {
             try
             {
@@ -2274,7 +2274,7 @@ namespace BravoRo
                        " , [ReservationCanceled] = True " +
                        " , [CancelationDate] = Now "+
                         " , [CancelationFeeCharged] = "+CancelationFeeCharged +
-                   " Where [ID] = " + m_ReservationID;
+                   " Where [ID] = " + reservationID;
                 
 
                 m_OleAdapter.UpdateCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2293,14 +2293,14 @@ namespace BravoRo
             }
         }
 
-        public bool CancelReservationPermanently(int m_ReservationID)
+        public bool CancelReservationPermanently(int reservationID)
         {
             try
             {
                 string sqlstr;
 
                 sqlstr = "Delete From [Reservations] " +
-                    " Where [ID] = " + m_ReservationID;
+                    " Where [ID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2309,7 +2309,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [UnitsForReservation] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2318,7 +2318,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [ReservationPayments] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2327,7 +2327,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [ReservationExtras] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
