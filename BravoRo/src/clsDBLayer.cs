@@ -245,7 +245,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [UnitsIndex] ";
@@ -254,11 +254,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "MaxUnitID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = 1;
+                    maxid = 1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
@@ -271,7 +271,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [" + tableName + "] ";
@@ -280,11 +280,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "GetMaxTableID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = 1;
+                    maxid = 1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
@@ -1738,7 +1738,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [" + TableName + "] ";
@@ -1747,11 +1747,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "GetMaxID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = -1;
+                    maxid = -1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
