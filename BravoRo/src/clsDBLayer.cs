@@ -293,7 +293,7 @@ namespace BravoRo
             }
         }
 
-        public void LogErr(Exception e, string str)
+        public void LogErr(Exception e, string origin)
         {
             try
             {
@@ -323,7 +323,7 @@ namespace BravoRo
                     File.Move(logpath, apppath + "\\ErrorLogs\\" + DateTime.Now.ToString("ddHHmmss") + ".txt");
                 }
 
-                logcont = DateTime.Now.ToString() + "  -  " + str + "\nError Message: " + e.Message + "\n\nSource: " + e.Source
+                logcont = DateTime.Now.ToString() + "  -  " + origin + "\nError Message: " + e.Message + "\n\nSource: " + e.Source
                 + "\nStackTrace: " + e.StackTrace;
 
                 StreamWriter fswriter = new StreamWriter(logpath, true);
@@ -393,7 +393,7 @@ namespace BravoRo
 
         public bool BackupDBFile(bool usecompression)//usecompression - not in use
         {
-            string s = apppath + "\\Backups\\" + DateTime.Now.ToString("ddMMyy-HHmmss") + ".mdb";
+            string backupFile = apppath + "\\Backups\\" + DateTime.Now.ToString("ddMMyy-HHmmss") + ".mdb";
             try
             {
                 if (!Directory.Exists(apppath + "\\Backups"))
@@ -408,11 +408,11 @@ namespace BravoRo
             }
             try
             {
-                File.Copy(clsCommonLib.GetDBPath() + "\\Z-Manager.mdb", s);
+                File.Copy(clsCommonLib.GetDBPath() + "\\Z-Manager.mdb", backupFile);
             }
             catch (Exception e)
             {
-                LogErr(e, "From BackupDBFile - Copy File: " + s);
+                LogErr(e, "From BackupDBFile - Copy File: " + backupFile);
                 return false;
             }
             return true;
