@@ -5427,12 +5427,12 @@ namespace BravoRo
             }
         }
 
-        public bool UpdateNumeratorEntry(int ID,int num)
+        public bool UpdateNumeratorEntry(int ID,int docCounter)
         {
             try
             {
                 string sqlstr = "Update [DocsNumeration] Set " +
-                    " [DocCounter] = " + num +
+                    " [DocCounter] = " + docCounter +
                 " Where [ID] = " + ID;
 
                 m_OleAdapter.UpdateCommand = new OleDbCommand(sqlstr, m_Connection);
