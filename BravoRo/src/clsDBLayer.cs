@@ -245,7 +245,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [UnitsIndex] ";
@@ -254,11 +254,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "MaxUnitID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = 1;
+                    maxid = 1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
@@ -271,7 +271,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [" + tableName + "] ";
@@ -280,11 +280,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "GetMaxTableID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = 1;
+                    maxid = 1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
@@ -293,7 +293,7 @@ namespace BravoRo
             }
         }
 
-        public void LogErr(Exception e, string str)
+        public void LogErr(Exception e, string origin)
         {
             try
             {
@@ -323,7 +323,7 @@ namespace BravoRo
                     File.Move(logpath, apppath + "\\ErrorLogs\\" + DateTime.Now.ToString("ddHHmmss") + ".txt");
                 }
 
-                logcont = DateTime.Now.ToString() + "  -  " + str + "\nError Message: " + e.Message + "\n\nSource: " + e.Source
+                logcont = DateTime.Now.ToString() + "  -  " + origin + "\nError Message: " + e.Message + "\n\nSource: " + e.Source
                 + "\nStackTrace: " + e.StackTrace;
 
                 StreamWriter fswriter = new StreamWriter(logpath, true);
@@ -393,7 +393,7 @@ namespace BravoRo
 
         public bool BackupDBFile(bool usecompression)//usecompression - not in use
         {
-            string s = apppath + "\\Backups\\" + DateTime.Now.ToString("ddMMyy-HHmmss") + ".mdb";
+            string backupFile = apppath + "\\Backups\\" + DateTime.Now.ToString("ddMMyy-HHmmss") + ".mdb";
             try
             {
                 if (!Directory.Exists(apppath + "\\Backups"))
@@ -408,11 +408,11 @@ namespace BravoRo
             }
             try
             {
-                File.Copy(clsCommonLib.GetDBPath() + "\\Z-Manager.mdb", s);
+                File.Copy(clsCommonLib.GetDBPath() + "\\Z-Manager.mdb", backupFile);
             }
             catch (Exception e)
             {
-                LogErr(e, "From BackupDBFile - Copy File: " + s);
+                LogErr(e, "From BackupDBFile - Copy File: " + backupFile);
                 return false;
             }
             return true;
@@ -977,22 +977,22 @@ namespace BravoRo
             }
         }
 
-        public bool UpdateDeletedDataListEntries(string TableName, Hashtable DeletedSaleItems)
+        public bool UpdateDeletedDataListEntries(string TableName, Hashtable DeletedEntries)
         {
             try
             {
                 string idstr = "";
 
-                if (DeletedSaleItems == null)
+                if (DeletedEntries == null)
                 {
                     return true;
                 }
-                if (DeletedSaleItems.Count == 0)
+                if (DeletedEntries.Count == 0)
                 {
                     return true;
                 }
 
-                foreach (int itemid in DeletedSaleItems.Values)
+                foreach (int itemid in DeletedEntries.Values)
                 {
                     if (idstr.Length == 0)
                     {
@@ -1738,7 +1738,7 @@ namespace BravoRo
         {
             try
             {
-                int reserveid;
+                int maxid;
                 string sqlstr;
                 sqlstr = "Select Max([ID]) " +
                        " From [" + TableName + "] ";
@@ -1747,11 +1747,11 @@ namespace BravoRo
                 m_OleAdapter.Fill(MyDataSet, "GetMaxID");
 
                 if (MyDataSet != null)
-                    reserveid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
+                    maxid = Convert.ToInt32(MyDataSet.Tables[0].Rows[0].ItemArray[0].ToString());
                 else
-                    reserveid = -1;
+                    maxid = -1;
 
-                return reserveid;
+                return maxid;
             }
             catch (Exception e)
             {
@@ -2179,7 +2179,7 @@ namespace BravoRo
             }
             catch (Exception e)
             {
-                LogErr(e, "From GetOccupiedUnits(" + arrivalDate.ToString() + "," + departureDate.ToString() + ")");
+                LogErr(e, "From GetOccupiedUnits(" + arrivalDate + "," + departureDate + ")");
                 return null;
             }
         }
@@ -2202,7 +2202,7 @@ namespace BravoRo
             }
             catch (Exception e)
             {
-                LogErr(e, "From GetOccupiedUnitsForDay(" + dt.ToString() + ")");
+                LogErr(e, "From GetOccupiedUnitsForDay(" + dt + ")");
                 return 0;
             }
         }
@@ -2265,7 +2265,7 @@ namespace BravoRo
             }
         }
 
-        public bool CancelReservation(int m_ReservationID, bool CancelationFeeCharged)
+        public bool CancelReservation(int reservationID, bool CancelationFeeCharged)
         {
             try
             {
@@ -2274,7 +2274,7 @@ namespace BravoRo
                        " , [ReservationCanceled] = True " +
                        " , [CancelationDate] = Now "+
                         " , [CancelationFeeCharged] = "+CancelationFeeCharged +
-                   " Where [ID] = " + m_ReservationID;
+                   " Where [ID] = " + reservationID;
                 
 
                 m_OleAdapter.UpdateCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2293,14 +2293,14 @@ namespace BravoRo
             }
         }
 
-        public bool CancelReservationPermanently(int m_ReservationID)
+        public bool CancelReservationPermanently(int reservationID)
         {
             try
             {
                 string sqlstr;
 
                 sqlstr = "Delete From [Reservations] " +
-                    " Where [ID] = " + m_ReservationID;
+                    " Where [ID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2309,7 +2309,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [UnitsForReservation] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2318,7 +2318,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [ReservationPayments] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -2327,7 +2327,7 @@ namespace BravoRo
                 m_OleAdapter.DeleteCommand.ExecuteNonQuery();
 
                 sqlstr = "Delete From [ReservationExtras] " +
-                    " Where [ReservationID] = " + m_ReservationID;
+                    " Where [ReservationID] = " + reservationID;
 
 
                 m_OleAdapter.DeleteCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -3397,7 +3397,7 @@ namespace BravoRo
                     DocID = Convert.ToInt32(GenerateDocID(doctype)) + 1;
                     string _allocationID = "";
                     if (GetInvoiceAllocation(DocID,
-                        GetDocTaxType(10,false),
+                        GetDocTaxType(clsReceiptPrint.DOC_INVOICERECEIPT,false),
                         DocDate.ToString("yyyy-MM-dd"),
                         System.DateTime.Now.ToString("yyyy-MM-dd"),
                         subtotal,
@@ -4629,7 +4629,7 @@ namespace BravoRo
         {
             try
             {
-                string tableName = GetDocName(1, isRefund);
+                string tableName = GetDocName(clsReceiptPrint.DOC_TAXINVOICE, isRefund);
                 string sqlstr;
 
                 sqlstr = "Select " +
@@ -5427,12 +5427,12 @@ namespace BravoRo
             }
         }
 
-        public bool UpdateNumeratorEntry(int ID,int num)
+        public bool UpdateNumeratorEntry(int ID,int docCounter)
         {
             try
             {
                 string sqlstr = "Update [DocsNumeration] Set " +
-                    " [DocCounter] = " + num +
+                    " [DocCounter] = " + docCounter +
                 " Where [ID] = " + ID;
 
                 m_OleAdapter.UpdateCommand = new OleDbCommand(sqlstr, m_Connection);
@@ -5857,7 +5857,7 @@ namespace BravoRo
                 m_OleAdapter.InsertCommand.ExecuteNonQuery();
 
 
-                return Convert.ToInt32(GetMaxID("Masav_Header"));
+                return GetMaxID("Masav_Header");
             }
             catch (Exception e)
             {
