@@ -497,7 +497,7 @@ namespace BravoRo
             int docID = Convert.ToInt32(arrHeaderData[0]);
             float taxRate = Convert.ToSingle(arrHeaderData[16]);
             String docDate = arrHeaderData[2].ToString();
-            DataSet dSet = DBLayerCls.GetInvoiceSaleItems(docID, isRefund, 1);
+            DataSet dSet = DBLayerCls.GetInvoiceSaleItems(docID, isRefund, clsReceiptPrint.DOC_TAXINVOICE);
             if (dSet == null) return 0;
             if (dSet.Tables[0].Rows.Count == 0) return 0;
 
